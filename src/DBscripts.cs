@@ -1,0 +1,9 @@
+namespace EvsaNex
+{
+    public partial class DBscripts
+    {
+        public DBscripts()
+        {
+        }
+    }
+}

@@ -1,0 +1,142 @@
+namespace EvsaNex
+{
+    partial class filterPaperSize
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(filterPaperSize));
+            this.cOkay = new DevExpress.XtraEditors.SimpleButton();
+            this.cReturn = new DevExpress.XtraEditors.SimpleButton();
+            this.g1 = new DevExpress.XtraEditors.GroupControl();
+            this.gpaidtype = new DevExpress.XtraEditors.GroupControl();
+            this.filter_paper_size = new DevExpress.XtraEditors.RadioGroup();
+            ((System.ComponentModel.ISupportInitialize)(this.g1)).BeginInit();
+            this.g1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gpaidtype)).BeginInit();
+            this.gpaidtype.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.filter_paper_size.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // cOkay
+            // 
+            this.cOkay.AllowFocus = false;
+            this.cOkay.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.cOkay.Appearance.Options.UseTextOptions = true;
+            this.cOkay.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.cOkay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.cOkay.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.TopCenter;
+            this.cOkay.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("cOkay.ImageOptions.SvgImage")));
+            this.cOkay.ImageOptions.SvgImageSize = new System.Drawing.Size(30, 30);
+            this.cOkay.Location = new System.Drawing.Point(112, 102);
+            this.cOkay.Name = "cOkay";
+            this.cOkay.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.cOkay.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.False;
+            this.cOkay.Size = new System.Drawing.Size(112, 48);
+            this.cOkay.TabIndex = 236;
+            this.cOkay.TabStop = false;
+            this.cOkay.Text = "Okay";
+            this.cOkay.Click += new System.EventHandler(this.cOkay_Click);
+            // 
+            // cReturn
+            // 
+            this.cReturn.AllowFocus = false;
+            this.cReturn.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.cReturn.Appearance.Options.UseTextOptions = true;
+            this.cReturn.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.cReturn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.cReturn.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.TopCenter;
+            this.cReturn.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("cReturn.ImageOptions.SvgImage")));
+            this.cReturn.ImageOptions.SvgImageSize = new System.Drawing.Size(30, 30);
+            this.cReturn.Location = new System.Drawing.Point(243, 102);
+            this.cReturn.Name = "cReturn";
+            this.cReturn.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.cReturn.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.False;
+            this.cReturn.Size = new System.Drawing.Size(112, 48);
+            this.cReturn.TabIndex = 235;
+            this.cReturn.TabStop = false;
+            this.cReturn.Text = "Return";
+            this.cReturn.Click += new System.EventHandler(this.cReturn_Click);
+            // 
+            // g1
+            // 
+            this.g1.Controls.Add(this.gpaidtype);
+            this.g1.Controls.Add(this.cReturn);
+            this.g1.Controls.Add(this.cOkay);
+            this.g1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.g1.GroupStyle = DevExpress.Utils.GroupStyle.Light;
+            this.g1.Location = new System.Drawing.Point(0, 0);
+            this.g1.Name = "g1";
+            this.g1.Size = new System.Drawing.Size(485, 163);
+            this.g1.TabIndex = 245;
+            // 
+            // gpaidtype
+            // 
+            this.gpaidtype.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.gpaidtype.Controls.Add(this.filter_paper_size);
+            this.gpaidtype.GroupStyle = DevExpress.Utils.GroupStyle.Light;
+            this.gpaidtype.Location = new System.Drawing.Point(70, 32);
+            this.gpaidtype.Name = "gpaidtype";
+            this.gpaidtype.Size = new System.Drawing.Size(344, 55);
+            this.gpaidtype.TabIndex = 243;
+            this.gpaidtype.Text = "Printer paper size";
+            // 
+            // filter_paper_size
+            // 
+            this.filter_paper_size.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.filter_paper_size.EditValue = 1;
+            this.filter_paper_size.Location = new System.Drawing.Point(2, 27);
+            this.filter_paper_size.Margin = new System.Windows.Forms.Padding(4);
+            this.filter_paper_size.Name = "filter_paper_size";
+            this.filter_paper_size.Properties.AllowFocused = false;
+            this.filter_paper_size.Properties.Appearance.Options.UseTextOptions = true;
+            this.filter_paper_size.Properties.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.filter_paper_size.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.filter_paper_size.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "A4"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "80mm"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "58mm")});
+            this.filter_paper_size.Size = new System.Drawing.Size(340, 26);
+            this.filter_paper_size.TabIndex = 3;
+            // 
+            // filterPaperSize
+            // 
+            this.Appearance.Options.UseTextOptions = true;
+            this.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(485, 163);
+            this.Controls.Add(this.g1);
+            this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "filterPaperSize";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Report Title";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
+            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
+            this.g1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gpaidtype)).EndInit();
+            this.gpaidtype.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.filter_paper_size.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraEditors.SimpleButton cOkay;
+        private DevExpress.XtraEditors.SimpleButton cReturn;
+        private DevExpress.XtraEditors.GroupControl g1;
+        private DevExpress.XtraEditors.GroupControl gpaidtype;
+        private DevExpress.XtraEditors.RadioGroup filter_paper_size;
+    }
+}
