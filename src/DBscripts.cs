@@ -5,5 +5,488 @@ namespace EvsaNex
         public DBscripts()
         {
         }
+
+        public string GetScript(string _Database)
+        {
+            return @"USE [master]
+GO
+CREATE DATABASE [{DB}] COLLATE Arabic_100_CI_AI
+GO
+USE [{DB}]
+GO
+CREATE TABLE Users(ID int IDENTITY PRIMARY KEY,UserName nvarchar(50),Password nvarchar(200),PasswordHash nvarchar(200),user_active bit NOT NULL DEFAULT 1,deleted bit NOT NULL DEFAULT 0,
+edit_privilege bit NOT NULL DEFAULT 1,cancel_privilege bit NOT NULL DEFAULT 1,adj_privilege bit NOT NULL DEFAULT 1,profit_reports bit NOT NULL DEFAULT 1,
+display_amount_paid bit NOT NULL DEFAULT 1,add_balance_from_POS bit NOT NULL DEFAULT 0,show_imgs_POS bit NOT NULL DEFAULT 1,img_size_POS int NOT NULL DEFAULT 25,product_font_size_POS int NOT NULL DEFAULT 10,
+show_help_messages bit NOT NULL DEFAULT 1,close_sounds bit NOT NULL DEFAULT 0,warn_shortage_stock bit NOT NULL DEFAULT 1,prevent_sale_stock_out bit NOT NULL DEFAULT 0,product_duplicate bit NOT NULL DEFAULT 0,
+allow_forward_sales bit NOT NULL DEFAULT 0,prevent_quotations bit NOT NULL DEFAULT 0,prevent_edit_sale_price bit NOT NULL DEFAULT 0,show_cost_on_sale bit NOT NULL DEFAULT 0,prevent_sales_below_cost bit NOT NULL DEFAULT 0,
+allow_edit_sales_date bit NOT NULL DEFAULT 1,allow_edit_invoiceno bit NOT NULL DEFAULT 0,show_instock_only bit NOT NULL DEFAULT 0,allow_quick_sales bit NOT NULL DEFAULT 1,allow_gift bit NOT NULL DEFAULT 1,
+vLine int NOT NULL DEFAULT 500,hLine int NOT NULL DEFAULT 300,rep_start_date datetime NOT NULL DEFAULT '2020-01-01',cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE MainGrid(ID int PRIMARY KEY,ParentID int NOT NULL DEFAULT 0,Title nvarchar(100),FormName varchar(50),IsGroup bit NOT NULL DEFAULT 0,OrderIndex int)
+CREATE TABLE MainGridPrivileges(ID int IDENTITY PRIMARY KEY,MainGridID int,UserID int,CanView bit NOT NULL DEFAULT 0)
+CREATE TABLE SystemMenu(ID int PRIMARY KEY,ParentId int NOT NULL DEFAULT 0,Title nvarchar(100),FormName varchar(50),IsGroup bit NOT NULL DEFAULT 0,ImageIndex int NOT NULL DEFAULT 0,NodeOrder int)
+CREATE TABLE SystemMenuPrivileges(ID int IDENTITY PRIMARY KEY,SystemMenuID int,UserID int,CanView bit NOT NULL DEFAULT 0)
+CREATE TABLE SysLanguage(ID int IDENTITY PRIMARY KEY,Name nvarchar(50),Code varchar(10),RTL bit NOT NULL DEFAULT 0)
+CREATE TABLE LangTranslation(en nvarchar(400),ar nvarchar(400))
+CREATE TABLE ReportsList(ID int PRIMARY KEY,ParentID int NOT NULL DEFAULT 0,Title nvarchar(200),FilterForm varchar(50) NOT NULL DEFAULT '',Layout varchar(50) NOT NULL DEFAULT '',Query nvarchar(max))
+CREATE TABLE tbl_settings(ID int IDENTITY PRIMARY KEY,store_name nvarchar(200) DEFAULT '',address nvarchar(300) DEFAULT '',mobile nvarchar(50) DEFAULT '',taxno nvarchar(50) DEFAULT '',regno nvarchar(50) DEFAULT '',
+country int NOT NULL DEFAULT 0,currency_id int NOT NULL DEFAULT 1,currency_parts int NOT NULL DEFAULT 2,purchase_warehouse int NOT NULL DEFAULT 1,evaluate_currency bit NOT NULL DEFAULT 0,
+product_price_includes_tax bit NOT NULL DEFAULT 0,change_purchase_price_units bit NOT NULL DEFAULT 0,change_sales_price_units bit NOT NULL DEFAULT 0,total_affect_qty bit NOT NULL DEFAULT 0,show_qty_sales_search bit NOT NULL DEFAULT 1,
+notify_expiry int NOT NULL DEFAULT 30,notify_safty_stock int NOT NULL DEFAULT 0,synchronize_invoices bit NOT NULL DEFAULT 0,w_barcode_start varchar(10) NOT NULL DEFAULT '2',w_product_start int NOT NULL DEFAULT 2,w_weight_start int NOT NULL DEFAULT 8,
+logo_size int NOT NULL DEFAULT 1,stamp_location_horizontal int NOT NULL DEFAULT 0,stamp_location_vertical int NOT NULL DEFAULT 0,stamp_size_length int NOT NULL DEFAULT 100,stamp_size_width int NOT NULL DEFAULT 100,print_Issue_voucher bit NOT NULL DEFAULT 0,
+backup_path nvarchar(500) NOT NULL DEFAULT '',backup_days int NOT NULL DEFAULT 7,daily_backup bit NOT NULL DEFAULT 0,SaveSalesAndCustomerSafe bit NOT NULL DEFAULT 1,SavePurchasesAndSuppliersSafe bit NOT NULL DEFAULT 1,SaveExpenssesSafe bit NOT NULL DEFAULT 1,SaveUserSafe bit NOT NULL DEFAULT 1,
+text_under_sales_invoice nvarchar(max) DEFAULT '',invoice_printer nvarchar(200) DEFAULT '',text_under_A4_reports nvarchar(max) DEFAULT '',text_under_A4_reports_position int NOT NULL DEFAULT 0,printer_paper_size int NOT NULL DEFAULT 1,
+barcode_printer_model int NOT NULL DEFAULT 1,invoice_copys smallint NOT NULL DEFAULT 1,top_margin int NOT NULL DEFAULT 1,bottom_margin int NOT NULL DEFAULT 1,invoice_font_name nvarchar(100) DEFAULT 'Tahoma',invoice_font_size int NOT NULL DEFAULT 0,invoice_form int NOT NULL DEFAULT 0,
+show_customer_info bit NOT NULL DEFAULT 1,show_customer_balance bit NOT NULL DEFAULT 0,product_name_sp_row bit NOT NULL DEFAULT 0,show_expiry_date bit NOT NULL DEFAULT 0,show_product_barcode bit NOT NULL DEFAULT 0,show_product_description bit NOT NULL DEFAULT 0,
+choose_a4_for_sending bit NOT NULL DEFAULT 0,print_invoice_directly bit NOT NULL DEFAULT 0,show_tax_qr bit NOT NULL DEFAULT 1,show_product_image bit NOT NULL DEFAULT 0,seperate_category bit NOT NULL DEFAULT 0,show_report_footer bit NOT NULL DEFAULT 1,
+cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_branches(ID int IDENTITY PRIMARY KEY,branch_name nvarchar(100),database_name nvarchar(100),files_database_name nvarchar(100),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE BranchPrivileges(branch_id int,UserID int,CanView bit NOT NULL DEFAULT 0)
+CREATE TABLE tbl_branchno_mst(branchno varchar(10))
+CREATE TABLE tbl_atype(atype varchar(10))
+CREATE TABLE sys_activation_mst(DeviceID varchar(200),Licemce nvarchar(max),exDate datetime,chDate datetime)
+CREATE TABLE tbl_warehouses(ID int IDENTITY PRIMARY KEY,warehouse_name nvarchar(100),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE WarehousePrivileges(warehouse_id int,UserID int,CanView bit NOT NULL DEFAULT 0,default_warehouse bit NOT NULL DEFAULT 0)
+CREATE TABLE tbl_currencies(ID int IDENTITY PRIMARY KEY,currency_name nvarchar(50),currency_code varchar(10),exchange_rate decimal(18,6) NOT NULL DEFAULT 1,ones_name nvarchar(50),two_name nvarchar(50),other_name nvarchar(50),
+part_ones_name nvarchar(50),part_two_name nvarchar(50),part_other_name nvarchar(50),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_tax(ID int PRIMARY KEY,Name nvarchar(50),Ratio decimal(18,3) NOT NULL DEFAULT 0)
+CREATE TABLE tbl_payment_type(ID int PRIMARY KEY,payment_type nvarchar(50))
+CREATE TABLE tbl_productunit_cod(productunit_seq int IDENTITY PRIMARY KEY,productunit nvarchar(50),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_grouping_cod(grouping_id bigint IDENTITY PRIMARY KEY,grouping_name nvarchar(100),Color varchar(50) DEFAULT '',cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_category_printers(ID int IDENTITY PRIMARY KEY,grouping_id bigint,printer_name nvarchar(200),cUser nvarchar(50))
+CREATE TABLE tbl_products_trn(products_id varchar(25) PRIMARY KEY,product_name nvarchar(250),product_desc nvarchar(max),productunit nvarchar(50) DEFAULT '',grouping_id bigint NOT NULL DEFAULT 0,tax int NOT NULL DEFAULT 0,
+price_cost decimal(18,3) NOT NULL DEFAULT 0,product_price decimal(18,3) NOT NULL DEFAULT 0,product_price2 decimal(18,3) NOT NULL DEFAULT 0,product_price3 decimal(18,3) NOT NULL DEFAULT 0,product_quantity decimal(18,3) NOT NULL DEFAULT 0,
+warehouse_id int,safty_stock decimal(18,3) NOT NULL DEFAULT 0,expire_date datetime,productbcolor varchar(50) DEFAULT '',productsup_id varchar(25) NOT NULL DEFAULT '',productspack decimal(18,3) NOT NULL DEFAULT 0,
+scale_barcode bit NOT NULL DEFAULT 0,store_item bit NOT NULL DEFAULT 1,Package bit NOT NULL DEFAULT 0,blocked bit NOT NULL DEFAULT 0,deleted bit NOT NULL DEFAULT 0,LastModified datetime DEFAULT GETDATE(),cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_multi_barcode(barcode varchar(25) PRIMARY KEY,products_id varchar(25),notes nvarchar(200))
+CREATE TABLE tbl_packages(ID int IDENTITY PRIMARY KEY,package_id varchar(25),package_description nvarchar(250),from_date datetime,to_date datetime,package_quantity decimal(18,3) NOT NULL DEFAULT 0,products_id varchar(25),
+product_quantity decimal(18,3) NOT NULL DEFAULT 0,product_price decimal(18,3) NOT NULL DEFAULT 0,product_price1 decimal(18,3) NOT NULL DEFAULT 0,price_cost decimal(18,3) NOT NULL DEFAULT 0,cost decimal(18,3) NOT NULL DEFAULT 0,
+total decimal(18,3) NOT NULL DEFAULT 0,currency_id int,disabled bit NOT NULL DEFAULT 0,deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50))
+CREATE TABLE tbl_inventory(ID bigint IDENTITY PRIMARY KEY,trx_type_id int,serial varchar(25) NOT NULL DEFAULT '',DocNo varchar(25),IdentityNo nvarchar(50),trx_date datetime DEFAULT GETDATE(),account_id bigint,
+warehouse_id int,branch_id int,to_branch_id int,products_id varchar(25),productunit nvarchar(50),price_cost decimal(18,3) NOT NULL DEFAULT 0,purchase_average decimal(18,3) NOT NULL DEFAULT 0,product_price decimal(18,3) NOT NULL DEFAULT 0,
+product_price1 decimal(18,3) NOT NULL DEFAULT 0,product_price2 decimal(18,3) NOT NULL DEFAULT 0,product_price3 decimal(18,3) NOT NULL DEFAULT 0,product_quantity decimal(18,3) NOT NULL DEFAULT 0,produc_disca decimal(18,3) NOT NULL DEFAULT 0,
+pnote nvarchar(500) DEFAULT '',gift bit NOT NULL DEFAULT 0,product_price_includes_tax bit NOT NULL DEFAULT 0,paid_amount decimal(18,3) NOT NULL DEFAULT 0,remaining_amount decimal(18,3) NOT NULL DEFAULT 0,discount decimal(18,3) NOT NULL DEFAULT 0,
+tax int NOT NULL DEFAULT 0,tax_rate decimal(18,3) NOT NULL DEFAULT 0,expire_date datetime,note nvarchar(500) DEFAULT '',currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,payment_type int NOT NULL DEFAULT 1,
+total decimal(18,3) NOT NULL DEFAULT 0,net decimal(18,3) NOT NULL DEFAULT 0,Balance decimal(18,3) NOT NULL DEFAULT 0,package_id varchar(25) NOT NULL DEFAULT '',invoiceold_no varchar(25) DEFAULT '',transfered bit NOT NULL DEFAULT 0,
+deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50))
+CREATE TABLE tbl_customers_mst(customerid bigint IDENTITY PRIMARY KEY,customername nvarchar(200),customeraddress nvarchar(300),customermobile nvarchar(50),customertaxno nvarchar(50),customerregno nvarchar(50),customerbr nvarchar(100),
+customerprice int NOT NULL DEFAULT 0,credit_amount decimal(18,3) NOT NULL DEFAULT 0,credit_days int NOT NULL DEFAULT 0,notes nvarchar(500),CustomerPartyBuildingNumber nvarchar(50),CustomerPartyStreetName nvarchar(200),
+CustomerPartyCityName nvarchar(100),CustomerPartyPostalZone nvarchar(50),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_customers_Balance_mst(serial varchar(25),DocNo varchar(25),customerid bigint,open_amount decimal(18,3) NOT NULL DEFAULT 0,debt_amount decimal(18,3) NOT NULL DEFAULT 0,credit_amount decimal(18,3) NOT NULL DEFAULT 0,
+cb_date datetime DEFAULT GETDATE(),notes nvarchar(500),invoice_no varchar(25) DEFAULT '',cb_status nvarchar(300),paidtype int NOT NULL DEFAULT 1,rectype int NOT NULL DEFAULT 0,currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,
+deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50))
+CREATE TABLE tbl_supplier_mst(supplierid bigint IDENTITY PRIMARY KEY,suppliername nvarchar(200),supplieraddress nvarchar(300),suppliermobile nvarchar(50),suppliertaxno nvarchar(50),supplierregno nvarchar(50),notes nvarchar(500),
+deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_supplier_Balance_mst(serial varchar(25),DocNo varchar(25),supplierid bigint,open_amount decimal(18,3) NOT NULL DEFAULT 0,debt_amount decimal(18,3) NOT NULL DEFAULT 0,credit_amount decimal(18,3) NOT NULL DEFAULT 0,
+sb_date datetime DEFAULT GETDATE(),notes nvarchar(500),invoice_no varchar(25) DEFAULT '',sb_status nvarchar(300),paidtype int NOT NULL DEFAULT 1,rectype int NOT NULL DEFAULT 0,currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,
+deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50))
+CREATE TABLE tbl_safe_mst(serial varchar(25),DocNo varchar(25),invoice_no varchar(25) DEFAULT '',notes nvarchar(500),safe_date datetime DEFAULT GETDATE(),debt_amount decimal(18,3) NOT NULL DEFAULT 0,
+credit_amount decimal(18,3) NOT NULL DEFAULT 0,currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,paidtype int NOT NULL DEFAULT 1,transfer int NOT NULL DEFAULT 0,to_paidtype int NOT NULL DEFAULT 0,
+FromSafe bit NOT NULL DEFAULT 0,deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_expenditure_mst(serial varchar(25),expenditure_date datetime DEFAULT GETDATE(),expendituretxt nvarchar(200),extranote nvarchar(500),paid_amount decimal(18,3) NOT NULL DEFAULT 0,
+currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50))
+CREATE TABLE tbl_user_balance(serial varchar(25),user_id int,ub_date datetime DEFAULT GETDATE(),debt_amount decimal(18,3) NOT NULL DEFAULT 0,credit_amount decimal(18,3) NOT NULL DEFAULT 0,
+currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,notes nvarchar(500),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+CREATE TABLE tbl_systemlog_trn(systemlogno varchar(25),systemlogtype varchar(50),systemlogvalueold nvarchar(max),systemlogvaluenew nvarchar(max),systemloguser nvarchar(50),systemlognotes nvarchar(200),log_date datetime DEFAULT GETDATE())
+CREATE TABLE zatca_invoices(serial varchar(25),UUID varchar(50),InvoiceHash nvarchar(max),QRCode nvarchar(max),SingedXML nvarchar(max),EncodedInvoice nvarchar(max),InvoiceTypeName varchar(50),ReferencePIH nvarchar(max),
+REPORTED bit NOT NULL DEFAULT 0,ReportDate datetime,ErrorMessage nvarchar(max))
+CREATE TABLE Tax_Seller(SupplierPartyID nvarchar(100),SupplierPartyRegistrationName nvarchar(200),SupplierPartyCompanyID nvarchar(50),SupplierPartyStreetName nvarchar(200),SupplierPartyBuildingNumber nvarchar(50),SupplierPartyCityName nvarchar(100),
+SupplierPartyPostalZone nvarchar(50),ZatcaCategory int NOT NULL DEFAULT 0,CSRData nvarchar(max),PrivateKey nvarchar(max),Certificate nvarchar(max),Publickey nvarchar(max),Secret nvarchar(max),OTP nvarchar(50),PIH nvarchar(max),cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
+GO
+CREATE FUNCTION TrxQty(@trx_type_id int,@transfered bit,@qty decimal(18,3)) RETURNS decimal(18,3) AS
+BEGIN
+RETURN CASE WHEN @trx_type_id IN (1,2,8,10,11,13) THEN @qty WHEN @trx_type_id IN (3,4,9,12,14) OR (@trx_type_id=7 AND @transfered=1) THEN -@qty ELSE 0 END
+END
+GO
+CREATE FUNCTION GetItemBalanceAll(@warehouse_id int) RETURNS TABLE AS RETURN (SELECT products_id,SUM(dbo.TrxQty(trx_type_id,transfered,product_quantity)) Balance FROM tbl_inventory
+WHERE deleted=0 AND (@warehouse_id=0 OR warehouse_id=@warehouse_id) GROUP BY products_id)
+GO
+CREATE FUNCTION GetItemBalanceWarehouse(@warehouse_id int) RETURNS TABLE AS RETURN (SELECT products_id,warehouse_id,SUM(dbo.TrxQty(trx_type_id,transfered,product_quantity)) Balance FROM tbl_inventory
+WHERE deleted=0 AND (@warehouse_id=0 OR warehouse_id=@warehouse_id) GROUP BY products_id,warehouse_id)
+GO
+CREATE FUNCTION GetItemBalance(@products_id varchar(25),@warehouse_id int) RETURNS decimal(18,3) AS
+BEGIN
+RETURN ISNULL((SELECT SUM(dbo.TrxQty(trx_type_id,transfered,product_quantity)) FROM tbl_inventory WHERE deleted=0 AND products_id=@products_id AND (ISNULL(@warehouse_id,0)=0 OR warehouse_id=@warehouse_id)),0)
+END
+GO
+CREATE FUNCTION GetItemAndPackageBalance(@products_id varchar(25),@warehouse_id int,@serial varchar(25)) RETURNS decimal(18,3) AS
+BEGIN
+DECLARE @b decimal(18,3)
+IF EXISTS (SELECT * FROM tbl_products_trn WHERE products_id=@products_id AND Package=1)
+SET @b=(SELECT MIN(package_quantity) FROM tbl_packages WHERE package_id=@products_id AND deleted=0)-ISNULL((SELECT SUM(IIF(trx_type_id=11,-1,1)*product_quantity) FROM tbl_inventory
+WHERE deleted=0 AND products_id=@products_id AND trx_type_id IN (3,11) AND (ISNULL(@serial,'')='' OR serial<>@serial)),0)
+ELSE
+SET @b=(SELECT SUM(dbo.TrxQty(trx_type_id,transfered,product_quantity)) FROM tbl_inventory WHERE deleted=0 AND products_id=@products_id
+AND (ISNULL(@warehouse_id,0)=0 OR warehouse_id=@warehouse_id) AND (ISNULL(@serial,'')='' OR serial<>@serial))
+RETURN ISNULL(@b,0)
+END
+GO
+CREATE FUNCTION CheckPackageSupUnit(@products_id varchar(25),@warehouse_id int) RETURNS varchar(25) AS
+BEGIN
+RETURN (SELECT TOP 1 P.productsup_id FROM tbl_packages PG JOIN tbl_products_trn P ON P.products_id=PG.products_id WHERE PG.package_id=@products_id AND PG.deleted=0
+AND P.productsup_id<>'' AND dbo.GetItemBalance(P.products_id,@warehouse_id)<PG.product_quantity)
+END
+GO
+CREATE FUNCTION SerialPrefix(@prefix varchar(2)) RETURNS varchar(20) AS
+BEGIN
+RETURN @prefix+ISNULL((SELECT TOP 1 branchno FROM tbl_branchno_mst ORDER BY branchno),'')+RIGHT(CONVERT(varchar(4),YEAR(GETDATE())),2)
+END
+GO
+CREATE FUNCTION GetSerial(@prefix varchar(2)) RETURNS varchar(25) AS
+BEGIN
+DECLARE @p varchar(20)=dbo.SerialPrefix(@prefix)
+DECLARE @l int=LEN(@p)
+DECLARE @n int
+IF @prefix='CB' SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_customers_Balance_mst WHERE LEFT(serial,@l)=@p)
+ELSE IF @prefix='SB' SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_supplier_Balance_mst WHERE LEFT(serial,@l)=@p)
+ELSE IF @prefix='SF' SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_safe_mst WHERE LEFT(serial,@l)=@p)
+ELSE IF @prefix='UB' SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_user_balance WHERE LEFT(serial,@l)=@p)
+ELSE IF @prefix='XP' SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_expenditure_mst WHERE LEFT(serial,@l)=@p)
+ELSE SET @n=(SELECT MAX(CONVERT(int,SUBSTRING(serial,@l+1,10))) FROM tbl_inventory WHERE LEFT(serial,@l)=@p)
+RETURN @p+RIGHT('000000'+CONVERT(varchar(10),ISNULL(@n,0)+1),6)
+END
+GO
+CREATE FUNCTION GetDoc(@prefix varchar(2)) RETURNS varchar(25) AS
+BEGIN
+DECLARE @p varchar(20)=dbo.SerialPrefix(@prefix)
+RETURN CONVERT(varchar(25),ISNULL((SELECT MAX(CONVERT(int,DocNo)) FROM tbl_inventory WHERE LEFT(serial,LEN(@p))=@p),0)+1)
+END
+GO
+CREATE FUNCTION InvoiceRowTotal(@ID bigint) RETURNS decimal(18,3) AS
+BEGIN
+RETURN (SELECT (product_price-produc_disca)*product_quantity FROM tbl_inventory WHERE ID=@ID)
+END
+GO
+CREATE FUNCTION TotalInvoiceTax(@serial varchar(25)) RETURNS decimal(18,3) AS
+BEGIN
+RETURN ISNULL((SELECT SUM(IIF(product_price_includes_tax=1,R-R/(1+tax_rate/100),R*tax_rate/100)) FROM (SELECT (product_price-produc_disca)*product_quantity*(1-IIF(total=0,0,discount/total)) R,
+tax_rate,product_price_includes_tax FROM tbl_inventory WHERE serial=@serial AND package_id='') T),0)
+END
+GO
+CREATE FUNCTION TotalInvoiceTaxLocal(@serial varchar(25)) RETURNS decimal(18,3) AS
+BEGIN
+RETURN dbo.TotalInvoiceTax(@serial)*ISNULL((SELECT TOP 1 exchange_rate FROM tbl_inventory WHERE serial=@serial),1)
+END
+GO
+CREATE FUNCTION LastPriceForCustomer(@products_id varchar(25),@customerid bigint,@price int) RETURNS decimal(18,3) AS
+BEGIN
+DECLARE @r decimal(18,3)=(SELECT TOP 1 product_price*exchange_rate FROM tbl_inventory WHERE deleted=0 AND trx_type_id=3 AND gift=0 AND products_id=@products_id AND account_id=@customerid ORDER BY trx_date DESC,ID DESC)
+IF @r IS NULL SET @r=(SELECT CASE @price WHEN 2 THEN product_price2 WHEN 3 THEN product_price3 ELSE product_price END FROM tbl_products_trn WHERE products_id=@products_id)
+RETURN ISNULL(@r,0)
+END
+GO
+CREATE FUNCTION BalanceStr(@b decimal(18,3),@currency_id int,@upon nvarchar(100),@for nvarchar(100)) RETURNS nvarchar(300) AS
+BEGIN
+RETURN CONVERT(varchar(30),CONVERT(decimal(18,2),ABS(@b)))+' '+ISNULL((SELECT currency_code FROM tbl_currencies WHERE ID=@currency_id),'')+' '+IIF(@b>0,@upon,@for)
+END
+GO
+CREATE FUNCTION GetCustomerBalanceStr(@customerid bigint,@upon nvarchar(100),@for nvarchar(100)) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @s nvarchar(max)=''
+DECLARE @c int=0
+DECLARE @b decimal(18,3)
+WHILE 1=1
+BEGIN
+SET @c=(SELECT MIN(currency_id) FROM tbl_customers_Balance_mst WHERE deleted=0 AND customerid=@customerid AND currency_id>@c)
+IF @c IS NULL BREAK
+SET @b=(SELECT SUM(debt_amount-credit_amount) FROM tbl_customers_Balance_mst WHERE deleted=0 AND customerid=@customerid AND currency_id=@c)
+IF @b<>0 SET @s=@s+IIF(@s='','',' - ')+dbo.BalanceStr(@b,@c,@upon,@for)
+END
+RETURN @s
+END
+GO
+CREATE FUNCTION GetSupplierBalanceStr(@supplierid bigint,@upon nvarchar(100),@for nvarchar(100)) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @s nvarchar(max)=''
+DECLARE @c int=0
+DECLARE @b decimal(18,3)
+WHILE 1=1
+BEGIN
+SET @c=(SELECT MIN(currency_id) FROM tbl_supplier_Balance_mst WHERE deleted=0 AND supplierid=@supplierid AND currency_id>@c)
+IF @c IS NULL BREAK
+SET @b=(SELECT SUM(debt_amount-credit_amount) FROM tbl_supplier_Balance_mst WHERE deleted=0 AND supplierid=@supplierid AND currency_id=@c)
+IF @b<>0 SET @s=@s+IIF(@s='','',' - ')+dbo.BalanceStr(@b,@c,@upon,@for)
+END
+RETURN @s
+END
+GO
+CREATE FUNCTION VailedCredit(@customerid bigint,@serial varchar(25),@remaining_amount decimal(18,3)) RETURNS decimal(18,3) AS
+BEGIN
+DECLARE @limit decimal(18,3)=ISNULL((SELECT credit_amount FROM tbl_customers_mst WHERE customerid=@customerid),0)
+IF @limit=0 RETURN 0
+DECLARE @b decimal(18,3)=ISNULL(@remaining_amount,0)+ISNULL((SELECT SUM((debt_amount-credit_amount)*exchange_rate) FROM tbl_customers_Balance_mst
+WHERE deleted=0 AND customerid=@customerid AND ISNULL(invoice_no,'')<>ISNULL(@serial,'')),0)
+RETURN IIF(@b>@limit,@b-@limit,0)
+END
+GO
+CREATE FUNCTION enNum(@n bigint) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @u varchar(200)='One      Two      Three    Four     Five     Six      Seven    Eight    Nine     Ten      Eleven   Twelve   Thirteen Fourteen Fifteen  Sixteen  SeventeenEighteen Nineteen '
+DECLARE @d varchar(60)='Twenty Thirty Forty  Fifty  Sixty  SeventyEighty Ninety '
+DECLARE @s varchar(30)='ThousandMillion Billion '
+DECLARE @r nvarchar(max)=''
+DECLARE @p nvarchar(max)
+DECLARE @g int
+DECLARE @i int=0
+IF @n=0 RETURN 'Zero'
+WHILE @n>0
+BEGIN
+SET @g=@n%1000
+SET @n=@n/1000
+SET @p=''
+IF @g>=100 SET @p=RTRIM(SUBSTRING(@u,(@g/100-1)*9+1,9))+' Hundred'
+SET @g=@g%100
+IF @g>=20 SET @p=LTRIM(@p+' '+RTRIM(SUBSTRING(@d,(@g/10-2)*7+1,7)))
+IF @g>=20 SET @g=@g%10
+IF @g>0 SET @p=LTRIM(@p+' '+RTRIM(SUBSTRING(@u,(@g-1)*9+1,9)))
+IF @p<>'' SET @r=@p+IIF(@i>0,' '+RTRIM(SUBSTRING(@s,(@i-1)*8+1,8)),'')+IIF(@r='','',' '+@r)
+SET @i=@i+1
+END
+RETURN @r
+END
+GO
+CREATE FUNCTION enNumberToWords(@amount decimal(18,3),@currency_id int) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @n bigint=FLOOR(ABS(@amount))
+DECLARE @f int=ROUND((ABS(@amount)-FLOOR(ABS(@amount)))*100,0)
+RETURN dbo.enNum(@n)+' '+ISNULL((SELECT currency_name FROM tbl_currencies WHERE ID=@currency_id),'')+IIF(@f>0,' and '+CONVERT(varchar(3),@f)+'/100','')+' only'
+END
+GO
+CREATE FUNCTION arNum(@n bigint) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @u nvarchar(200)=N'واحد      اثنان     ثلاثة     أربعة     خمسة      ستة       سبعة      ثمانية    تسعة      عشرة      أحد عشر   اثنا عشر  ثلاثة عشر أربعة عشر خمسة عشر  ستة عشر   سبعة عشر  ثمانية عشرتسعة عشر  '
+DECLARE @d nvarchar(60)=N'عشرون ثلاثونأربعونخمسون ستون  سبعون ثمانونتسعون '
+DECLARE @h nvarchar(80)=N'مائة    مائتان  ثلاثمائةأربعمائةخمسمائة ستمائة  سبعمائة ثمانمائةتسعمائة '
+DECLARE @s1 nvarchar(30)=N'ألف    مليون  مليار  '
+DECLARE @s2 nvarchar(30)=N'ألفان  مليونانملياران'
+DECLARE @s3 nvarchar(30)=N'آلاف   ملايين مليارات'
+DECLARE @r nvarchar(max)=''
+DECLARE @p nvarchar(max)
+DECLARE @g int
+DECLARE @t int
+DECLARE @i int=0
+IF @n=0 RETURN N'صفر'
+WHILE @n>0
+BEGIN
+SET @g=@n%1000
+SET @n=@n/1000
+SET @p=''
+IF @i>0 AND @g IN (1,2) SET @p=RTRIM(SUBSTRING(IIF(@g=1,@s1,@s2),(@i-1)*7+1,7))
+ELSE IF @g>0
+BEGIN
+IF @g>=100 SET @p=RTRIM(SUBSTRING(@h,(@g/100-1)*8+1,8))
+SET @t=@g%100
+IF @t>0 AND @t<20 SET @p=@p+IIF(@p='','',N' و')+RTRIM(SUBSTRING(@u,(@t-1)*10+1,10))
+IF @t>=20 AND @t%10>0 SET @p=@p+IIF(@p='','',N' و')+RTRIM(SUBSTRING(@u,(@t%10-1)*10+1,10))
+IF @t>=20 SET @p=@p+IIF(@p='','',N' و')+RTRIM(SUBSTRING(@d,(@t/10-2)*6+1,6))
+IF @i>0 SET @p=@p+' '+RTRIM(SUBSTRING(IIF(@t BETWEEN 3 AND 10,@s3,@s1),(@i-1)*7+1,7))
+END
+IF @p<>'' SET @r=@p+IIF(@r='','',N' و'+@r)
+SET @i=@i+1
+END
+RETURN @r
+END
+GO
+CREATE FUNCTION arNumberToWords(@amount decimal(18,3),@currency_id int,@with_parts int) RETURNS nvarchar(max) AS
+BEGIN
+DECLARE @n bigint=FLOOR(ABS(@amount))
+DECLARE @f int=ROUND((ABS(@amount)-FLOOR(ABS(@amount)))*100,0)
+DECLARE @c nvarchar(50)
+DECLARE @pc nvarchar(50)
+SELECT @c=CASE WHEN @n%100=2 THEN two_name WHEN @n%100 BETWEEN 3 AND 10 THEN other_name ELSE ones_name END,
+@pc=CASE WHEN @f=2 THEN part_two_name WHEN @f BETWEEN 3 AND 10 THEN part_other_name ELSE part_ones_name END FROM tbl_currencies WHERE ID=@currency_id
+RETURN N'فقط '+dbo.arNum(@n)+' '+ISNULL(@c,'')+IIF(@f>0,N' و'+dbo.arNum(@f)+' '+ISNULL(@pc,''),'')+N' لا غير'
+END
+GO
+CREATE PROCEDURE TrxLog @systemlogno varchar(25),@systemlogtype varchar(50),@old nvarchar(max),@new nvarchar(max),@user nvarchar(50),@notes nvarchar(200) AS
+INSERT INTO tbl_systemlog_trn (systemlogno,systemlogtype,systemlogvalueold,systemlogvaluenew,systemloguser,systemlognotes) VALUES (@systemlogno,@systemlogtype,@old,@new,@user,@notes)
+GO
+CREATE PROCEDURE OpenUnit @warehouse_id int,@productsup_id varchar(25),@products_id varchar(25) AS
+BEGIN
+DECLARE @serial varchar(25)=dbo.GetSerial('OU')
+DECLARE @pack decimal(18,3)=(SELECT productspack FROM tbl_products_trn WHERE products_id=@productsup_id)
+INSERT INTO tbl_inventory (trx_type_id,serial,trx_date,warehouse_id,products_id,price_cost,product_quantity,Balance)
+SELECT 9,@serial,GETDATE(),@warehouse_id,products_id,price_cost,1,dbo.GetItemBalance(products_id,@warehouse_id) FROM tbl_products_trn WHERE products_id=@productsup_id
+INSERT INTO tbl_inventory (trx_type_id,serial,trx_date,warehouse_id,products_id,price_cost,product_quantity,Balance)
+SELECT 10,@serial,GETDATE(),@warehouse_id,products_id,price_cost,@pack,dbo.GetItemBalance(products_id,@warehouse_id) FROM tbl_products_trn WHERE products_id=@products_id
+END
+GO
+CREATE PROCEDURE Change_small_units_sales_price @products_id varchar(25),@product_price1 decimal(18,3),@product_price2 decimal(18,3),@product_price3 decimal(18,3) AS
+BEGIN
+DECLARE @pack decimal(18,3)=(SELECT productspack FROM tbl_products_trn WHERE products_id=@products_id)
+IF @pack>0 UPDATE tbl_products_trn SET product_price=@product_price1/@pack,product_price2=@product_price2/@pack,product_price3=@product_price3/@pack WHERE productsup_id=@products_id
+END
+GO
+CREATE PROCEDURE Change_small_units_purchase_price @products_id varchar(25),@product_price decimal(18,3) AS
+BEGIN
+DECLARE @pack decimal(18,3)=(SELECT productspack FROM tbl_products_trn WHERE products_id=@products_id)
+IF @pack>0 UPDATE tbl_products_trn SET price_cost=@product_price/@pack WHERE productsup_id=@products_id
+END
+GO
+INSERT INTO tbl_settings (store_name,cUser) VALUES (N'EvsaNex','admin')
+INSERT INTO tbl_branches (branch_name,database_name,files_database_name) VALUES (N'Main branch',N'{DB}',N'{FDB}')
+INSERT INTO BranchPrivileges (branch_id,UserID,CanView) VALUES (1,1,1)
+INSERT INTO tbl_branchno_mst (branchno) VALUES ('01')
+INSERT INTO tbl_warehouses (warehouse_name) VALUES (N'Main warehouse')
+INSERT INTO WarehousePrivileges (warehouse_id,UserID,CanView,default_warehouse) VALUES (1,1,1,1)
+INSERT INTO tbl_currencies (currency_name,currency_code,exchange_rate,ones_name,two_name,other_name,part_ones_name,part_two_name,part_other_name)
+VALUES (N'Dollar','USD',1,N'دولار',N'دولاران',N'دولارات',N'سنت',N'سنتان',N'سنتات')
+INSERT INTO tbl_tax (ID,Name,Ratio) VALUES (1,N'VAT 15%',15),(2,N'Zero rated',0)
+INSERT INTO tbl_payment_type (ID,payment_type) VALUES (1,N'Cash'),(2,N'Credit'),(3,N'Card'),(4,N'Cheque'),(5,N'Purchase order'),(6,N'Quotation'),(7,N'Discount')
+INSERT INTO tbl_productunit_cod (productunit) VALUES (N'Piece'),(N'Box'),(N'Kg')
+INSERT INTO SysLanguage (Name,Code,RTL) VALUES (N'English','en',0),(N'العربية','ar',1)
+INSERT INTO MainGrid (ID,ParentID,Title,FormName,IsGroup,OrderIndex) VALUES (1,0,N'Sales POS','frmSalesPOS',0,1),(2,0,N'Purchases POS','frmPurchasePOS',0,2),
+(3,0,N'Sales','frmOpenWindows',1,3),(4,0,N'Purchases','frmOpenWindows',1,4),(5,0,N'Products','frmOpenWindows',1,5),(6,0,N'Inventory','frmOpenWindows',1,6),
+(7,0,N'Safe','frmOpenWindows',1,7),(8,0,N'Customers','frmCustomers',0,8),(9,0,N'Suppliers','frmSuppliers',0,9),(10,0,N'Reports','frmOpenReports',0,10),
+(11,3,N'Sales invoices','frmSalesBills',0,11),(12,3,N'Sales return','frmSalesReturnPOS',0,12),(13,3,N'Sales returns','frmSalesReturnBills',0,13),
+(14,3,N'Sales quotations','frmSalesQuotation',0,14),(15,3,N'Customers payments','frmCustomersPayments',0,15),(16,4,N'Purchase invoices','frmPurchasesBills',0,16),
+(17,4,N'Purchase return','frmPurchaseReturnPOS',0,17),(18,4,N'Purchase returns','frmPurchasesReturnBills',0,18),(19,4,N'Purchase orders','frmPurchasesOrders',0,19),
+(20,4,N'Suppliers payments','frmSuppliersPayments',0,20),(21,5,N'New product','frmNewProduct',0,21),(22,5,N'Categories','frmClassifications',0,22),
+(23,5,N'Units','frmUnits',0,23),(24,5,N'Packages','frmPackages',0,24),(25,5,N'Edit prices','frmEditPrices',0,25),(26,5,N'Import products','frmImportProducts',0,26),
+(27,5,N'Price checker','PriceScaner',0,27),(28,6,N'Stock adjustment','frmAdjStock',0,28),(29,6,N'Damaged products','frmWasteProduct',0,29),
+(30,6,N'Transfers','frmTransferes',0,30),(31,6,N'Release order','frmReleaseOrder',0,31),(32,6,N'Store transactions','frmStoreTransactions',0,32),
+(33,7,N'Safe balance','frmSafeBalance',0,33),(34,7,N'Safe deposit and withdrawal','frmSafe',0,34),(35,7,N'Safe transfer','SafeTransfers',0,35),
+(36,7,N'Safe transactions','frmSafeTransactions',0,36)
+INSERT INTO SystemMenu (ID,ParentId,Title,FormName,IsGroup,ImageIndex,NodeOrder) VALUES (1,0,N'Settings','',1,4,1),(2,1,N'Users','frmUsers',0,16,2),
+(3,1,N'E-invoicing','frmJordonQR',0,17,3),(4,1,N'Branches','frmBranches',0,12,4),(5,1,N'Warehouses','frmWarehouses',0,27,5),(6,1,N'Currencies','frmCurrencies',0,21,6),
+(7,1,N'Print settings','frmPrintSettings',0,7,7),(8,1,N'Languages','frmSysLanguage',0,11,8),(9,1,N'Backup','DataBackup',0,13,9),(10,1,N'Change password','frmChangePW',0,8,10)
+INSERT INTO ReportsList (ID,ParentID,Title,FilterForm) VALUES (-2,0,N'Users',''),
+(1,0,N'Products and stock',''),
+(2,30,N'Stock and sales by warehouse','filterCategory'),
+(3,1,N'Product card','filterProduct'),
+(4,1,N'Stock value at cost','ProductsReportFilter'),
+(5,1,N'Products about to expire','ProductsReportFilter'),
+(6,1,N'Stock value at price 1','ProductsReportFilter'),
+(7,1,N'Stock value at price 2','ProductsReportFilter'),
+(8,1,N'Stock value at price 3','ProductsReportFilter'),
+(9,1,N'Price list 1','filterCategory'),
+(10,1,N'Price list 2','filterCategory'),
+(11,1,N'Price list 3','filterCategory'),
+(12,1,N'Price lists','filterCategory'),
+(13,1,N'Cost and price lists','filterCategory'),
+(14,1,N'Prices including tax','ProductsReportFilter'),
+(15,1,N'Stock value at sale price','ProductsReportFilter'),
+(16,1,N'Stock value at cost price','ProductsReportFilter'),
+(17,1,N'Expired products','ProductsReportFilter'),
+(18,1,N'Last purchase prices','filterCategory'),
+(19,1,N'Products expiry dates','ProductsReportFilter'),
+(20,1,N'Stock value by warehouse','ProductsReportFilter'),
+(21,0,N'Suppliers',''),
+(22,21,N'Suppliers list',''),
+(23,21,N'Supplier statement','SupplierCard'),
+(24,21,N'Suppliers balances',''),
+(25,0,N'Customers',''),
+(26,25,N'Customers list',''),
+(27,25,N'Customer statement','CustomerCard'),
+(28,0,N'Sales',''),
+(29,0,N'Purchases',''),
+(30,0,N'Inventory',''),
+(31,0,N'Safe and expenses',''),
+(32,0,N'Profits',''),
+(33,0,N'Taxes',''),
+(35,31,N'Safe statement','SafeCard'),
+(42,28,N'Credit sales invoices',''),
+(43,28,N'Sales returns details',''),
+(44,28,N'Sales invoices details',''),
+(45,28,N'Sales quotations',''),
+(46,33,N'Sales tax by product',''),
+(47,33,N'Sales tax by customer',''),
+(48,25,N'Customers balances',''),
+(53,25,N'Customer sales invoices','filterCustomer'),
+(54,25,N'Customer invoices summary','filterCustomer'),
+(55,25,N'Customer sales returns','filterCustomer'),
+(56,25,N'Customer receipt vouchers','filterCustomer'),
+(58,25,N'Customer payment vouchers','filterCustomer'),
+(59,25,N'Customer payments','filterCustomer'),
+(60,25,N'Customer sales by product','filterCustomer'),
+(61,25,N'Customers payments',''),
+(62,25,N'Customers payments by payment type','filterCustomerPaymentType'),
+(65,29,N'Purchase returns details',''),
+(66,29,N'Purchase invoices details',''),
+(67,29,N'Purchase orders',''),
+(68,21,N'Suppliers balances by currency',''),
+(71,21,N'Supplier purchase invoices','filterSupplier'),
+(72,21,N'Supplier invoices summary','filterSupplier'),
+(73,21,N'Supplier payment vouchers','filterSupplier'),
+(74,21,N'Supplier receipt vouchers','filterSupplier'),
+(75,21,N'Supplier payments','filterSupplier'),
+(76,21,N'Supplier purchases by product','filterSupplier'),
+(77,21,N'Suppliers payments',''),
+(78,21,N'Suppliers payments by payment type','filterSupplierPaymentType'),
+(79,30,N'Stock movement by warehouse',''),
+(80,30,N'Stock by category',''),
+(81,30,N'Stock by product and category','filterCategory'),
+(82,30,N'Expiry by warehouse',''),
+(84,30,N'Damaged products',''),
+(86,32,N'Balance sheet',''),
+(87,32,N'Balance sheet summary',''),
+(88,32,N'Sales and purchases summary',''),
+(89,32,N'Sales, purchases and returns summary',''),
+(90,31,N'Expenses',''),
+(91,31,N'Expenses by account',''),
+(92,31,N'Account expenses','filterAccount'),
+(94,32,N'Daily summary',''),
+(95,28,N'Sold quantities by product',''),
+(96,28,N'Invoices count by payment type',''),
+(97,28,N'Sales by product',''),
+(98,31,N'Expenses by type',''),
+(99,28,N'Sales summary',''),
+(101,28,N'Sales by category',''),
+(102,28,N'Sales of a category','filterCategory'),
+(103,28,N'Cash sales',''),
+(104,28,N'Credit sales',''),
+(105,28,N'Card sales',''),
+(106,28,N'Cheque sales',''),
+(107,28,N'Credit sales invoices and payments',''),
+(108,28,N'Sales by customer',''),
+(109,32,N'Profit summary',''),
+(110,32,N'Net profit',''),
+(111,32,N'Profit by invoice',''),
+(112,32,N'Profit by customer',''),
+(113,32,N'Profit by category','filterCategory'),
+(114,28,N'Item discounts by product',''),
+(115,28,N'Item discounts by category',''),
+(116,28,N'Invoice discounts by customer',''),
+(117,25,N'Discounts granted to customers',''),
+(118,28,N'Invoice discounts',''),
+(119,29,N'Purchases summary',''),
+(120,29,N'Purchases and returns',''),
+(121,29,N'Purchases by category',''),
+(122,29,N'Cash purchases',''),
+(123,29,N'Credit purchases',''),
+(124,29,N'Card purchases',''),
+(125,29,N'Cheque purchases',''),
+(126,29,N'Credit purchase invoices and payments',''),
+(127,29,N'Purchases by supplier',''),
+(128,30,N'Stock and sales by warehouse (all)',''),
+(129,1,N'Products with several barcodes','ProductsReportFilter'),
+(131,-2,N'Users activity log','filterUser'),
+(132,33,N'Sales tax details',''),
+(133,33,N'Sales tax by invoice',''),
+(134,33,N'Sales returns tax details',''),
+(135,33,N'Sales returns tax by invoice',''),
+(136,33,N'Purchases tax details',''),
+(137,33,N'Purchases tax by invoice',''),
+(138,33,N'Purchase returns tax details',''),
+(139,33,N'Purchase returns tax by invoice',''),
+(141,28,N'Gifts by product',''),
+(142,28,N'Gifts by category',''),
+(143,28,N'Gifts by customer',''),
+(144,28,N'Gifts by invoice',''),
+(145,1,N'Stock value at price','ProductsReportFilter'),
+(146,25,N'Customer balance','filterCustomer'),
+(148,29,N'Purchase discounts by supplier',''),
+(149,21,N'Discounts from suppliers',''),
+(150,29,N'Purchase invoice discounts',''),
+(151,33,N'Sales tax by product and rate',''),
+(152,33,N'Sales tax by customer and rate',''),
+(153,32,N'Balance sheet (detailed)',''),
+(154,32,N'Profit and loss',''),
+(155,32,N'Purchases profit',''),
+(156,33,N'Sales and returns tax',''),
+(157,33,N'Purchases and returns tax',''),
+(158,1,N'Stock at cost','ProductsReportFilter'),
+(159,1,N'Stock with expiry dates','ProductsReportFilter')
+".Replace("{DB}", _Database).Replace("{FDB}", _Database.Replace("ZalteDor", "ZalteDorFiles"));
+        }
     }
 }

@@ -597,7 +597,7 @@ WHERE SUBSTRING(serial, 1, 6) = 'SR'+@branch + RIGHT(YEAR(GETDATE()), 2);
         {
             if (string.IsNullOrEmpty(this.currency_id.Text))
             {
-                SYS.ErrorMsgBox((object)"Please enter currency", false);
+                SYS.ErrorMsgBox("Please enter currency", false);
             }
             else
             {

@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using System.IO;
 
 using Zalvolin.Torvodex;
-using ZatcaV2.MICRO;
 
 namespace EvsaNex
 {

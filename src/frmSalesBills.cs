@@ -172,9 +172,9 @@ namespace EvsaNex
             net.ContextImageOptions.Image = Resources.mony;
             GV.Columns["net"].ColumnEdit = net;
 
-            RepositoryItemCheckEdit Reported = new RepositoryItemCheckEdit();
-            Reported.CheckBoxOptions.Style = DevExpress.XtraEditors.Controls.CheckBoxStyle.CheckedGlyph;
-            GV.Columns["REPORTED"].ColumnEdit = Reported;
+            RepositoryItemCheckEdit ReportedEdit = new RepositoryItemCheckEdit();
+            ReportedEdit.CheckBoxOptions.Style = DevExpress.XtraEditors.Controls.CheckBoxStyle.CheckedGlyph;
+            GV.Columns["REPORTED"].ColumnEdit = ReportedEdit;
 
             GV.Columns["Edit"].ColumnEdit = SYS.GridButton("Edit", Resources._48763_file_edit_icon);
             GV.Columns["Del"].ColumnEdit = SYS.GridButton("Delete", Resources.del);

@@ -5,6 +5,7 @@ using Org.BouncyCastle.Asn1.Sec;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Asn1.X9;
 using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Pkcs;
@@ -214,6 +215,7 @@ namespace EvsaNex
                     mode = Mode.PRODUCTION;
                 else
                     mode = Mode.SANDBOX;
+                GlobalVariables.BaseUrl = Properties.Settings.Default.ZatcaUrl;
                 ApiRequestLogic api = new ApiRequestLogic(mode);
                 ComplianceCsrResponse complianceCsrResponse = new ComplianceCsrResponse();
                 if (mode==Mode.SANDBOX)
@@ -263,6 +265,7 @@ namespace EvsaNex
                     mode = Mode.PRODUCTION;
                 else
                     mode = Mode.SANDBOX;
+                GlobalVariables.BaseUrl = Properties.Settings.Default.ZatcaUrl;
                 ApiRequestLogic api = new ApiRequestLogic(mode);
                 ComplianceCsrResponse complianceCsrResponse = new ComplianceCsrResponse();
                 complianceCsrResponse = api.GetProductionCSIDAPI(_RequestId, _Publickey, _Secret);

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using EvsaNex.DAO;
-using EvsaNex.BL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using EvsaNex.PL;
 
 namespace EvsaNex
 {

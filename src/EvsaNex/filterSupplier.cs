@@ -24,7 +24,7 @@ namespace EvsaNex
             Path = _Path;
             if (SYS.RTL)
             {
-                RightToLeft = RightToLeft.Yes;
+                RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 RightToLeftLayout = true;
             }
             SYS.TranslateGroupControls(g1);

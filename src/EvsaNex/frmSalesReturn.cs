@@ -77,9 +77,9 @@ namespace EvsaNex
                         return;
                     }
 
-                frmSalesReturnPOS f = new frmSalesReturnPOS();
-                f.invoiceold_no = invoiceold_no.EditValue == null ? "" : invoiceold_no.EditValue.ToString();
-                f.Show();
+                frmSalesReturnPOS fr = new frmSalesReturnPOS();
+                fr.invoiceold_no = invoiceold_no.EditValue == null ? "" : invoiceold_no.EditValue.ToString();
+                fr.Show();
                 Close();
                 return;
             }

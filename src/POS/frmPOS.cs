@@ -136,7 +136,7 @@ namespace EvsaNex
 
             if (SYS.RTL)
             {
-                this.RightToLeft = RightToLeft.Yes;
+                this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 this.RightToLeftLayout = true;
 
                 btnShowHideItems.Location = new System.Drawing.Point(sc1.Panel1.Width - (btnShowHideItems.Location.X + btnShowHideItems.Width), btnShowHideItems.Location.Y);

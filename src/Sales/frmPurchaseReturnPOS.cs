@@ -67,7 +67,7 @@ namespace EvsaNex
                             NewSerial = DB.ExScalar(query, new List<SqlParameter>
                 {
                     new SqlParameter("@branch", b2)
-                }, pBeDataAdapter: true);
+                }, true);
                         }
                     }
                     for (int i = 0; i < GV2.RowCount; i++)
@@ -104,7 +104,7 @@ namespace EvsaNex
                             new SqlParameter("@returnInvoiceText", SYS.Translate("From returning purchase invoice No. ")),
                             new SqlParameter("@returnPurchasesText", SYS.Translate("Return purchases No. ")),
                             new SqlParameter("@fromSupplierText", SYS.Translate("from supplier"))
-                        }, pBeDataAdapter: true);
+                        }, true);
                     }
                 }
                 if (Mode == 2)
@@ -129,7 +129,7 @@ namespace EvsaNex
                     new SqlParameter("@old_exchange_rate", DT8.Rows[0]["exchange_rate"].ToString()),
                     new SqlParameter("@old_net", DT8.Rows[0]["net"].ToString()),
                     new SqlParameter("@User", SYS.UserName)
-                }, pBeDataAdapter: false, pExceptionCode: true);
+                }, false, true);
                     for (int j = 0; j < GV2.RowCount; j++)
                     {
                         NewSerial = InvoiceSerial;
@@ -165,7 +165,7 @@ namespace EvsaNex
                             new SqlParameter("@returnInvoiceText", SYS.Translate("From returning purchase invoice No. ")),
                             new SqlParameter("@returnPurchasesText", SYS.Translate("Return purchases No. ")),
                             new SqlParameter("@fromSupplierText", SYS.Translate("from supplier"))
-                        }, pBeDataAdapter: false, pExceptionCode: true);
+                        }, false, true);
                     }
                 }
                 result = true;
@@ -348,11 +348,11 @@ namespace EvsaNex
             {
                 if (bool.Parse(SYS.Sys_Setting.Rows[0]["show_qty_sales_search"].ToString()))
                 {
-                    DB.FillBarcodeList("P.products_id", "CONCAT(productunit,' ',product_name,' (',FORMAT(BL.Balance,'##.###'),')')", ref cBarcode, pRadio: true, int.Parse(warehouse_id.EditValue.ToString()), cBarcode.Text);
+                    DB.FillBarcodeList("P.products_id", "CONCAT(productunit,' ',product_name,' (',FORMAT(BL.Balance,'##.###'),')')", ref cBarcode, true, int.Parse(warehouse_id.EditValue.ToString()), cBarcode.Text);
                 }
                 else
                 {
-                    DB.FillBarcodeList("P.products_id", "CONCAT(productunit,' ',product_name)", ref cBarcode, pRadio: false, int.Parse(warehouse_id.EditValue.ToString()), cBarcode.Text);
+                    DB.FillBarcodeList("P.products_id", "CONCAT(productunit,' ',product_name)", ref cBarcode, false, int.Parse(warehouse_id.EditValue.ToString()), cBarcode.Text);
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace EvsaNex
 
             if (SYS.RTL)
             {
-                this.RightToLeft = RightToLeft.Yes;
+                this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 this.RightToLeftLayout = true;
             }
             SYS.TranslateGroupControls(g1);

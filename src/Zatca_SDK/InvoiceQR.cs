@@ -306,7 +306,7 @@ namespace EvsaNex
                     httpClient.DefaultRequestHeaders.Add("Secret-Key", Onboarding.Secret); 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
                     var content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(Invoice), System.Text.Encoding.UTF8, "application/json");                
-                    var response= httpClient.PostAsync("https://backend.jofotara.gov.jo/core/invoices/",content).Result;
+                    var response= httpClient.PostAsync(Properties.Settings.Default.JoFotaraUrl,content).Result;
                     var responseContent = response.Content.ReadAsStringAsync().Result;
                     jInvoiceResult Result = new jInvoiceResult();
                     if (response.IsSuccessStatusCode)
@@ -383,7 +383,7 @@ namespace EvsaNex
                     new SqlParameter("@InvoiceTypeName", zInvoice.invoiceTypeCode.Name),
                     new SqlParameter("@ReferencePIH", result.PIH)
                     });
-                    string Foldername = result.SingedXMLFileNameFullPath.Substring(0, result.SingedXMLFileNameFullPath.IndexOf("\\Signed"));
+                    string Foldername = result.SingedXMLFileNameFullPath.Substring(0, result.SingedXMLFileNameFullPath.IndexOf(System.IO.Path.DirectorySeparatorChar + "Signed"));
                     clearFolder(Foldername);
                 }
 
@@ -413,6 +413,7 @@ namespace EvsaNex
             request.uuid = UUID;
             if (Onboarding.zCategory == (int)Zatca.EInvoice.SDK.Mode.Production) mode = Zatca.EInvoice.SDK.Mode.Production; else if (Onboarding.zCategory == (int)Zatca.EInvoice.SDK.Mode.Developemnt) mode = Zatca.EInvoice.SDK.Mode.Developemnt; else mode = Zatca.EInvoice.SDK.Mode.Simulation;
 
+            Zatca.EInvoice.SDK.GlobalVariables.BaseUrl = Properties.Settings.Default.ZatcaUrl;
             Zatca.EInvoice.SDK.ApiRequestLogic request1 = new Zatca.EInvoice.SDK.ApiRequestLogic(mode);
 
             if (mode == Zatca.EInvoice.SDK.Mode.Simulation | SendTest)

@@ -400,6 +400,15 @@ namespace EvsaNex
             GridLocalizer.Active = new MyGridLocalizer();
         }
 
+        private static void Grid_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        {
+            if (e.Menu == null) return;
+            foreach (DevExpress.Utils.Menu.DXMenuItem item in e.Menu.Items)
+            {
+                item.Caption = Translate(item.Caption);
+            }
+        }
+
         public static void ErrorMsgBox(string MessageDescription, bool SkipTranslatio = false)
         {
             XtraMessageBox.Show(SkipTranslatio ? MessageDescription : Translate(MessageDescription), Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -56,7 +56,7 @@ namespace EvsaNex
                 " EXEC TrxLog @systemlogno, @systemlogtype, 0, @SaveSafe,@User, 'SaveSafe';", new List<SqlParameter>()
                 { new SqlParameter("@serial", Serial),
                   new SqlParameter("@notes", SYS.Translate("Canceled purchase return No: ")),
-                  new SqlParameter("@SaveSafe",SaveSafe.IsOn), new SqlParameter("@User",SYS.UserName)}, showProgress: true);
+                  new SqlParameter("@SaveSafe",SaveSafe.IsOn), new SqlParameter("@User",SYS.UserName)}, ShowError: true);
                
             }
             deleted = true;

@@ -239,7 +239,7 @@ namespace EvsaNex
             }
             else
             {
-                frmSettings frm = new frmSettings();
+                frmPrintSettings frm = new frmPrintSettings();
                 frm.ShowDialog();
             }
             if (SYS.RTL)

@@ -148,4 +148,28 @@ namespace EvsaNex
         public string EinvCategory { get; set; }
         public string EinvMessage { get; set; }
     }
+    public class AccountingCustomerParty
+    {
+        public PartyLegalEntity PartyLegalEntity { get; set; }
+    }
+    public class TaxSubtotal
+    {
+        public decimal TaxableAmount { get; set; }
+        public decimal TaxAmount { get; set; }
+        public TaxCategory TaxCategory { get; set; }
+    }
+    public class LegalMonetaryTotal
+    {
+        public decimal TaxExclusiveAmount { get; set; }
+        public decimal TaxInclusiveAmount { get; set; }
+        public decimal AllowanceTotalAmount { get; set; }
+        public decimal PayableAmount { get; set; }
+    }
+    public class jInvoiceResult
+    {
+        public string EINV_STATUS { get; set; }
+        public string EINV_QR { get; set; }
+        public string EINV_SINGED_INVOICE { get; set; }
+        public EinvResult EINV_RESULTS { get; set; }
+    }
 }

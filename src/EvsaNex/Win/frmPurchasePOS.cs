@@ -173,7 +173,7 @@ namespace EvsaNex
             }
             else
             {
-                frmSettings f = new frmSettings();
+                frmPrintSettings f = new frmPrintSettings();
                 f.ShowDialog();
             }
 
@@ -181,7 +181,7 @@ namespace EvsaNex
 
             if (SYS.RTL)
             {
-                this.RightToLeft = RightToLeft.Yes;
+                this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 this.RightToLeftLayout = true;
                 btnShowHideItems.Location = new Point(sc1.Panel1.Width - (btnShowHideItems.Location.X + btnShowHideItems.Width), btnShowHideItems.Location.Y);
                 btnShowCategories.Location = new Point(sc2.Panel2.Width - (btnShowCategories.Location.X + btnShowCategories.Width), btnShowCategories.Location.Y);

@@ -1,5 +1,4 @@
 using EvsaNex.Properties;
-using EvsaNex.sub;
 using System;
 using System.Collections.Generic;
 using System.Linq;

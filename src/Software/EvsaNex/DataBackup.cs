@@ -45,7 +45,7 @@ namespace EvsaNex
             {
                 if (backupDialog.FileName != "")
                 {
-                    DB.ExNonQuery("BACKUP DATABASE " + DB.Database + " TO DISK =@Path WITH   INIT, STATS = 10; ", new List<SqlParameter>() { new SqlParameter("@Path", backupDialog.FileName), }, noMsg: true);
+                    DB.ExNonQuery("BACKUP DATABASE " + DB.Database + " TO DISK =@Path WITH   INIT, STATS = 10; ", new List<SqlParameter>() { new SqlParameter("@Path", backupDialog.FileName), }, ShowError: false);
 
                     if (System.IO.File.Exists(backupDialog.FileName))
                     {
@@ -55,7 +55,7 @@ namespace EvsaNex
                     DB.ExNonQuery(@"DECLARE @systemlogno varchar(25) = 'BACKUP';  DECLARE @systemlogtype varchar(50) = 'take data backup';  EXEC TrxLog @systemlogno, @systemlogtype, NULL, '', @User, '';", new List<SqlParameter>()
                 {
                     new SqlParameter("@User", SYS.UserName),
-                }, noMsg: true);
+                }, ShowError: false);
                 }
             }
         }
@@ -116,7 +116,7 @@ namespace EvsaNex
                     {
                     new SqlParameter("@User", SYS.UserName),
                     new SqlParameter("@FileName", bakPath),
-                    }, noMsg: true);
+                    }, ShowError: false);
 
                 string restoreSql = @"
             USE MASTER;
@@ -145,7 +145,7 @@ namespace EvsaNex
                 DB.ExNonQuery(restoreSql, new List<SqlParameter>
                                         {
                                             new SqlParameter("@Path", bakPath)
-                                        }, noMsg: true);
+                                        }, ShowError: false);
 
                 DB.DbUodate();
                 SYS.Sys_Setting = new DataTable();
@@ -154,7 +154,7 @@ namespace EvsaNex
                 SYS.InfoMsgBox("Data restored successfully");
                 if (SYS.Sys_Setting.Rows[0]["country"].ToString() == "12")
                 {
-                    DB.ExNonQuery("UPDATE Tax_Seller SET Secret='123' ", null, noMsg: true);
+                    DB.ExNonQuery("UPDATE Tax_Seller SET Secret='123' ", null, ShowError: false);
                 }
 
                 SYS.SysClose = true;
@@ -222,10 +222,10 @@ namespace EvsaNex
                     DB.ExNonQuery(@"DECLARE @systemlogno varchar(25) = 'BACKUP';  DECLARE @systemlogtype varchar(50) = 'take image backup';  EXEC TrxLog @systemlogno, @systemlogtype, NULL, '', @User, '';", new List<SqlParameter>()
                     {
                        new SqlParameter("@User", SYS.UserName),
-                    }, noMsg: true
+                    }, ShowError: false
                     );
 
-                    DB.ExNonQuery("BACKUP DATABASE " + DB.FilesDatabase + " TO DISK =@Path WITH  INIT, STATS = 10; ", new List<SqlParameter>() { new SqlParameter("@Path", restoreDialog.FileName), }, noMsg: true);
+                    DB.ExNonQuery("BACKUP DATABASE " + DB.FilesDatabase + " TO DISK =@Path WITH  INIT, STATS = 10; ", new List<SqlParameter>() { new SqlParameter("@Path", restoreDialog.FileName), }, ShowError: false);
 
                     if (System.IO.File.Exists(restoreDialog.FileName))
                     {
@@ -254,7 +254,7 @@ namespace EvsaNex
                         {
                             new SqlParameter("@User", SYS.UserName),
                             new SqlParameter("@FileName", restoreDialog.FileName),
-                        }, noMsg: true
+                        }, ShowError: false
                         );
 
                         DB.ExNonQuery(@"USE MASTER;
@@ -273,7 +273,7 @@ namespace EvsaNex
                             REPLACE,
                             STATS = 10;
                             ALTER DATABASE " + DB.FilesDatabase + @"
-                            SET MULTI_USER", new List<SqlParameter> { new SqlParameter("@Path", restoreDialog.FileName) }, noMsg: true);
+                            SET MULTI_USER", new List<SqlParameter> { new SqlParameter("@Path", restoreDialog.FileName) }, ShowError: false);
 
                         SYS.InfoMsgBox("Data restored successfully");
                     }
@@ -294,7 +294,7 @@ namespace EvsaNex
             DB.ExNonQuery("UPDATE tbl_settings SET daily_backup=@daily_backup ", new List<SqlParameter>
             {
                 new SqlParameter("@daily_backup", daily_backup.Checked)
-            }, noMsg: true);
+            }, ShowError: false);
 
             SYS.Sys_Setting.Rows[0]["daily_backup"] = daily_backup.Checked;
         }
@@ -304,7 +304,7 @@ namespace EvsaNex
             DB.ExNonQuery("UPDATE tbl_settings SET backup_path=@backup_path ", new List<SqlParameter>
            {
                new SqlParameter("@backup_path", backup_path.Text)
-           }, noMsg: true);
+           }, ShowError: false);
 
             SYS.Sys_Setting.Rows[0]["backup_path"] = backup_path.Text;
         }
@@ -324,7 +324,7 @@ namespace EvsaNex
             DB.ExNonQuery("UPDATE tbl_settings SET backup_days=@backup_days ", new List<SqlParameter>
            {
                new SqlParameter("@backup_days", backup_days.Value)
-           }, noMsg: true);
+           }, ShowError: false);
 
             SYS.Sys_Setting.Rows[0]["backup_days"] = backup_days.Value;
         }

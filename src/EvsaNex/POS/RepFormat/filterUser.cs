@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using EvsaNex.DataDAL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -83,6 +83,12 @@ namespace EvsaNex
             }
         }
 
+        // Brings a database made by an earlier start up to what DBscripts.GetScript makes (IF NOT EXISTS form);
+        // the script is still its first version, so there is nothing to add yet.
+        public static void DbUodate()
+        {
+        }
+
         public static bool act2()
         {
             string _Query = "DELETE FROM tbl_atype;\r\n                                  " +

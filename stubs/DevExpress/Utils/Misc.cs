@@ -1,0 +1,66 @@
+// Stand-in for DevExpress (not the real library): DevExpress.Utils menus, flyout panel, popup and look-and-feel types, written from the program's callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils.Menu
+{
+    public interface IDXMenuManager { }
+    public class DXMenuItem { public string Caption { get; set; } }
+    public class DXSubMenuItem : DXMenuItem { public List<DXMenuItem> Items { get; } = new List<DXMenuItem>(); }
+    public class DXPopupMenu : DXSubMenuItem { }
+}
+
+namespace DevExpress.Utils.Win
+{
+    public interface IPopupControl { Control PopupWindow { get; } }
+}
+
+namespace DevExpress.Utils
+{
+    public class FlyoutPanelButtonOptions { public int ButtonPanelHeight { get; set; } }
+
+    // A panel that shows beside its owner control when asked.
+    public class FlyoutPanel : Panel, ISupportInitialize
+    {
+        public FlyoutPanel() { Visible = false; }
+        public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
+        public Control OwnerControl { get; set; }
+        public bool ShowBeakForm(Point location)
+        {
+            var form = (OwnerControl ?? Parent)?.FindForm();
+            if (form == null) return false;
+            if (Parent != form) form.Controls.Add(this);
+            Location = form.PointToClient(location);
+            Visible = true; BringToFront();
+            return true;
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class FlyoutPanelControl : Panel, ISupportInitialize
+    {
+        public FlyoutPanel FlyoutPanel { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = "";
+        public string ActiveSvgPaletteName { get; set; } = "";
+        public event EventHandler StyleChanged;
+    }
+
+    public static class DXSkinColors
+    {
+        public static class FillColors { public static Color Primary => SystemColors.Highlight; }
+    }
+}

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the program, the stand-ins and the tests, starts the SQL Server stand-in on a test port with an empty
+# data folder, runs the tests under Mono (in Xvfb when there is no display) and stops the stand-in.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build EvsaNex.sln -v q -nologo
+PORT=${EVSA_TEST_PORT:-14333}
+DATA=$(mktemp -d)
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$PORT" --data "$DATA" > "$DATA/server.log" 2>&1 &
+SERVER=$!
+trap 'kill $SERVER 2>/dev/null || true' EXIT
+for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.2; done
+RUN="mono $HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+[ -n "${DISPLAY:-}" ] || RUN="xvfb-run -a $RUN"
+EVSA_TEST_SERVER="127.0.0.1,$PORT" $RUN tests/EvsaNex.Tests/bin/Debug/net48/EvsaNex.Tests.dll -noappdomain -parallel none
