@@ -150,7 +150,7 @@ partial class Session
     void ExecText(string sql, Frame f)
     {
         var frag = new TSql160Parser(true).Parse(new StringReader(sql), out var errs);
-        if (errs.Count > 0) throw new Exception($"Incorrect syntax near line {errs[0].Line}: {errs[0].Message}");
+        if (errs.Count > 0) throw new Exception(errs[0].Message);
         foreach (var b in ((TSqlScript)frag).Batches) ExecList(b.Statements, f, sql);
     }
 

@@ -112,7 +112,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged()
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);
-            PropertiesCore.RaiseEditValueChanged(this);
         }
         public event EventHandler EditValueChanged;
         public object OldEditValue { get; private set; }
@@ -124,7 +123,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public event QueryProcessKeyEventHandler QueryProcessKey;
         public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
-        public new BorderStyles BorderStyle { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

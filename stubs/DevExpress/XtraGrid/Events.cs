@@ -1,7 +1,6 @@
 // Stand-in for DevExpress (not the real library): event args and handlers of the grid views, written from the program's callers.
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress (not the real library): GridView, shown as a DataGridView over the DataSource rows, written from the program's callers.
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -100,7 +99,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             find.TextChanged += (s, e) => ApplyFind();
             panel.HandleCreated += (s, e) => UpdateChrome();
             dgv.CurrentCellChanged += (s, e) => { if (!Syncing && dgv.ContainsFocus && dgv.CurrentCell != null) SetFocused(dgv.CurrentCell.RowIndex); };
-            dgv.DataBindingComplete += (s, e) => ShowFocus();
+            dgv.DataBindingComplete += (s, e) => { Resubscribe(); ShowFocus(); };
             dgv.CellMouseClick += (s, e) =>
             {
                 if (e.Button == MouseButtons.Right) ShowMenu(e.RowIndex < 0 ? ColumnOf(e.ColumnIndex) : null);
@@ -164,6 +163,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.MultiSelect = OptionsSelection.MultiSelect;
             dgv.SelectionMode = Editable && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            dgv.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
             if (RowHeight > 0) dgv.RowTemplate.Height = RowHeight;
             UpdateTotalSummary();
         }
@@ -276,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var c = ColumnOf(e.ColumnIndex);
             if (c == null || (e.RowIndex < 0 ? CustomDrawColumnHeader == null : CustomDrawCell == null)) return;
-            e.PaintBackground(e.CellBounds, e.RowIndex >= 0 && dgv.Rows[e.RowIndex].Selected);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground | DataGridViewPaintParts.Border);
             var app = new AppearanceObject { Font = e.CellStyle.Font, ForeColor = e.CellStyle.ForeColor };
             var cache = new GraphicsCache(e.Graphics);
             CustomDrawEventArgs args = e.RowIndex < 0
@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : (CustomDrawEventArgs)new RowCellCustomDrawEventArgs(cache, e.CellBounds, app, e.RowIndex, c);
             if (e.RowIndex < 0) CustomDrawColumnHeader(this, (ColumnHeaderCustomDrawEventArgs)args);
             else CustomDrawCell(this, (RowCellCustomDrawEventArgs)args);
-            if (!args.Handled) e.PaintContent(e.CellBounds);
+            if (!args.Handled) e.Paint(e.CellBounds, DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground);
             e.Handled = true;
         }
 

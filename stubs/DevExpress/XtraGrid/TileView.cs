@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -114,7 +113,7 @@ namespace DevExpress.XtraGrid.Views.Tile
 
         internal void Click(int row, MouseEventArgs e)
         {
-            if (row < 0) return;
+            if (!IsValidRowHandle(row)) return;
             SetFocused(row);
             if (e.Clicks > 1) RaiseDoubleClick(e); else ItemClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(row)));
         }

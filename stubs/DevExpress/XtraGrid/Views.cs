@@ -97,11 +97,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (SortInfo.Count > 0) ApplySort();
             }
             Rebind();
-            if (!changed && lastCount == RowCount) return;
+            if (!changed && lastCount == Count) return;
             int prev = focused;
-            focused = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            focused = Count > 0 ? 0 : GridControl.InvalidRowHandle;
             ShowFocus();
-            lastCount = RowCount;
+            lastCount = Count;
             RowCountChanged?.Invoke(this, EventArgs.Empty);
             if (prev != focused || focused == 0) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
@@ -109,10 +109,18 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { OnRowChanged(); return; }
-            if (RowCount != lastCount) { lastCount = RowCount; RowCountChanged?.Invoke(this, EventArgs.Empty); }
+            if (Count != lastCount) { lastCount = Count; RowCountChanged?.Invoke(this, EventArgs.Empty); }
             if (focused != GridControl.NewItemRowHandle && !IsValidRowHandle(focused))
-                SetFocused(RowCount > 0 ? Math.Min(Math.Max(focused, 0), RowCount - 1) : GridControl.InvalidRowHandle);
+                SetFocused(Count > 0 ? Math.Min(Math.Max(focused, 0), Count - 1) : GridControl.InvalidRowHandle);
             OnRowChanged();
+        }
+
+        // Puts the view's list handler after the display's, so the display knows of a row before the view's events run.
+        internal void Resubscribe()
+        {
+            if (!(list is IBindingList b)) return;
+            b.ListChanged -= OnListChanged;
+            b.ListChanged += OnListChanged;
         }
 
         internal virtual void Rebind() { }
@@ -139,7 +147,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal virtual GridColumn NewColumn(string field) => new GridColumn { FieldName = field, Name = "col" + field, Visible = true };
 
-        public int RowCount => list?.Count ?? 0;
+        int Count => list?.Count ?? 0;
+        // Counts the row being added too, as its last row.
+        public int RowCount => Count + (pending != null ? 1 : 0);
         public bool IsValidRowHandle(int rowHandle) => (rowHandle >= 0 && rowHandle < RowCount) || (rowHandle == GridControl.NewItemRowHandle && pending != null);
 
         public int FocusedRowHandle
@@ -161,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal object RowObject(int handle) =>
-            handle == GridControl.NewItemRowHandle ? pending : handle >= 0 && handle < RowCount ? list[handle] : null;
+            handle == GridControl.NewItemRowHandle || (pending != null && handle == Count) ? pending : handle >= 0 && handle < Count ? list[handle] : null;
 
         static object ValueOf(object row, string field)
         {
@@ -242,14 +252,14 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = pending;
             pending = null;
             row.Table.Rows.Add(row);
-            int handle = Enumerable.Range(0, RowCount).FirstOrDefault(i => GetDataRow(i) == row);
-            SetFocused(RowCount > 0 ? handle : GridControl.InvalidRowHandle);
+            int handle = Enumerable.Range(0, Count).FirstOrDefault(i => GetDataRow(i) == row);
+            SetFocused(Count > 0 ? handle : GridControl.InvalidRowHandle);
         }
 
         public void DeleteRow(int rowHandle)
         {
-            if (rowHandle == GridControl.NewItemRowHandle && pending != null) { pending = null; SetFocused(RowCount > 0 ? RowCount - 1 : GridControl.InvalidRowHandle); return; }
             var r = RowObject(rowHandle);
+            if (r != null && r == pending) { pending = null; SetFocused(Count > 0 ? Count - 1 : GridControl.InvalidRowHandle); return; }
             if (r is DataRowView drv) drv.Delete();
             else if (r != null && list != null && !list.IsReadOnly && !list.IsFixedSize) list.RemoveAt(rowHandle);
         }

@@ -21,9 +21,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public string Name { get; set; }
 
-        public event EventHandler EditValueChanged;
-        internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
-
         public void BeginInit() { }
         public void EndInit() { }
     }
