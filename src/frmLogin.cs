@@ -45,6 +45,7 @@ namespace EvsaNex
             {
                 SYS.ErrorMsgBox("Wrong user name or password");
                 cPassword.Text = "";
+                cPassword.Focus();
                 return;
             }
             DialogResult = DialogResult.OK;

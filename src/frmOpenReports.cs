@@ -63,10 +63,10 @@ namespace EvsaNex
             string W = filter_warehouse.EditValue?.ToString() ?? "";
             Query = Query.Replace("#NV_Warehouse", W == "" ? "1=1" : "NV.warehouse_id=" + W).Replace("#Products", "1=1");
             if (FilterForm != "ProductsReportFilter") Query = Query.Replace("#StockBalance", W == "" ? "0" : W);
+            string User(string A) => filter_user.EditValue == null ? "1=1" : A + ".cUser=N'" + filter_user.EditValue.ToString().Replace("'", "''") + "'";
             foreach (string A in new[] { "NV", "CB", "SB", "SF", "XP" })
             {
-                Query = Query.Replace("#" + A + "_Currency", filter_currency.EditValue == null ? "1=1" : A + ".currency_id=" + filter_currency.EditValue)
-                    .Replace("#" + A + "_User", filter_user.EditValue == null ? "1=1" : A + ".cUser=N'" + filter_user.EditValue.ToString().Replace("'", "''") + "'");
+                Query = Query.Replace("#" + A + "_Currency", filter_currency.EditValue == null ? "1=1" : A + ".currency_id=" + filter_currency.EditValue).Replace("#" + A + "_User", User(A));
             }
             DateTime FromDate = cFromDate.DateTime.Date, ToDate = cToDate.DateTime.Date.AddDays(1).AddSeconds(-1);
             RepData = new DataTable();
@@ -81,6 +81,8 @@ namespace EvsaNex
                 f.Text = SYS.Translate(R.Rows[0]["Title"].ToString());
                 T.GetField("FromDate")?.SetValue(f, FromDate);
                 T.GetField("ToDate")?.SetValue(f, ToDate);
+                T.GetField("currency_id")?.SetValue(f, Convert.ToInt32(filter_currency.EditValue ?? 0));
+                T.GetField("SF_User")?.SetValue(f, User("SF"));
                 f.ShowDialog();
                 RepData = (DataTable)T.GetField("RepData")?.GetValue(f);
                 Layout = (string)T.GetField("Path")?.GetValue(f) ?? Layout;

@@ -252,6 +252,7 @@ namespace EvsaNex
             this.discount.Name = "discount";
             this.discount.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
             this.discount.TabIndex = 0;
+            this.discount.EditValueChanged += new System.EventHandler(this.cTotal_EditValueChanged);
             // 
             // discount_percent
             // 

@@ -39,7 +39,8 @@ namespace EvsaNex
             System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                DT.Rows[i]["Pic"] = (byte[])converter.ConvertTo(Resources.ResourceManager.GetObject("i" + DT.Rows[i]["ID"].ToString()), typeof(byte[]));
+                object Pic = Resources.ResourceManager.GetObject("i" + DT.Rows[i]["ID"].ToString());
+                if (Pic != null) DT.Rows[i]["Pic"] = (byte[])converter.ConvertTo(Pic, typeof(byte[]));
             }
             GC.DataSource = DT;
         }

@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using EvsaNex;
 using Xunit;
 
-// Runs the tax portals' stand-in (stubs/TaxPortal, built with the solution; test.sh runs from the checkout's root) on a free port and points the program's portal settings at it.
+// Runs the tax portals' stand-in (stubs/TaxPortal, built with the solution) on a free port and points the program's portal settings at it.
 public class TaxPortalFixture : IDisposable
 {
     readonly Process portal;
@@ -18,11 +19,12 @@ public class TaxPortalFixture : IDisposable
         l.Start();
         int port = ((IPEndPoint)l.LocalEndpoint).Port;
         l.Stop();
-        portal = Process.Start(new ProcessStartInfo("dotnet", "stubs/TaxPortal/bin/Debug/net10.0/TaxPortal.dll --port " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+        string dll = Path.Combine(Path.GetDirectoryName(typeof(TaxPortalFixture).Assembly.Location), "../../../../../stubs/TaxPortal/bin/Debug/net10.0/TaxPortal.dll");
+        portal = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.GetFullPath(dll) + "\" --port " + port) { UseShellExecute = false, RedirectStandardOutput = true });
         portal.BeginOutputReadLine();
-        for (int i = 0; i < 100; i++)
+        for (int i = 0; ; i++)
         {
-            try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { System.Threading.Thread.Sleep(100); }
+            try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) when (i < 100 && !portal.HasExited) { System.Threading.Thread.Sleep(100); }
         }
         EvsaNex.Properties.Settings.Default.ZatcaUrl = "http://127.0.0.1:" + port + "/";
         EvsaNex.Properties.Settings.Default.JoFotaraUrl = "http://127.0.0.1:" + port + "/core/invoices/";

@@ -128,23 +128,30 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Controls.Add(Panel2); Controls.Add(splitter); Controls.Add(Panel1);
-            Panel2.Dock = DockStyle.Fill; Horizontal = true;
+            Horizontal = true;
             splitter.SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
         }
         public event EventHandler SplitterPositionChanged;
         public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
         public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
-        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
+        SplitFixedPanel fixedPanel;
+        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; Arrange(); } }
         bool horizontal;
-        public bool Horizontal
+        public bool Horizontal { get => horizontal; set { horizontal = value; Arrange(); } }
+        // The fixed panel (whose size SplitterPosition is) docks to its side next to the splitter; the other fills the rest.
+        SplitGroupPanel Fixed => fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+        void Arrange()
         {
-            get => horizontal;
-            set { horizontal = value; Panel1.Dock = splitter.Dock = value ? DockStyle.Left : DockStyle.Top; }
+            bool two = fixedPanel == SplitFixedPanel.Panel2;
+            Fixed.Dock = splitter.Dock = horizontal ? (two ? DockStyle.Right : DockStyle.Left) : (two ? DockStyle.Bottom : DockStyle.Top);
+            var fill = two ? Panel1 : Panel2;
+            fill.Dock = DockStyle.Fill;
+            Controls.SetChildIndex(fill, 0); Controls.SetChildIndex(splitter, 1);
         }
         public int SplitterPosition
         {
-            get => horizontal ? Panel1.Width : Panel1.Height;
-            set { if (horizontal) Panel1.Width = value; else Panel1.Height = value; SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
+            get => horizontal ? Fixed.Width : Fixed.Height;
+            set { if (horizontal) Fixed.Width = value; else Fixed.Height = value; SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
         }
         public void BeginInit() { }
         public void EndInit() { }

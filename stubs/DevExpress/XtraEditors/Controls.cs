@@ -54,7 +54,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : List<EditorButton>
     {
-        public void AddRange(EditorButton[] buttons) => base.AddRange(buttons);
+        internal EditorButton Default; // the new editor's one button, replaced by the designer's buttons
+        public void AddRange(EditorButton[] buttons) { Remove(Default); base.AddRange(buttons); }
     }
 
     public class RadioGroupItem

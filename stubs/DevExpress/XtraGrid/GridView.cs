@@ -164,7 +164,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.SelectionMode = Editable && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             dgv.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
-            if (RowHeight > 0) dgv.RowTemplate.Height = RowHeight;
+            // Mono draws no cell text in a row too short for a line of it.
+            if (RowHeight > 0) dgv.RowTemplate.Height = Math.Max(RowHeight, dgv.Font.Height + 5);
             UpdateTotalSummary();
         }
 

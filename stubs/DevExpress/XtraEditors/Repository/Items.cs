@@ -45,6 +45,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
+        public RepositoryItemButtonEdit() { Buttons.Add(Buttons.Default = new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public BorderStyles ButtonsStyle { get; set; }
