@@ -87,7 +87,7 @@ currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 
 CREATE TABLE tbl_user_balance(serial varchar(25),user_id int,ub_date datetime DEFAULT GETDATE(),debt_amount decimal(18,3) NOT NULL DEFAULT 0,credit_amount decimal(18,3) NOT NULL DEFAULT 0,
 currency_id int NOT NULL DEFAULT 1,exchange_rate decimal(18,6) NOT NULL DEFAULT 1,notes nvarchar(500),deleted bit NOT NULL DEFAULT 0,cUser nvarchar(50),eUser nvarchar(50),eDate datetime)
 CREATE TABLE tbl_systemlog_trn(systemlogno varchar(25),systemlogtype varchar(50),systemlogvalueold nvarchar(max),systemlogvaluenew nvarchar(max),systemloguser nvarchar(50),systemlognotes nvarchar(200),log_date datetime DEFAULT GETDATE())
-CREATE TABLE zatca_invoices(serial varchar(25),UUID varchar(50),InvoiceHash nvarchar(max),QRCode nvarchar(max),SingedXML nvarchar(max),EncodedInvoice nvarchar(max),InvoiceTypeName varchar(50),ReferencePIH nvarchar(max),
+CREATE TABLE zatca_invoices(serial varchar(25),UUID varchar(50),InvoiceHash nvarchar(max),QRCode nvarchar(max),SingedXML varbinary(max),EncodedInvoice nvarchar(max),InvoiceTypeName varchar(50),ReferencePIH nvarchar(max),
 REPORTED bit NOT NULL DEFAULT 0,ReportDate datetime,ErrorMessage nvarchar(max))
 CREATE TABLE Tax_Seller(SupplierPartyID nvarchar(100),SupplierPartyRegistrationName nvarchar(200),SupplierPartyCompanyID nvarchar(50),SupplierPartyStreetName nvarchar(200),SupplierPartyBuildingNumber nvarchar(50),SupplierPartyCityName nvarchar(100),
 SupplierPartyPostalZone nvarchar(50),ZatcaCategory int NOT NULL DEFAULT 0,CSRData nvarchar(max),PrivateKey nvarchar(max),Certificate nvarchar(max),Publickey nvarchar(max),Secret nvarchar(max),OTP nvarchar(50),PIH nvarchar(max),cUser nvarchar(50),eUser nvarchar(50),eDate datetime)

@@ -83,9 +83,9 @@ class Tds
         while (true)
         {
             var (type, status, d) = ReadMessage();
-            if ((status & 0x18) != 0) ses.Reset();
             try
             {
+                if ((status & 0x18) != 0) ses.Reset();
                 switch (type)
                 {
                     case 0x12: PreLogin(); break;
@@ -149,8 +149,10 @@ class Tds
         while (p < d.Length && d[p] != 0x80 && d[p] != 0xFF && d[p] != 0xFE)
         {
             int l = d[p++]; string pn = Encoding.Unicode.GetString(d, p, l * 2); p += l * 2;
-            p++; // status flags
+            bool dflt = (d[p++] & 2) != 0; // status flags: a parameter whose value is null (not DBNull) goes as "default"
             var (v, t) = ReadValue(d, ref p);
+            if (dflt && proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && prms.Count > 1)
+                throw new Exception($"The parameterized query '({prms[1].Item2}){prms[0].Item2}' expects the parameter '{pn}', which was not supplied.");
             prms.Add((pn, v, t));
         }
         InProc = true;
@@ -277,6 +279,15 @@ class Tds
     /// <summary>Writes one result set: column metadata, then the rows.</summary>
     public void Result(IList<string> names, IList<string> types, List<object[]> rows)
     {
+        long start = o.Length;
+        try { Tokens(names, types, rows); }
+        catch { o.SetLength(start); throw; } // a value that can't be sent ends the statement with an error, not half a row
+        StatementDone(rows.Count);
+        if (o.Length > 1 << 20) Send(false);
+    }
+
+    void Tokens(IList<string> names, IList<string> types, List<object[]> rows)
+    {
         o.WriteByte(0x81); W16(names.Count);
         for (int i = 0; i < names.Count; i++)
         {
@@ -303,8 +314,6 @@ class Tds
             o.WriteByte(0xD1);
             for (int i = 0; i < r.Length; i++) WriteValue(types[i], r[i]);
         }
-        StatementDone(rows.Count);
-        if (o.Length > 1 << 20) Send(false);
     }
 
     static string Kind(string t) { int i = t.IndexOf('('); return i < 0 ? t : t[..i]; }

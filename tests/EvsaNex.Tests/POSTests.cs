@@ -13,6 +13,7 @@ using Xunit;
 public class POSTests
 {
     const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+    static Timer ends;
 
     // A product (no tax) with its opening stock, as frmNewProduct writes it.
     static string Product(decimal price, decimal cost, decimal qty)
@@ -33,12 +34,15 @@ public class POSTests
     static T Open<T>() where T : Form, new()
     {
         Dialogs.Answer(DialogResult.Yes);
-        var t = new Timer { Interval = 100 };   // "End" on the saved-invoice dialog
-        t.Tick += (s, e) => { foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d is PrintInvoice || d is PrintBill).ToList()) d.Close(); };
-        t.Start();
+        if (ends == null)   // "End" on the saved-invoice dialog
+        {
+            ends = new Timer { Interval = 100 };
+            ends.Tick += (s, e) => { foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d is PrintInvoice || d is PrintBill).ToList()) d.Close(); };
+            ends.Start();
+        }
         var f = new T();
         f.Show();
-        Application.DoEvents();
+        for (int i = 0; i < 100 && ((DataTable)Field(f, "DT7")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
         return f;
     }
     static DataTable Rows(int type, string product)
@@ -86,7 +90,7 @@ public class POSTests
         Assert.Equal(new[] { 2m, 3m, 6m, -6m, 2m }, new[] { r["product_quantity"], r["product_price"], r["net"], r["safe"], r["Balance"] }.Select(Convert.ToDecimal));
     }
 
-    // A customer brings back one piece sold earlier: the return puts it back in stock and pays its price out of the safe.
+    // A customer brings back one piece: the return puts it back in stock and pays its price out of the safe.
     [Fact]
     public void SalesReturnPOSTakesBackOneLine()
     {

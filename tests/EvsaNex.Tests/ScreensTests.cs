@@ -32,7 +32,7 @@ public class ScreensTests
         Dialogs.Answer(DialogResult.OK);
         try
         {
-            var f = new frmChangePW();
+            var f = new frmChangePW(); f.Show();
             ((TextEdit)F(f, "cOldPassword")).Text = "admin";
             Click(f, "cSave");
             Assert.Contains("Please enter the new password", Dialogs.Messages);
@@ -54,7 +54,7 @@ public class ScreensTests
     public void AdminAccessNeedsTheAdminPassword()
     {
         Dialogs.Answer(DialogResult.OK);
-        var f = new frmAdminAccess();
+        var f = new frmAdminAccess(); f.Show();
         ((TextEdit)F(f, "cPassword")).Text = "wrong";
         Click(f, "cOkay");
         Assert.False(f.HasAccess);
@@ -100,7 +100,7 @@ public class ScreensTests
             + "INSERT INTO tbl_currencies (currency_name, currency_code, exchange_rate, deleted) VALUES (@n, 'XX', 0.5, 0)",
             new List<SqlParameter> { new SqlParameter("@c", code), new SqlParameter("@n", cur) });
         string id = DB.ExScalar("SELECT ID FROM tbl_currencies WHERE currency_name=@n", new List<SqlParameter> { new SqlParameter("@n", cur) });
-        var pos = new frmSalesPOS(); pos.Show();
+        var pos = new frmSalesPOS(); pos.Show(); Application.DoEvents();
         try
         {
             ((LookUpEdit)F(pos, "cBarcode")).Text = code;
