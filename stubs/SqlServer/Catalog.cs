@@ -60,7 +60,16 @@ partial class Session
         return (cols, pk, uniques);
     }
 
+    /// <summary>Rebuilds a table in one transaction, so that sessions changing the same table at the same time don't lose it.</summary>
     void Rebuild(string t, Action<List<ColDef>> change)
+    {
+        bool own = TranCount == 0;
+        Run(own ? "BEGIN IMMEDIATE" : "SAVEPOINT rb", null);
+        try { Rebuild2(t, change); Run(own ? "COMMIT" : "RELEASE rb", null); }
+        catch { Run(own ? "ROLLBACK" : "ROLLBACK TO rb; RELEASE rb", null); throw; }
+    }
+
+    void Rebuild2(string t, Action<List<ColDef>> change)
     {
         var (cols, pk, uniques) = ReadTable(t);
         var old = cols.Select(c => c.Name).ToList();

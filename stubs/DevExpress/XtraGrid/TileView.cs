@@ -163,7 +163,7 @@ namespace DevExpress.XtraGrid.Views.Tile
                     g.DrawImage(img, cell.X + (cell.Width - img.Width * k) / 2, cell.Y + (cell.Height - img.Height * k) / 2, img.Width * k, img.Height * k);
                     continue;
                 }
-                string text = el.Column == null ? el.Text : DisplayText(el.Column, value);
+                string text = el.Column == null ? el.Text : value is byte[] ? "" : DisplayText(el.Column, value); // a picture that didn't load shows nothing
                 if (!el.TextVisible || text == "") continue;
                 string a = el.TextAlignment.ToString();
                 using (var f = new StringFormat
