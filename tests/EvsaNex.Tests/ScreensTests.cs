@@ -100,7 +100,8 @@ public class ScreensTests
             + "INSERT INTO tbl_currencies (currency_name, currency_code, exchange_rate, deleted) VALUES (@n, 'XX', 0.5, 0)",
             new List<SqlParameter> { new SqlParameter("@c", code), new SqlParameter("@n", cur) });
         string id = DB.ExScalar("SELECT ID FROM tbl_currencies WHERE currency_name=@n", new List<SqlParameter> { new SqlParameter("@n", cur) });
-        var pos = new frmSalesPOS(); pos.Show(); Application.DoEvents();
+        var pos = new frmSalesPOS(); pos.Show();
+        for (int i = 0; i < 100 && ((System.Data.DataTable)F(pos, "DT7")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
         try
         {
             ((LookUpEdit)F(pos, "cBarcode")).Text = code;
