@@ -12,4 +12,14 @@ trap 'kill $SERVER 2>/dev/null || true' EXIT
 for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.2; done
 RUN="mono $HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 [ -n "${DISPLAY:-}" ] || RUN="xvfb-run -a $RUN"
-EVSA_TEST_SERVER="127.0.0.1,$PORT" $RUN tests/EvsaNex.Tests/bin/Debug/net48/EvsaNex.Tests.dll -noappdomain -parallel none
+# each test class in a process of its own (the program keeps its state in static fields), on the same databases
+passed=0; failed=0; status=0
+for CLASS in $(grep -ho "^public class [A-Za-z]*Tests\b" tests/EvsaNex.Tests/*.cs | cut -d' ' -f3); do
+  OUT=$(EVSA_TEST_SERVER="127.0.0.1,$PORT" $RUN tests/EvsaNex.Tests/bin/Debug/net48/EvsaNex.Tests.dll -noappdomain -parallel none -class "$CLASS" 2>&1) || status=1
+  echo "$OUT" | grep -v "^ALSA lib" || true
+  t=$(echo "$OUT" | sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p')
+  [ -n "$t" ] || { status=1; continue; }
+  set -- $t; passed=$((passed + $1 - $2 - $3)); failed=$((failed + $2 + $3))
+done
+echo "$passed passed, $failed failed"
+[ $status -eq 0 ] && [ $failed -eq 0 ] && [ $passed -gt 0 ]

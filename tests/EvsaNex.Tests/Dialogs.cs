@@ -14,6 +14,8 @@ public static class Dialogs
     {
         Messages.Clear();
         answer = result;
+        // the screens' async handlers continue on this thread's message loop, as in the program (not on xunit's thread pool)
+        System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         if (timer != null) return;
         timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
