@@ -343,7 +343,7 @@ INSERT INTO MainGrid (ID,ParentID,Title,FormName,IsGroup,OrderIndex) VALUES (1,0
 (20,4,N'Suppliers payments','frmSuppliersPayments',0,20),(21,5,N'New product','frmNewProduct',0,21),(22,5,N'Categories','frmClassifications',0,22),
 (23,5,N'Units','frmUnits',0,23),(24,5,N'Packages','frmPackages',0,24),(25,5,N'Edit prices','frmEditPrices',0,25),(26,5,N'Import products','frmImportProducts',0,26),
 (27,5,N'Price checker','PriceScaner',0,27),(28,6,N'Stock adjustment','frmAdjStock',0,28),(29,6,N'Damaged products','frmWasteProduct',0,29),
-(30,6,N'Transfers','frmTransferes',0,30),(31,6,N'Release order','frmReleaseOrder',0,31),(32,6,N'Store transactions','frmStoreTransactions',0,32),
+(30,6,N'Transfers','frmTransferes',0,30),(31,6,N'Release order','frmReleaseOrder',0,31),
 (33,7,N'Safe balance','frmSafeBalance',0,33),(34,7,N'Safe deposit and withdrawal','frmSafe',0,34),(35,7,N'Safe transfer','SafeTransfers',0,35),
 (36,7,N'Safe transactions','frmSafeTransactions',0,36)
 INSERT INTO SystemMenu (ID,ParentId,Title,FormName,IsGroup,ImageIndex,NodeOrder) VALUES (1,0,N'Settings','',1,4,1),(2,1,N'Users','frmUsers',0,16,2),

@@ -29,6 +29,7 @@ namespace EvsaNex
         {
             InitializeComponent();
             EvsaNex.SYS.User_Setting = new DataTable();
+            DB.FillDT(ref SYS.User_Setting, "SELECT US.*,ISNULL((SELECT RTL FROM SysLanguage WHERE Code=@Code ),CONVERT(BIT,0)) RTL FROM Users US WHERE deleted=0 AND ID=@ID ", new List<SqlParameter>() { new SqlParameter("@ID", SYS.UserID), new SqlParameter("@Code", SYS.SysLang ?? "") });
 
             SYS.RTL = bool.Parse(DB.ExScalar("SELECT ISNULL((SELECT RTL FROM SysLanguage WHERE Code=@Code ),CONVERT(BIT,0)) RTL ",
                 new List<SqlParameter>() { new SqlParameter("@Code", (object)SYS.SysLang ?? DBNull.Value) }));
