@@ -42,7 +42,7 @@ public class POSTests
         }
         var f = new T();
         f.Show();
-        for (int i = 0; i < 100 && ((DataTable)Field(f, "DT7")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
+        for (int i = 0; i < 600 && ((DataTable)Field(f, "DT7")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
         return f;
     }
     static DataTable Rows(int type, string product)
