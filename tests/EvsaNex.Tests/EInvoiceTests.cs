@@ -6,6 +6,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using EvsaNex;
 using Xunit;
 
@@ -56,12 +58,17 @@ public class EInvoiceTests : IClassFixture<TaxPortalFixture>, IDisposable
     [Fact]
     public void SaudiSaleIsSignedAndReported()
     {
-        Onboarding.CSRGenerator("EGS1-EvsaNex", "Test Shop", "Main", "SA", "1-EvsaNex|2-1|3-1", "399999999900003", "1100", "Riyadh", "Retail", 0);
-        Onboarding.CSIDGenerator(Onboarding.CSRData, "123345", 0);
-        DB.ExNonQuery("DELETE FROM Tax_Seller; INSERT INTO Tax_Seller (SupplierPartyID, SupplierPartyStreetName, SupplierPartyBuildingNumber, SupplierPartyCityName, SupplierPartyPostalZone, SupplierPartyRegistrationName, SupplierPartyCompanyID, CSRData, PrivateKey, Certificate, Publickey, Secret, ZatcaCategory, PIH, cUser) "
-            + "VALUES ('1010010000', 'King Fahd Rd', '1234', 'Riyadh', '12345', 'Test Shop', '399999999900003', @csr, @key, @cert, @pub, @secret, 0, '', 'admin')",
-            new List<SqlParameter> { new SqlParameter("@csr", Onboarding.CSRData), new SqlParameter("@key", Onboarding.PrivateKey), new SqlParameter("@cert", Onboarding.Certificate),
-                new SqlParameter("@pub", Onboarding.Publickey), new SqlParameter("@secret", Onboarding.Secret) });
+        Dialogs.Answer(DialogResult.OK);
+        DB.ExNonQuery("DELETE FROM Tax_Seller; INSERT INTO Tax_Seller (SupplierPartyID, SupplierPartyStreetName, SupplierPartyBuildingNumber, SupplierPartyCityName, SupplierPartyPostalZone, ZatcaCategory, PIH, cUser) "
+            + "VALUES ('1010010000', 'King Fahd Rd', '1234', 'Riyadh', '12345', 0, '', 'admin')", null);
+        using (var f = new frmZatcaOnboarding())
+        {
+            string[] v = { "zCommonName=EGS1-EvsaNex", "zOrgName=Test Shop", "zUnit=Main", "zSerial=1-EvsaNex|2-1|3-1", "zTaxNo=399999999900003", "zInvoiceType=1100", "zLocation=Riyadh", "zIndustry=Retail", "zOTP=123345" };
+            foreach (string s in v) f.Controls.Find(s.Split('=')[0], true)[0].Text = s.Split('=')[1];
+            typeof(frmZatcaOnboarding).GetMethod("cSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+        Assert.Contains("Saved successfully", Dialogs.Messages);
+        Assert.Equal("399999999900003", DB.ExScalar("SELECT SupplierPartyCompanyID FROM Tax_Seller WHERE Certificate IS NOT NULL AND PrivateKey IS NOT NULL", null));
         string serial = Sale(15, 6.9m);
 
         Assert.Equal("DONE", new InvoiceQR2().PrepareInvoice(serial, false, 0, 6));
