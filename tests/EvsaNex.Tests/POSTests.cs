@@ -90,6 +90,26 @@ public class POSTests
         Assert.Equal(new[] { 2m, 3m, 6m, -6m, 2m }, new[] { r["product_quantity"], r["product_price"], r["net"], r["safe"], r["Balance"] }.Select(Convert.ToDecimal));
     }
 
+    // A new purchase price typed in the line's card recomputes its total; the line is saved at that price.
+    [Fact]
+    public void PurchasePOSCardTakesANewPrice()
+    {
+        string a = Product(40, 30, 0);
+        var f = Open<frmPurchasePOS>();
+        Scan(f, a); Scan(f, a); Scan(f, a);
+        var gv = (DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "GV2");
+        Call(f, "GV2_RowCellClick", new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(0, gv.Columns["product_price"]));
+        ((DevExpress.XtraEditors.CalcEdit)Field(f, "cNewPurchasePrice")).EditValue = 28m;
+        Assert.Equal(84m, Convert.ToDecimal(((DevExpress.XtraEditors.CalcEdit)Field(f, "cTotalCost")).EditValue));
+        Call(f, "cSaveEdit_Click");
+        Call(f, "cPay_Click");
+        Call(f, "cSave_Click");
+        f.Close();
+
+        DataRow r = Rows(2, a).Rows.Cast<DataRow>().Single();
+        Assert.Equal(new[] { 3m, 28m, 84m }, new[] { r["product_quantity"], r["product_price"], r["net"] }.Select(Convert.ToDecimal));
+    }
+
     // A customer brings back one piece: the return puts it back in stock and pays its price out of the safe.
     [Fact]
     public void SalesReturnPOSTakesBackOneLine()

@@ -439,6 +439,7 @@ namespace EvsaNex
             this.cNewPurchasePrice.Name = "cNewPurchasePrice";
             this.cNewPurchasePrice.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
             this.cNewPurchasePrice.TabIndex = 0;
+            this.cNewPurchasePrice.EditValueChanged += new System.EventHandler(this.cNewQty_EditValueChanged);
             // 
             // gTotalCost
             // 
