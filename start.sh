@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 [ -f src/bin/Debug/net48/EvsaNex.exe ] || dotnet build EvsaNex.sln -v q -nologo
+# no sound card: ALSA's null device stands in for one (the POS's sounds would otherwise never return)
+grep -qs "^ *[0-9]" /proc/asound/cards || export ALSA_CONFIG_PATH=$PWD/stubs/Sound/asound.conf
 DATA=${EVSA_DATA:-$PWD/data}
 mkdir -p "$DATA"
 if ! (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null; then

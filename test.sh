@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build EvsaNex.sln -v q -nologo
+# no sound card: ALSA's null device stands in for one (the POS's sounds would otherwise never return)
+grep -qs "^ *[0-9]" /proc/asound/cards || export ALSA_CONFIG_PATH=$PWD/stubs/Sound/asound.conf
 PORT=${EVSA_TEST_PORT:-14333}
 DATA=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$PORT" --data "$DATA" > "$DATA/server.log" 2>&1 &

@@ -19,8 +19,6 @@ public class DbFixture
         Assert.True(DB.Connect(DB.BranchID));
         DB.GetBranch(DB.BranchID);
         Assert.True(frmLogin.SignIn("admin", "admin"));
-        // no sound device here: Mono's SoundPlayer would keep a pool thread busy for every scan (user setting "Close sounds")
-        DB.ExNonQuery("UPDATE Users SET close_sounds=1 WHERE ID=@ID", new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> { new System.Data.SqlClient.SqlParameter("@ID", SYS.UserID) });
         Program.LoadSettings();
     }
 }
