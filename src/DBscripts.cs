@@ -26,7 +26,7 @@ CREATE TABLE MainGridPrivileges(ID int IDENTITY PRIMARY KEY,MainGridID int,UserI
 CREATE TABLE SystemMenu(ID int PRIMARY KEY,ParentId int NOT NULL DEFAULT 0,Title nvarchar(100),FormName varchar(50),IsGroup bit NOT NULL DEFAULT 0,ImageIndex int NOT NULL DEFAULT 0,NodeOrder int)
 CREATE TABLE SystemMenuPrivileges(ID int IDENTITY PRIMARY KEY,SystemMenuID int,UserID int,CanView bit NOT NULL DEFAULT 0)
 CREATE TABLE SysLanguage(ID int IDENTITY PRIMARY KEY,Name nvarchar(50),Code varchar(10),RTL bit NOT NULL DEFAULT 0)
-CREATE TABLE LangTranslation(en nvarchar(400),ar nvarchar(400))
+CREATE TABLE LangTranslation(ID int IDENTITY PRIMARY KEY,en nvarchar(400),ar nvarchar(400))
 CREATE TABLE ReportsList(ID int PRIMARY KEY,ParentID int NOT NULL DEFAULT 0,Title nvarchar(200),FilterForm varchar(50) NOT NULL DEFAULT '',Layout varchar(50) NOT NULL DEFAULT '',Query nvarchar(max))
 CREATE TABLE tbl_settings(ID int IDENTITY PRIMARY KEY,store_name nvarchar(200) DEFAULT '',address nvarchar(300) DEFAULT '',mobile nvarchar(50) DEFAULT '',taxno nvarchar(50) DEFAULT '',regno nvarchar(50) DEFAULT '',
 country int NOT NULL DEFAULT 0,currency_id int NOT NULL DEFAULT 1,currency_parts int NOT NULL DEFAULT 2,purchase_warehouse int NOT NULL DEFAULT 1,evaluate_currency bit NOT NULL DEFAULT 0,
@@ -334,6 +334,37 @@ INSERT INTO tbl_tax (ID,Name,Ratio) VALUES (1,N'VAT 15%',15),(2,N'Zero rated',0)
 INSERT INTO tbl_payment_type (ID,payment_type) VALUES (1,N'Cash'),(2,N'Credit'),(3,N'Card'),(4,N'Cheque'),(5,N'Purchase order'),(6,N'Quotation'),(7,N'Discount')
 INSERT INTO tbl_productunit_cod (productunit) VALUES (N'Piece'),(N'Box'),(N'Kg')
 INSERT INTO SysLanguage (Name,Code,RTL) VALUES (N'English','en',0),(N'العربية','ar',1)
+INSERT INTO LangTranslation (en) VALUES (N' almost out of stock'),(N' customer name: '),(N' from warehouse: '),(N' supplier name: '),(N' to '),(N' to warehouse: '),
+(N'Access privilege'),(N'Account Card'),(N'Activated'),(N'Address'),(N'All'),(N'Amount'),(N'Amount: '),(N'Avaialbe quantity for this product is '),(N'Balance'),
+(N'Balance in the safe '),(N'Balance in the safe at period '),(N'Barcode'),(N'Bill No.'),(N'Branch'),(N'C.R No: '),(N'Cach Until date '),(N'Can View'),
+(N'Cancel payable note No: '),(N'Cancel purchase return No: '),(N'Cancel receivable note No: '),(N'Cancel sales return No: '),(N'Canceled notes payable No: '),
+(N'Canceled notes receivable No: '),(N'Canceled purchase invoice No: '),(N'Canceled purchase return No: '),(N'Canceled sale invoice No: '),(N'Canceled sales return No: '),
+(N'Cash Until date '),(N'Cash purchase invoice No. '),(N'Cash sales invoice No. '),(N'Code'),(N'Color'),(N'Continue?'),(N'Copy products from '),(N'Cost'),(N'Count'),
+(N'Credit purchase invoice No. '),(N'Credit sales invoice No. '),(N'Currency'),(N'Currency pair'),(N'Currency part pair'),(N'Currency part plural'),(N'Currency part single'),
+(N'Currency plural'),(N'Currency single'),(N'Currency: '),(N'Customer code'),(N'Customer name'),(N'Data Backup'),(N'Date'),(N'Default Warehouse'),(N'Delete '),(N'Destroy No. '),
+(N'Detail'),(N'Detail: '),(N'Discount'),(N'Doc No.'),(N'Doc. No'),(N'Edit user'),(N'Error'),(N'Exchange rate'),(N'Expenses'),(N'Expiration date'),(N'Expiry date: '),
+(N'Failed products= '),(N'For customer'),(N'For him'),(N'For supplier'),(N'For you'),(N'From Warehouse'),(N'From returning purchase invoice No. '),
+(N'From returning sales invoice No. '),(N'Gift'),(N'Incoming'),(N'Information'),(N'Invoice No.'),(N'Invoice date'),(N'Invoice time'),(N'Invoice type'),(N'Last selling price'),
+(N'Name'),(N'Net'),(N'None'),(N'Old rate'),(N'Open unit No. '),(N'Oppening stock'),(N'Order No.'),(N'Outgoing'),(N'Package barcode'),(N'Package description'),(N'Package price'),
+(N'Package quantity'),(N'Packages'),(N'Payment from purchases screen invoice No. '),(N'Payment from sales screen invoice No. '),(N'Payment method'),(N'Payment type'),(N'Phone'),
+(N'Please wait'),(N'Price'),(N'Price in package'),(N'Print a page A4'),(N'Printinv2'),(N'Product'),(N'Product balance adjustment'),(N'Product barcode'),(N'Product code'),
+(N'Product image'),(N'Product name'),(N'Product: '),(N'Products about to expire'),(N'Products almost ended'),(N'Products almost ended by warehouse'),(N'Products count'),
+(N'Products reached to safty stock'),(N'Products reached to safty stock by warehouse'),(N'Purchase Invoice'),(N'Purchase invoice'),(N'Purchase invoice No. '),(N'Purchase price'),
+(N'Purchase return'),(N'Purchase return No. '),(N'Purchases'),(N'Quantity'),(N'Ratio'),(N'Receive order No. '),(N'Release order No.'),(N'Release order No. '),
+(N'Release order date'),(N'Reported'),(N'Return No.'),(N'Return purchase invoice No. '),(N'Return purchases No. '),(N'Return sales No. '),(N'Return sales invoice No. '),
+(N'Right to left'),(N'Safe'),(N'Sale price 1'),(N'Sale price 2'),(N'Sale price 3'),(N'Sales'),(N'Sales Invoice'),(N'Sales Return'),(N'Sales invoice'),(N'Sales invoice No. '),
+(N'Sales price less than cost price'),(N'Sales return No. '),(N'Saved products= '),(N'Serial No'),(N'Simplified'),(N'Simplified Invoice'),
+(N'Sorry.. the package quantity finished.. Available quantity for sale is '),(N'Storing backups in driver c may cause loss of data'),(N'Successfully saved bill number: '),
+(N'Successfully saved invoice number: '),(N'Successfully saved package number: '),(N'Successfully saved purchase order number: '),(N'Successfully saved purchase return number: '),
+(N'Successfully saved quotation number: '),(N'Successfully saved release order number: '),(N'Successfully saved sales return number: '),(N'Supplier code'),(N'Supplier name'),
+(N'Synchronizing invoices'),(N'Tax Invoice'),(N'Tax No: '),(N'Taxed'),(N'The screen'),(N'There is no balance for product '),
+(N'There is no balance for this unit do you want to open '),(N'This data already exists '),(N'Time'),(N'To Warehouse'),(N'Total'),(N'Total discount'),(N'Total expenses'),
+(N'Total net purchases'),(N'Total net purchases - card'),(N'Total net purchases - cash'),(N'Total net purchases - cheque'),(N'Total net purchases - credit'),(N'Total net sales'),
+(N'Total net sales - card'),(N'Total net sales - cash'),(N'Total net sales - cheque'),(N'Total net sales - credit'),(N'Total payment from customers '),
+(N'Total payments to suppliers'),(N'Total profit'),(N'Total profit after expenses'),(N'Total remaining at customer from invoices '),
+(N'Total remaining at customer from opening balance '),(N'Total remaining for suppliers from invoices '),(N'Total remaining for suppliers from opening balance '),(N'Total return'),
+(N'Total tax'),(N'Transfer from '),(N'Trx. No'),(N'Unit'),(N'Until date '),(N'Upon him'),(N'Upon you'),(N'User name'),(N'Valid from'),(N'Valid to'),(N'Warehouse'),(N'Warning'),
+(N'Will cancel invoice No. '),(N'Will return invoice No. '),(N'from customer'),(N'from supplier'),(N'products quantity'),(N'to ')
 INSERT INTO MainGrid (ID,ParentID,Title,FormName,IsGroup,OrderIndex) VALUES (1,0,N'Sales POS','frmSalesPOS',0,1),(2,0,N'Purchases POS','frmPurchasePOS',0,2),
 (3,0,N'Sales','frmOpenWindows',1,3),(4,0,N'Purchases','frmOpenWindows',1,4),(5,0,N'Products','frmOpenWindows',1,5),(6,0,N'Inventory','frmOpenWindows',1,6),
 (7,0,N'Safe','frmOpenWindows',1,7),(8,0,N'Customers','frmCustomers',0,8),(9,0,N'Suppliers','frmSuppliers',0,9),(10,0,N'Reports','frmOpenReports',0,10),
