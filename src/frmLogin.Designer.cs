@@ -22,8 +22,11 @@ namespace EvsaNex
             this.cUserName = new DevExpress.XtraEditors.TextEdit();
             this.cPassword = new DevExpress.XtraEditors.TextEdit();
             this.cOK = new DevExpress.XtraEditors.SimpleButton();
+            this.lblLanguage = new DevExpress.XtraEditors.LabelControl();
+            this.cLanguage = new DevExpress.XtraEditors.LookUpEdit();
             ((System.ComponentModel.ISupportInitialize)(this.cUserName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cPassword.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cLanguage.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lblUserName
@@ -57,12 +60,26 @@ namespace EvsaNex
             this.cPassword.TabIndex = 1;
             this.cPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cPassword_KeyDown);
             // 
+            // lblLanguage
+            // 
+            this.lblLanguage.Location = new System.Drawing.Point(24, 107);
+            this.lblLanguage.Name = "lblLanguage";
+            this.lblLanguage.Size = new System.Drawing.Size(90, 20);
+            this.lblLanguage.Text = "Language";
+            // 
+            // cLanguage
+            // 
+            this.cLanguage.Location = new System.Drawing.Point(120, 104);
+            this.cLanguage.Name = "cLanguage";
+            this.cLanguage.Size = new System.Drawing.Size(200, 26);
+            this.cLanguage.TabIndex = 2;
+            // 
             // cOK
             // 
-            this.cOK.Location = new System.Drawing.Point(120, 106);
+            this.cOK.Location = new System.Drawing.Point(120, 146);
             this.cOK.Name = "cOK";
             this.cOK.Size = new System.Drawing.Size(200, 34);
-            this.cOK.TabIndex = 2;
+            this.cOK.TabIndex = 3;
             this.cOK.Text = "Sign in";
             this.cOK.Click += new System.EventHandler(this.cOK_Click);
             // 
@@ -70,11 +87,13 @@ namespace EvsaNex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(350, 160);
+            this.ClientSize = new System.Drawing.Size(350, 200);
             this.Controls.Add(this.lblUserName);
             this.Controls.Add(this.lblPassword);
             this.Controls.Add(this.cUserName);
             this.Controls.Add(this.cPassword);
+            this.Controls.Add(this.lblLanguage);
+            this.Controls.Add(this.cLanguage);
             this.Controls.Add(this.cOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -84,6 +103,7 @@ namespace EvsaNex
             this.Text = "Sign in";
             ((System.ComponentModel.ISupportInitialize)(this.cUserName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cPassword.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cLanguage.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -95,5 +115,7 @@ namespace EvsaNex
         private DevExpress.XtraEditors.TextEdit cUserName;
         private DevExpress.XtraEditors.TextEdit cPassword;
         private DevExpress.XtraEditors.SimpleButton cOK;
+        private DevExpress.XtraEditors.LabelControl lblLanguage;
+        private DevExpress.XtraEditors.LookUpEdit cLanguage;
     }
 }

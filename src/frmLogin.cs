@@ -16,6 +16,9 @@ namespace EvsaNex
             lblUserName.Text = SYS.Translate(lblUserName.Text);
             lblPassword.Text = SYS.Translate(lblPassword.Text);
             cOK.Text = SYS.Translate(cOK.Text);
+            lblLanguage.Text = SYS.Translate(lblLanguage.Text);
+            DB.FillLookup("Code", "Name", "SysLanguage", ref cLanguage);
+            cLanguage.EditValue = "en";
         }
 
         public static bool SignIn(string UserName, string Password)
@@ -48,6 +51,7 @@ namespace EvsaNex
                 cPassword.Focus();
                 return;
             }
+            SYS.SysLang = cLanguage.EditValue.ToString();
             DialogResult = DialogResult.OK;
         }
     }
