@@ -24,7 +24,7 @@ namespace EvsaNex
         public static bool SignIn(string UserName, string Password)
         {
             DataTable DT = new DataTable();
-            DB.FillDT(ref DT, "SELECT ID,UserName,Password FROM Users WHERE deleted=0 AND UserName=@UserName ", new List<SqlParameter> { new SqlParameter("@UserName", UserName.Trim()) });
+            DB.FillDT(ref DT, "SELECT ID,UserName,Password FROM Users WHERE deleted=0 AND user_active=1 AND UserName=@UserName ", new List<SqlParameter> { new SqlParameter("@UserName", UserName.Trim()) });
             if (DT.Rows.Count == 0 || SYS.Decrypt(DT.Rows[0]["Password"].ToString(), "MPOS") != Password) return false;
             SYS.UserID = int.Parse(DT.Rows[0]["ID"].ToString());
             SYS.UserName = DT.Rows[0]["UserName"].ToString();
