@@ -16,12 +16,15 @@ namespace EvsaNex
             lblUserName.Text = SYS.Translate(lblUserName.Text);
             lblPassword.Text = SYS.Translate(lblPassword.Text);
             cOK.Text = SYS.Translate(cOK.Text);
+            lblLanguage.Text = SYS.Translate(lblLanguage.Text);
+            DB.FillLookup("Code", "Name", "SysLanguage", ref cLanguage);
+            cLanguage.EditValue = "en";
         }
 
         public static bool SignIn(string UserName, string Password)
         {
             DataTable DT = new DataTable();
-            DB.FillDT(ref DT, "SELECT ID,UserName,Password FROM Users WHERE deleted=0 AND UserName=@UserName ", new List<SqlParameter> { new SqlParameter("@UserName", UserName.Trim()) });
+            DB.FillDT(ref DT, "SELECT ID,UserName,Password FROM Users WHERE deleted=0 AND user_active=1 AND UserName=@UserName ", new List<SqlParameter> { new SqlParameter("@UserName", UserName.Trim()) });
             if (DT.Rows.Count == 0 || SYS.Decrypt(DT.Rows[0]["Password"].ToString(), "MPOS") != Password) return false;
             SYS.UserID = int.Parse(DT.Rows[0]["ID"].ToString());
             SYS.UserName = DT.Rows[0]["UserName"].ToString();
@@ -48,6 +51,7 @@ namespace EvsaNex
                 cPassword.Focus();
                 return;
             }
+            SYS.SysLang = cLanguage.EditValue.ToString();
             DialogResult = DialogResult.OK;
         }
     }
