@@ -105,7 +105,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.Button == MouseButtons.Right) ShowMenu(e.RowIndex < 0 ? ColumnOf(e.ColumnIndex) : null);
                 if (e.RowIndex < 0) return;
                 SetFocused(e.RowIndex);
-                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex)));
+                // once the grid has finished its click: a handler that refills the grid would leave the click a row that is gone
+                var args = new RowCellClickEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex));
+                dgv.BeginInvoke((Action)(() => RowCellClick?.Invoke(this, args)));
             };
             dgv.MouseDown += (s, e) => RaiseMouseDown(e);
             dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) RaiseDoubleClick(e); };
