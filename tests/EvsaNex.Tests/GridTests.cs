@@ -48,4 +48,37 @@ public class GridTests
         Assert.Equal("1", DB.ExScalar("SELECT MAX(CONVERT(INT,deleted)) FROM tbl_inventory WHERE serial=@s", new List<SqlParameter> { new SqlParameter("@s", lastSerial) }));
         f.Close();
     }
+
+    // A package with its quantity cell edited (3 pieces at 4) is saved with that quantity and its total.
+    [Fact]
+    public void EditedPackageQuantityIsSaved()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 8), name = "Package " + code;
+        DB.ExNonQuery("INSERT INTO tbl_products_trn (products_id, product_name, productunit, price_cost, product_price, cUser) VALUES (@c, @c, 'Piece', 4, 6, 'admin'); "
+            + "INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, warehouse_id, products_id, product_quantity, cUser) VALUES (1, '', GETDATE(), 1, @c, 5, 'admin')",
+            new List<SqlParameter> { new SqlParameter("@c", code) });
+        var t = new Timer { Interval = 100 };
+        t.Tick += (s, e) => { foreach (var b in Application.OpenForms.OfType<PrintBill>().ToList()) b.Close(); };
+        t.Start();
+        var f = new frmNewPackage(); f.Show();
+        for (int i = 0; i < 100 && ((GridView)F(f, "GV2")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits the categories
+        ((Control)F(f, "cBarcode")).Text = code;
+        f.GetType().GetMethod("BarcodeEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+        var gv = (GridView)F(f, "GV2");
+        var dgv = Dgv(gv);
+        dgv.CurrentCell = dgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.Tag == gv.Columns["product_quantity"]);
+        dgv.BeginEdit(true);
+        dgv.EditingControl.Text = "3";
+        dgv.EndEdit();
+        ((Control)F(f, "package_description")).Text = name;
+        ((DevExpress.XtraEditors.SpinEdit)F(f, "package_quantity")).Value = 2;
+        ((DevExpress.XtraEditors.SimpleButton)F(f, "cSave")).PerformClick();
+        t.Stop();
+        f.Close();
+        DataTable dt = new DataTable();
+        DB.FillDT(ref dt, "SELECT product_quantity, total FROM tbl_packages WHERE package_description=@n", new List<SqlParameter> { new SqlParameter("@n", name) });
+        DataRow r = Assert.Single(dt.Rows.Cast<DataRow>());
+        Assert.Equal(new[] { 3m, 12m }, new[] { r["product_quantity"], r["total"] }.Select(Convert.ToDecimal));
+    }
 }

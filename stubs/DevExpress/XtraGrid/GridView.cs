@@ -63,6 +63,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridView dgv;
         Label caption, footer;
         TextBox find;
+        bool committing;
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -122,7 +123,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (Syncing || e.RowIndex < 0) return;
                 var c = ColumnOf(e.ColumnIndex);
-                if (c != null) RaiseCellValueChanged(e.RowIndex, c);
+                if (c == null) return;
+                committing = true;
+                try { RaiseCellValueChanged(e.RowIndex, c); } finally { committing = false; }
             };
             dgv.CellFormatting += OnCellFormatting;
             dgv.CellPainting += OnCellPainting;
@@ -300,7 +303,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void RefreshRowCell(int rowHandle, GridColumn column) => dgv?.InvalidateRow(Math.Max(0, rowHandle));
-        public override void PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); }
+        // Not while the grid commits the edit itself (its CellValueChanged): ending it again would commit it again, endlessly.
+        public override void PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode && !committing) dgv.EndEdit(); }
         // Sizes the columns to their contents (as shares of the width when the columns fill it).
         internal override void BestFit()
         {
