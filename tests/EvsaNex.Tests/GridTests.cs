@@ -81,4 +81,19 @@ public class GridTests
         DataRow r = Assert.Single(dt.Rows.Cast<DataRow>());
         Assert.Equal(new[] { 3m, 12m }, new[] { r["product_quantity"], r["total"] }.Select(Convert.ToDecimal));
     }
+
+    // A new user's only privilege tick, clicked just before Save, is saved.
+    [Fact]
+    public void LastPrivilegeTickIsSaved()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var f = new frmNewUser(); f.Show(); Application.DoEvents();
+        ((Control)F(f, "UserName")).Text = name;
+        var gv = (GridView)F(f, "GV");
+        ClickCell(gv, 0, "CanView");
+        f.GetType().GetMethod("cLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });   // Save
+        Assert.Equal("True", DB.ExScalar("SELECT CanView FROM MainGridPrivileges P JOIN Users U ON U.ID=P.UserID WHERE U.UserName=@n AND P.MainGridID=@g",
+            new List<SqlParameter> { new SqlParameter("@n", name), new SqlParameter("@g", gv.GetRowCellValue(0, "ID")) }));
+    }
 }

@@ -118,7 +118,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 bool selector = dgv.Columns[e.ColumnIndex].Tag as string == "selector";
                 e.Cancel = !selector && (!Editable || c == null || c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit);
             };
-            dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            // A tick is committed when it is clicked (Mono marks no check box cell dirty, so the row would keep it pending).
+            dgv.CellContentClick += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgv.CellValueChanged += (s, e) =>
             {
                 if (Syncing || e.RowIndex < 0) return;
