@@ -63,6 +63,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridView dgv;
         Label caption, footer;
         TextBox find;
+        bool committing;
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -105,7 +106,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.Button == MouseButtons.Right) ShowMenu(e.RowIndex < 0 ? ColumnOf(e.ColumnIndex) : null);
                 if (e.RowIndex < 0) return;
                 SetFocused(e.RowIndex);
-                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex)));
+                // once the grid has finished its click: a handler that refills the grid would leave the click a row that is gone
+                var args = new RowCellClickEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex));
+                dgv.BeginInvoke((Action)(() => RowCellClick?.Invoke(this, args)));
             };
             dgv.MouseDown += (s, e) => RaiseMouseDown(e);
             dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) RaiseDoubleClick(e); };
@@ -115,12 +118,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 bool selector = dgv.Columns[e.ColumnIndex].Tag as string == "selector";
                 e.Cancel = !selector && (!Editable || c == null || c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit);
             };
-            dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            // A tick is committed when it is clicked (Mono marks no check box cell dirty, so the row would keep it pending).
+            dgv.CellContentClick += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgv.CellValueChanged += (s, e) =>
             {
                 if (Syncing || e.RowIndex < 0) return;
                 var c = ColumnOf(e.ColumnIndex);
-                if (c != null) RaiseCellValueChanged(e.RowIndex, c);
+                if (c == null) return;
+                committing = true;
+                try { RaiseCellValueChanged(e.RowIndex, c); } finally { committing = false; }
             };
             dgv.CellFormatting += OnCellFormatting;
             dgv.CellPainting += OnCellPainting;
@@ -298,7 +304,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void RefreshRowCell(int rowHandle, GridColumn column) => dgv?.InvalidateRow(Math.Max(0, rowHandle));
-        public override void PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); }
+        // Not while the grid commits the edit itself (its CellValueChanged): ending it again would commit it again, endlessly.
+        public override void PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode && !committing) dgv.EndEdit(); }
         // Sizes the columns to their contents (as shares of the width when the columns fill it).
         internal override void BestFit()
         {
