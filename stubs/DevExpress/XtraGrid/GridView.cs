@@ -246,7 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             try { dgv.CurrentCell = dgv.Rows[h].Cells[col]; } catch (InvalidOperationException) { } finally { Syncing = false; }
         }
 
-        internal override void OnRowChanged() => dgv?.Invalidate();
+        internal override void OnRowChanged() { dgv?.Invalidate(); UpdateTotalSummary(); }
 
         void ApplyFind()
         {
