@@ -403,7 +403,7 @@ INSERT INTO ReportsList (ID,ParentID,Title,FilterForm,Layout) VALUES
 (136,63,'Purchases tax return (detailed)','',''),(137,63,'Purchases tax return','',''),
 (138,63,'Purchase returns tax (detailed)','',''),(139,63,'Purchase returns tax','',''),
 (150,63,'Invoice discounts by purchase invoice','',''),(157,63,'Purchases and returns tax details','',''),
-(35,83,'Safe statement','SafeCard',''),(86,83,'Financial position at cost','',''),(87,83,'Financial position at sale price','',''),
+(35,83,'Safe statement','SafeCard',''),(36,83,'Store transactions','frmStoreTransactions',''),(86,83,'Financial position at cost','',''),(87,83,'Financial position at sale price','',''),
 (88,83,'Sales and purchases tax summary','',''),(89,83,'Sales, purchases and returns tax summary','',''),
 (90,83,'Expenses','',''),(91,83,'Expenses by account','',''),(92,83,'Expenses of an account','filterAccount',''),
 (94,83,'Income summary','',''),(95,83,'Sold quantities by product','',''),(96,83,'Sales invoices by payment type','',''),

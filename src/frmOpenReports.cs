@@ -61,12 +61,15 @@ namespace EvsaNex
             string FilterForm = R.Rows[0]["FilterForm"].ToString(), Layout = R.Rows[0]["Layout"].ToString();
             string Query = Q[0]["Query"].ToString().Replace("#RTL", "'" + SYS.RTL.ToString() + "'").Replace("[#en]", "#en").Replace("#en", "[" + SYS.SysLang + "]");
             string W = filter_warehouse.EditValue?.ToString() ?? "";
-            Query = Query.Replace("#NV_Warehouse", W == "" ? "1=1" : "NV.warehouse_id=" + W).Replace("#Products", "1=1");
+            string Warehouse = W == "" ? "1=1" : "NV.warehouse_id=" + W;
+            Query = Query.Replace("#NV_Warehouse", Warehouse).Replace("#Products", "1=1");
             if (FilterForm != "ProductsReportFilter") Query = Query.Replace("#StockBalance", W == "" ? "0" : W);
             string User(string A) => filter_user.EditValue == null ? "1=1" : A + ".cUser=N'" + filter_user.EditValue.ToString().Replace("'", "''") + "'";
-            foreach (string A in new[] { "NV", "CB", "SB", "SF", "XP" })
+            string Currency(string A) => filter_currency.EditValue == null ? "1=1" : A + ".currency_id=" + filter_currency.EditValue;
+            string[] Aliases = { "NV", "CB", "SB", "SF", "XP" };
+            foreach (string A in Aliases)
             {
-                Query = Query.Replace("#" + A + "_Currency", filter_currency.EditValue == null ? "1=1" : A + ".currency_id=" + filter_currency.EditValue).Replace("#" + A + "_User", User(A));
+                Query = Query.Replace("#" + A + "_Currency", Currency(A)).Replace("#" + A + "_User", User(A));
             }
             DateTime FromDate = cFromDate.DateTime.Date, ToDate = cToDate.DateTime.Date.AddDays(1).AddSeconds(-1);
             RepData = new DataTable();
@@ -77,12 +80,18 @@ namespace EvsaNex
             else
             {
                 Type T = Type.GetType("EvsaNex." + FilterForm);
-                XtraForm f = (XtraForm)Activator.CreateInstance(T, Query, Layout);
+                // a filter form takes the query and layout; a view such as frmStoreTransactions takes only the filters' conditions
+                XtraForm f = (XtraForm)Activator.CreateInstance(T, T.GetConstructor(new[] { typeof(string), typeof(string) }) == null ? null : new object[] { Query, Layout });
                 f.Text = SYS.Translate(R.Rows[0]["Title"].ToString());
                 T.GetField("FromDate")?.SetValue(f, FromDate);
                 T.GetField("ToDate")?.SetValue(f, ToDate);
                 T.GetField("currency_id")?.SetValue(f, Convert.ToInt32(filter_currency.EditValue ?? 0));
-                T.GetField("SF_User")?.SetValue(f, User("SF"));
+                foreach (string A in Aliases)
+                {
+                    T.GetField(A + "_Currency")?.SetValue(f, Currency(A));
+                    T.GetField(A + "_User")?.SetValue(f, User(A));
+                }
+                T.GetField("NV_Warehouse")?.SetValue(f, Warehouse);
                 f.ShowDialog();
                 RepData = (DataTable)T.GetField("RepData")?.GetValue(f);
                 Layout = (string)T.GetField("Path")?.GetValue(f) ?? Layout;
