@@ -59,8 +59,10 @@ public class StoreTransactionsTests
         string p = "S" + Guid.NewGuid().ToString("N").Substring(0, 8), user = "cashier" + p;
         DB.ExNonQuery("INSERT INTO tbl_products_trn (products_id, product_name, productunit, tax, price_cost, product_price, warehouse_id, cUser) VALUES (@p, @p, 'Piece', 2, 3, 10, 1, 'admin'); "
             + "INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, warehouse_id, products_id, product_price, product_quantity, paid_amount, remaining_amount, price_cost, discount, tax, productunit, cUser) VALUES (1, '', GETDATE(), 1, @p, 0, 10, 0, 0, 3, 0, 0, 'Piece', 'admin'); "
-            + "INSERT INTO tbl_customers_mst (customername, customeraddress, customermobile, customertaxno, customerregno, customerbr, customerprice, credit_amount, credit_days, notes, cUser) VALUES (@p, '', '', '', '', '', 0, 0, 0, '', 'admin')",
+            + "INSERT INTO tbl_customers_mst (customername, customeraddress, customermobile, customertaxno, customerregno, customerbr, customerprice, credit_amount, credit_days, notes, cUser) VALUES (@p, '', '', '', '', '', 0, 0, 0, '', 'admin'); "
+            + "UPDATE Users SET allow_forward_sales=1 WHERE UserName='admin'",   // the user setting that offers Credit in the sales POS
             new List<SqlParameter> { new SqlParameter("@p", p) });
+        Program.LoadSettings();
         object customer = int.Parse(DB.ExScalar("SELECT customerid FROM tbl_customers_mst WHERE customername=@p", new List<SqlParameter> { new SqlParameter("@p", p) }));
 
         Save<frmSalesPOS>(p, 1, 1);
