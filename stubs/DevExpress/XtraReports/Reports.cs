@@ -151,6 +151,7 @@ namespace DevExpress.XtraReports.UI
                 var text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Lines = report.RenderText().Replace("\r", "").Split('\n'), Font = new Font(FontFamily.GenericMonospace, 10) };
                 f.Controls.Add(text);
                 text.BringToFront();
+                f.TopMost = true;   // Mono brings the modal screen that asked for it (then the main window) back over a plain Show()
                 f.Show();
             }
             catch { }
