@@ -344,18 +344,29 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A drop-down of the web colours (the program's colour editors show no colour dialog, custom or system colours);
+    // EditValue is the Color, Text its name, as the program stores it and reads it back with Color.FromName.
     public class ColorEdit : PopupBaseEdit
     {
-        readonly Button btn = new Button();
-        internal override Control CreateInner() => btn;
+        readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DrawMode = DrawMode.OwnerDrawFixed };
+        internal override Control CreateInner() => combo;
         public ColorEdit()
         {
-            btn.Click += (s, e) => { using (var d = new ColorDialog { Color = Color }) if (d.ShowDialog() == DialogResult.OK) SetFromUser(d.Color); ShowValue(); };
+            foreach (KnownColor k in Enum.GetValues(typeof(KnownColor))) if (!Color.FromKnownColor(k).IsSystemColor) combo.Items.Add(k.ToString());
+            combo.SelectedIndexChanged += (s, e) => SetFromUser(combo.SelectedIndex < 0 ? Color.Empty : Color.FromName((string)combo.SelectedItem));
+            combo.DrawItem += (s, e) =>
+            {
+                if (e.Index < 0) return;
+                e.DrawBackground();
+                using (var b = new SolidBrush(Color.FromName((string)combo.Items[e.Index]))) e.Graphics.FillRectangle(b, e.Bounds.X + 2, e.Bounds.Y + 2, 24, e.Bounds.Height - 4);
+                TextRenderer.DrawText(e.Graphics, (string)combo.Items[e.Index], e.Font, new Point(e.Bounds.X + 30, e.Bounds.Y), e.ForeColor);
+            };
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)PropertiesCore;
         public Color Color { get => EditValue is Color c ? c : Color.Empty; set => EditValue = value; }
-        protected override void ShowValue() => btn.BackColor = Color.IsEmpty ? SystemColors.Control : Color;
+        public override string Text { get => Color.IsEmpty ? "" : Color.Name; set => EditValue = string.IsNullOrEmpty(value) ? Color.Empty : Color.FromName(value); }
+        protected override void ShowValue() => combo.SelectedIndex = combo.Items.IndexOf(Color.Name);
     }
 
     public class FontEdit : PopupBaseEdit

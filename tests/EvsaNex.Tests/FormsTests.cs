@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EvsaNex;
+using Xunit;
+
+// The screens of issue 14 (the category colour), driven through their own handlers as a user's clicks would.
+[Collection("db")]
+public class FormsTests
+{
+    static object F(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+    // A colour chosen for a new category in frmClassifications is the colour of the category's tile in the sales POS.
+    [Fact]
+    public void CategoryColourShowsOnItsPOSTile()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        string name = "Colour " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var f = new frmClassifications(); f.Show();
+        ((DevExpress.XtraBars.BarItem)F(f, "cAdd")).PerformClick();
+        ((TextEdit)F(f, "cName")).Text = name;
+        ((ColorEdit)F(f, "cColor")).Color = Color.Orchid;
+        ((DevExpress.XtraBars.BarItem)F(f, "cSave")).PerformClick();
+        f.Close();
+        var pos = new frmSalesPOS(); pos.Show();
+        var v3 = (DevExpress.XtraGrid.Views.Tile.TileView)F(pos, "V3");
+        for (int i = 0; i < 100 && v3.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
+        try
+        {
+            var grid = ((Control)F(pos, "G3")).Controls[0];   // the tiles
+            var bmp = new Bitmap(grid.Width, grid.Height);
+            grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, grid.Size));
+            Assert.Contains(Enumerable.Range(0, bmp.Width * bmp.Height), i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb() == Color.Orchid.ToArgb());
+        }
+        finally { pos.Close(); }
+    }
+}
