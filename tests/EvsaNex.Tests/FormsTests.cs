@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using EvsaNex;
 using Xunit;
 
-// The screens of issue 14 (the category colour), driven through their own handlers as a user's clicks would.
+// The screens of issue 14 (the category colour, the wait form), driven through their own handlers as a user's clicks would.
 [Collection("db")]
 public class FormsTests
 {
@@ -36,5 +36,19 @@ public class FormsTests
             Assert.Contains(Enumerable.Range(0, bmp.Width * bmp.Height), i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb() == Color.Orchid.ToArgb());
         }
         finally { pos.Close(); }
+    }
+
+    // Import products, run from its screen shown as the main screen shows it (modal), leaves no wait form once the result is read.
+    [Fact]
+    public void ImportClosesItsWaitForm()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        var f = new frmImportProducts();
+        var t = new Timer { Interval = 200 };
+        t.Tick += (s, e) => { t.Stop(); f.GetType().GetMethod("cSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); f.Close(); };
+        f.Shown += (s, e) => t.Start();
+        f.ShowDialog();
+        Assert.Contains(Dialogs.Messages, m => m.Contains("Saved products"));
+        Assert.Empty(Application.OpenForms.OfType<WF>());
     }
 }

@@ -28,7 +28,8 @@ namespace DevExpress.XtraSplashScreen
             }
             catch (Exception) { form = null; }
         }
-        public void CloseWaitForm() { if (form != null && !form.IsDisposed) form.Close(); form = null; }
+        // Dispose, not Close: Mono's Form ignores Close() while a modal screen (the one that runs the job) is the active form.
+        public void CloseWaitForm() { if (form != null && !form.IsDisposed) form.Dispose(); form = null; }
         public void SetWaitFormCaption(string caption) => (form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption);
         public void SetWaitFormDescription(string description) => (form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description);
     }
