@@ -7,7 +7,8 @@ using DevExpress.XtraEditors;
 using EvsaNex;
 using Xunit;
 
-// The screens of issue 14 (the category colour, the wait form), driven through their own handlers as a user's clicks would.
+// The screens of issue 14 (the category colour, the wait form) and issue 22 (the notifications panel), driven through
+// their own handlers as a user's clicks would.
 [Collection("db")]
 public class FormsTests
 {
@@ -50,5 +51,20 @@ public class FormsTests
         f.ShowDialog();
         Assert.Contains(Dialogs.Messages, m => m.Contains("Saved products"));
         Assert.Empty(Application.OpenForms.OfType<WF>());
+    }
+
+    // The panel that the main screen's Notifications button opens lies wholly inside the main screen, its report cells in reach.
+    [Fact]
+    public void NotificationsPanelStaysInsideTheMainScreen()
+    {
+        var f = new frmMain(); f.Show();
+        try
+        {
+            ((DevExpress.XtraBars.BarItem)F(f, "cNotifications")).PerformClick();
+            var panel = (Control)F(f, "fNotifications");
+            Assert.True(panel.Visible);
+            Assert.True(f.ClientRectangle.Contains(panel.Bounds), panel.Bounds + " outside " + f.ClientRectangle);
+        }
+        finally { f.Hide(); }   // closing the main screen restarts the program
     }
 }

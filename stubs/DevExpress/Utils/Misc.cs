@@ -33,7 +33,9 @@ namespace DevExpress.Utils
             var form = (OwnerControl ?? Parent)?.FindForm();
             if (form == null) return false;
             if (Parent != form) form.Controls.Add(this);
-            Location = form.PointToClient(location);
+            // next to the point, moved left or up as far as needed to stay wholly inside the form
+            var p = form.PointToClient(location);
+            Location = new Point(Math.Max(0, Math.Min(p.X, form.ClientSize.Width - Width)), Math.Max(0, Math.Min(p.Y, form.ClientSize.Height - Height)));
             Visible = true; BringToFront();
             return true;
         }
