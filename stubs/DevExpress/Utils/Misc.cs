@@ -22,8 +22,8 @@ namespace DevExpress.Utils
 {
     public class FlyoutPanelButtonOptions { public int ButtonPanelHeight { get; set; } }
 
-    // A panel that shows beside its owner control when asked.
-    public class FlyoutPanel : Panel, ISupportInitialize
+    // A panel that shows beside its owner control when asked, until a click outside it (as the beak form, a popup, does).
+    public class FlyoutPanel : Panel, ISupportInitialize, IMessageFilter
     {
         public FlyoutPanel() { Visible = false; }
         public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
@@ -37,7 +37,14 @@ namespace DevExpress.Utils
             var p = form.PointToClient(location);
             Location = new Point(Math.Max(0, Math.Min(p.X, form.ClientSize.Width - Width)), Math.Max(0, Math.Min(p.Y, form.ClientSize.Height - Height)));
             Visible = true; BringToFront();
+            Application.AddMessageFilter(this);
             return true;
+        }
+        public bool PreFilterMessage(ref Message m)
+        {
+            var c = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) : null;   // WM_LBUTTONDOWN
+            if (c != null && c != this && !Contains(c)) { Visible = false; Application.RemoveMessageFilter(this); }
+            return false;
         }
         public void BeginInit() { }
         public void EndInit() { }
