@@ -348,7 +348,7 @@ INSERT INTO MainGrid (ID,ParentID,Title,FormName,IsGroup,OrderIndex) VALUES (1,0
 (36,7,N'Safe transactions','frmSafeTransactions',0,36)
 INSERT INTO SystemMenu (ID,ParentId,Title,FormName,IsGroup,ImageIndex,NodeOrder) VALUES (1,0,N'Settings','',1,4,1),(2,1,N'Users','frmUsers',0,16,2),
 (3,1,N'E-invoicing','frmJordonQR',0,17,3),(4,1,N'Branches','frmBranches',0,12,4),(5,1,N'Warehouses','frmWarehouses',0,27,5),(6,1,N'Currencies','frmCurrencies',0,21,6),
-(7,1,N'Print settings','frmPrintSettings',0,7,7),(8,1,N'Languages','frmSysLanguage',0,11,8),(9,1,N'Backup','DataBackup',0,13,9),(10,1,N'Change password','frmChangePW',0,8,10),(11,1,N'Zatca onboarding','frmZatcaOnboarding',0,17,11)
+(7,1,N'Print settings','frmPrintSettings',0,7,7),(8,1,N'Languages','frmSysLanguage',0,11,8),(9,1,N'Backup','DataBackup',0,13,9),(10,1,N'Change password','frmChangePW',0,8,10),(11,1,N'Zatca onboarding','frmZatcaOnboarding',0,17,11),(12,1,N'System settings','frmSettings',0,4,12)
 INSERT INTO ReportsList (ID,ParentID,Title,FilterForm,Layout) VALUES
 (1,0,'Products and stock','',''),(85,0,'Warehouses','',''),(25,0,'Customers','',''),(21,0,'Suppliers','',''),
 (51,0,'Sales','',''),(63,0,'Purchases','',''),(83,0,'Accounts','',''),(-2,0,'Users','',''),

@@ -239,7 +239,7 @@ namespace EvsaNex
             }
             else
             {
-                frmPrintSettings frm = new frmPrintSettings();
+                frmSettings frm = new frmSettings();
                 frm.ShowDialog();
             }
             if (SYS.RTL)

@@ -173,7 +173,7 @@ namespace EvsaNex
             }
             else
             {
-                frmPrintSettings f = new frmPrintSettings();
+                frmSettings f = new frmSettings();
                 f.ShowDialog();
             }
 
