@@ -1,4 +1,5 @@
-// The program's settings (Settings.settings): printer, screen, database server and tax portal choices, saved per user.
+// The program's settings (Settings.settings): printer and screen choices, saved per user; the database server and the tax portals'
+// addresses, read from EvsaNex.exe.config (App.config).
 namespace EvsaNex.Properties
 {
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
@@ -30,13 +31,13 @@ namespace EvsaNex.Properties
         [global::System.Configuration.UserScopedSetting, global::System.Configuration.DefaultSettingValue("")]
         public string PaletteName { get => (string)this["PaletteName"]; set => this["PaletteName"] = value; }
 
-        [global::System.Configuration.UserScopedSetting, global::System.Configuration.DefaultSettingValue("127.0.0.1")]
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("127.0.0.1")]
         public string Server { get => (string)this["Server"]; set => this["Server"] = value; }
 
-        [global::System.Configuration.UserScopedSetting, global::System.Configuration.DefaultSettingValue("https://gw-fatoora.zatca.gov.sa/e-invoicing/")]
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("https://gw-fatoora.zatca.gov.sa/e-invoicing/")]
         public string ZatcaUrl { get => (string)this["ZatcaUrl"]; set => this["ZatcaUrl"] = value; }
 
-        [global::System.Configuration.UserScopedSetting, global::System.Configuration.DefaultSettingValue("https://backend.jofotara.gov.jo/core/invoices/")]
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("https://backend.jofotara.gov.jo/core/invoices/")]
         public string JoFotaraUrl { get => (string)this["JoFotaraUrl"]; set => this["JoFotaraUrl"] = value; }
     }
 }
