@@ -104,6 +104,10 @@ namespace DevExpress.XtraReports.UI
             var m = new MemoryStream();
             stream.CopyTo(m);
             Layout = m.ToArray();
+            // the parameters the layout declares (<Parameters><Item1 Name="..." /></Parameters>), as the real loader adds them
+            var doc = new System.Xml.XmlDocument();
+            try { doc.Load(new MemoryStream(Layout)); } catch (System.Xml.XmlException) { return; }
+            foreach (System.Xml.XmlElement e in doc.SelectNodes("/*/Parameters/*")) Parameters.Add(new Parameter { Name = e.GetAttribute("Name") });
         }
 
         public IEnumerable<T> AllControls<T>() where T : XRControl => Bands.SelectMany(b => b.All()).OfType<T>().ToList();
