@@ -28,7 +28,8 @@ namespace DevExpress.XtraSplashScreen
             }
             catch (Exception) { form = null; }
         }
-        public void CloseWaitForm() { if (form != null && !form.IsDisposed) form.Close(); form = null; }
+        // Dispose, not Close: Mono leaves a form shown during another form's ShowDialog open on Close
+        public void CloseWaitForm() { if (form != null && !form.IsDisposed) form.Dispose(); form = null; }
         public void SetWaitFormCaption(string caption) => (form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption);
         public void SetWaitFormDescription(string description) => (form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description);
     }
