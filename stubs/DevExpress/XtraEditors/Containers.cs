@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
@@ -159,7 +160,14 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        // A message box shows above a wait form: the top-most wait forms step back while it is open.
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            var waits = Application.OpenForms.OfType<DevExpress.XtraWaitForm.WaitForm>().Where(f => f.TopMost).ToList();
+            waits.ForEach(f => f.TopMost = false);
+            try { return MessageBox.Show(text, caption, buttons, icon); }
+            finally { waits.ForEach(f => { if (!f.IsDisposed) f.TopMost = true; }); }
+        }
     }
 }
 

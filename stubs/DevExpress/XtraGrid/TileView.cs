@@ -148,14 +148,23 @@ namespace DevExpress.XtraGrid.Views.Tile
             var xs = Cuts(TileColumns.Select(c => c.Length.Value), inner.X, inner.Width);
             var ys = Cuts(TileRows.Select(c => c.Length.Value), inner.Y, inner.Height);
             if (panel.RightToLeft == RightToLeft.Yes) Array.Reverse(xs);
+            // what each element shows in this tile: its picture, else its text (a picture that didn't load shows nothing)
+            var shown = TileTemplate.ToDictionary(el => el, el =>
+            {
+                var value = el.Column == null ? null : GetRowCellValue(row, el.Column);
+                var img = ToImage(value) ?? el.ImageOptions.Image;
+                string text = img != null || !el.TextVisible ? "" : el.Column == null ? el.Text : value is byte[] ? "" : DisplayText(el.Column, value);
+                return Tuple.Create(img, text ?? "");
+            });
             foreach (var el in TileTemplate)
             {
                 int ci = Math.Min(el.ColumnIndex, xs.Length - 2), ri = Math.Min(el.RowIndex, ys.Length - 2);
-                int span = TileSpans.Where(s => s.RowIndex == el.RowIndex && el.ColumnIndex == 0).Select(s => s.ColumnSpan).DefaultIfEmpty(1).Max();
-                int ce = Math.Min(ci + Math.Max(1, span), xs.Length - 1);
+                // An element in a merged cell (a span starts at column 0: the designers set no ColumnIndex) is drawn over the merged area.
+                var merged = TileSpans.Where(s => s.RowIndex == el.RowIndex && el.ColumnIndex < s.ColumnSpan).OrderByDescending(s => s.ColumnSpan).FirstOrDefault();
+                if (merged != null) ci = 0;
+                int ce = Math.Min(ci + Math.Max(1, merged?.ColumnSpan ?? 1), xs.Length - 1);
                 var cell = RectangleF.FromLTRB(Math.Min(xs[ci], xs[ce]), ys[ri], Math.Max(xs[ci], xs[ce]), ys[ri + 1]);
-                var value = el.Column == null ? null : GetRowCellValue(row, el.Column);
-                var img = ToImage(value) ?? el.ImageOptions.Image;
+                var img = shown[el].Item1;
                 if (img != null)
                 {
                     float k = Math.Min(cell.Width / img.Width, cell.Height / img.Height);
@@ -163,8 +172,8 @@ namespace DevExpress.XtraGrid.Views.Tile
                     g.DrawImage(img, cell.X + (cell.Width - img.Width * k) / 2, cell.Y + (cell.Height - img.Height * k) / 2, img.Width * k, img.Height * k);
                     continue;
                 }
-                string text = el.Column == null ? el.Text : value is byte[] ? "" : DisplayText(el.Column, value); // a picture that didn't load shows nothing
-                if (!el.TextVisible || text == "") continue;
+                string text = shown[el].Item2;
+                if (text == "") continue;
                 string a = el.TextAlignment.ToString();
                 using (var f = new StringFormat
                 {
@@ -173,7 +182,21 @@ namespace DevExpress.XtraGrid.Views.Tile
                     FormatFlags = panel.RightToLeft == RightToLeft.Yes ? StringFormatFlags.DirectionRightToLeft : 0,
                 })
                 using (var fore = new SolidBrush(Appearance.ItemNormal.ForeColor.IsEmpty ? Color.Black : Appearance.ItemNormal.ForeColor))
-                    g.DrawString(text, Appearance.ItemNormal.Font ?? panel.Font, fore, cell, f);
+                {
+                    // a text taller than its cell spreads over the next rows in which this tile shows nothing else, rather than being cut
+                    var font = Appearance.ItemNormal.Font ?? panel.Font;
+                    bool Free(int y) => !TileTemplate.Any(o => o != el && o.RowIndex == y && (shown[o].Item1 != null || shown[o].Item2 != ""));
+                    int rt = ri, rb = ri;
+                    while (rt > 0 && Free(rt - 1)) rt--;
+                    while (rb < ys.Length - 2 && Free(rb + 1)) rb++;
+                    float need = Math.Min(g.MeasureString(text, font, (int)cell.Width, f).Height, ys[rb + 1] - ys[rt]);
+                    if (need > cell.Height)
+                    {
+                        float top = f.LineAlignment == StringAlignment.Near ? cell.Top : f.LineAlignment == StringAlignment.Far ? cell.Bottom - need : cell.Top - (need - cell.Height) / 2;
+                        cell = new RectangleF(cell.X, Math.Max(ys[rt], Math.Min(top, ys[rb + 1] - need)), cell.Width, need);
+                    }
+                    g.DrawString(text, font, fore, cell, f);
+                }
             }
         }
     }
