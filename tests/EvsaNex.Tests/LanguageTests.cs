@@ -16,7 +16,7 @@ public class LanguageTests
 {
     static object F(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-    // A language made in frmSysLanguage, a translation typed in its Translator, then signing in with that language.
+    // A language made in frmSysLanguage, translations typed in its Translator (a message and a tile's title), then signing in with that language.
     [Fact]
     public void TranslationTypedInTheTranslatorShowsAfterSigningInWithItsLanguage()
     {
@@ -33,6 +33,9 @@ public class LanguageTests
         var gv = (GridView)F(t, "GV");
         int row = Enumerable.Range(0, gv.RowCount).Single(i => gv.GetRowCellValue(i, "en").ToString() == "Error");
         gv.SetRowCellValue(row, code, "Erreur " + code);
+        // a tile's title (MainGrid), which the seed lists for the Translator as it lists the texts passed to SYS.Translate
+        int tile = Enumerable.Range(0, gv.RowCount).Single(i => gv.GetRowCellValue(i, "en").ToString() == "Sales POS");
+        gv.SetRowCellValue(tile, code, "Ventes POS " + code);
         t.Close(); s.Close();
         var login = new frmLogin(); login.Show();
         try
@@ -45,6 +48,15 @@ public class LanguageTests
             Program.LoadSettings();
             Assert.Equal("Erreur " + code, SYS.Translate("Error"));
             Assert.True(SYS.RTL);
+            // the main screen's tiles read their titles in the signed-in language
+            var main = new frmMain(); main.Show();
+            try
+            {
+                var tiles = (DevExpress.XtraGrid.Views.Tile.TileView)F(main, "GV");
+                int r = Enumerable.Range(0, tiles.RowCount).Single(i => tiles.GetRowCellValue(i, "FormName").ToString() == "frmSalesPOS");
+                Assert.Equal("Ventes POS " + code, tiles.GetRowCellValue(r, "Title"));
+            }
+            finally { main.Hide(); }   // closing the main screen restarts the program
         }
         finally { login.Close(); SYS.SysLang = "en"; Program.LoadSettings(); }
     }
