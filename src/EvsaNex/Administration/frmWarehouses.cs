@@ -188,7 +188,7 @@ namespace EvsaNex
                 long ID = 0;
 
                 DB.ExReader("DECLARE @ID BIGINT; INSERT INTO tbl_warehouses (warehouse_name,cUser) VALUES (@warehouse_name,@User); SELECT @ID=SCOPE_IDENTITY(); " +
-                    "INSERT INTO WarehousePrivileges (warehouse_id,CanView,default_warehouse,UserID) SELECT @ID, 1, 0, ID FROM Users "+
+                    "INSERT INTO WarehousePrivileges (warehouse_id,CanView,default_warehouse,UserID) SELECT @ID, 1, 0, ID FROM Users WHERE ID<>1 "+
                        "DECLARE @systemlogno varchar(25) = @warehouse_name; "+
                        "DECLARE @systemlogtype varchar(50) = 'add warehouse'; "+
                        "EXEC TrxLog @systemlogno, @systemlogtype, NULL, @warehouse_name,@User, 'warehouse_name'; SELECT  @ID;", new List<SqlParameter>
