@@ -78,9 +78,9 @@ namespace EvsaNex
                 X509Name dirName = new X509Name(new ArrayList(values1.Keys), values1);
                 GeneralNames subject = new GeneralNames(new GeneralName[] { new GeneralName(dirName) });
                 string template = "";
-                if (companyData.ZatcaCategory == 1)
+                if (companyData.ZatcaCategory == 2)
                     template = "PREZATCA-Code-Signing";
-                else if (companyData.ZatcaCategory == 2)
+                else if (companyData.ZatcaCategory == 1)
                     template = "ZATCA-Code-Signing";
                 else
                     template = "TSTZATCA-Code-Signing";
@@ -143,7 +143,9 @@ namespace EvsaNex
 
                 AsymmetricCipherKeyPair keyPair;
                 Pkcs10CertificationRequest certificateRequest;
-                X509Name subjectDN = new X509Name(@"CN=" + companyData.CommonName + @",O=" + companyData.OrganizationName + @",OU=" + companyData.OrganizationUnitName + @",C=" + companyData.CountryName);
+                X509Name subjectDN = new X509Name(
+                    new ArrayList { X509Name.CN, X509Name.O, X509Name.OU, X509Name.C },
+                    new ArrayList { companyData.CommonName ?? string.Empty, companyData.OrganizationName ?? string.Empty, companyData.OrganizationUnitName ?? string.Empty, companyData.CountryName });
                 DerObjectIdentifier oid = (DerObjectIdentifier)new DerObjectIdentifier("2.5.4.26");
 
                 Dictionary<DerObjectIdentifier, string> UNI = new Dictionary<DerObjectIdentifier, string>();
@@ -158,9 +160,9 @@ namespace EvsaNex
                 var gn = new GeneralNames(new GeneralName(GeneralName.DirectoryName, dirName));
                 
                 string template;
-                if (companyData.ZatcaCategory == 1)
+                if (companyData.ZatcaCategory == 2)
                     template = "PREZATCA-Code-Signing";
-                else if (companyData.ZatcaCategory == 2)
+                else if (companyData.ZatcaCategory == 1)
                     template = "ZATCA-Code-Signing";
                 else
                     template = "TSTZATCA-Code-Signing";
