@@ -131,7 +131,7 @@ namespace EvsaNex
 
                 "UNION ALL " +
                 "SELECT '" + SYS.Translate("Total profit after expenses") + "', SUM(IIF(trx_type_id = 3,1,-1) * ((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity*NV.exchange_rate" +
-                " - (product_quantity * price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1)))) - ISNULL((SELECT SUM(EX.paid_amount * EX.exchange_rate) FROM tbl_expenditure_mst EX WHERE EX.deleted = 0 AND EX.expenditure_date BETWEEN @FromDate AND @ToDate),0),'" + SYS.Translate("Sales") + "' FROM" +
+                " - (product_quantity * price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1)))) - ISNULL((SELECT SUM(XP.paid_amount * XP.exchange_rate) FROM tbl_expenditure_mst XP WHERE XP.deleted = 0 AND " + XP_Currency + "  AND " + XP_User + " AND XP.expenditure_date BETWEEN @FromDate AND @ToDate),0),'" + SYS.Translate("Sales") + "' FROM" +
                 " tbl_inventory NV WHERE (trx_type_id = 3 OR trx_type_id = 11) AND deleted = 0 AND " + NV_Currency + "  AND " +
                 NV_User + "  AND " + NV_Warehouse + " AND package_id = '' AND trx_date BETWEEN @FromDate AND @ToDate " : "") +
                 "UNION ALL " +
