@@ -84,7 +84,7 @@ namespace EvsaNex
 
                 string D2InnerQuery = "";
 
-                if (Detailed.IsOn)
+                if (Detailed.IsOn && !HideBalance.IsOn)
                 {
                     D2InnerQuery = " LEFT JOIN (SELECT nv.serial,nv.DocNo,nv.trx_date,S.suppliername,nv.products_id,P.product_name" +
                    " , nv.product_price, nv.product_quantity, nv.produc_disca, nv.pnote" +
