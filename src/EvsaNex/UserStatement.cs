@@ -50,11 +50,12 @@ namespace EvsaNex
             DataTable RepData = new DataTable();
 
             DB.FillDT(ref RepData,
-               "SELECT UB.serial,UB.ub_date,UB.notes,UB.debt_amount,UB.credit_amount,CR.currency_name ,"+
+               "SELECT * FROM (SELECT UB.serial,UB.ub_date,UB.notes,UB.debt_amount,UB.credit_amount,CR.currency_name ,"+
                " SUM(UB.debt_amount - UB.credit_amount) OVER( PARTITION BY currency_name ORDER BY UB.ub_date "+
                " ROWS UNBOUNDED PRECEDING) Balance FROM tbl_user_balance UB "+
                " LEFT JOIN tbl_currencies CR ON CR.ID = UB.currency_id WHERE UB.deleted = 0  "+
-               " AND UB.user_id=@user_id AND convert(date,UB.ub_date) between convert(date,@FromDate) and convert(date,@ToDate)"
+               " AND UB.user_id=@user_id AND convert(date,UB.ub_date) <= convert(date,@ToDate)) T "+
+               " WHERE convert(date,T.ub_date) >= convert(date,@FromDate)"
 
                 , new List<SqlParameter>
                     {
