@@ -652,6 +652,11 @@ namespace EvsaNex
             }
             if (e.Column.FieldName == "Act")
             {
+                if (bool.Parse(SYS.User_Setting.Rows[0]["edit_privilege"].ToString()) == false)
+                {
+                    SYS.InfoMsgBox("Access Denied!");
+                    return;
+                }
                 DB.ExNonQuery("UPDATE Users SET user_active=1 WHERE ID=@ID;",
                     new List<SqlParameter>()
                     {
@@ -663,6 +668,11 @@ namespace EvsaNex
             {
                 if (GV.GetRowCellValue(e.RowHandle, "ID").ToString() == "1")
                     return;
+                if (bool.Parse(SYS.User_Setting.Rows[0]["edit_privilege"].ToString()) == false)
+                {
+                    SYS.InfoMsgBox("Access Denied!");
+                    return;
+                }
                 DB.ExNonQuery("UPDATE Users SET user_active=0 WHERE ID=@ID;",
                     new List<SqlParameter>()
                     {
