@@ -71,7 +71,7 @@ FROM tbl_products_trn P WHERE P.blocked=0 AND " + cond_product + @" AND P.Packag
 FROM tbl_products_trn P WHERE P.blocked=0 AND " + cond_product + @" AND P.Package=0 AND #Category AND #Products ORDER BY product_name");
             RepTable.Rows.Add(14, @"SELECT P.products_id,P.product_name,IIF((SELECT TOP 1 product_price_includes_tax FROM tbl_settings)=1,P.product_price,P.product_price*(1+ISNULL(TX.Ratio,0)/100)) product_price
 ,BL.Balance product_quantity
-,(P.product_price*(1+ISNULL(TX.Ratio,0)/100)*BL.Balance) total
+,(IIF((SELECT TOP 1 product_price_includes_tax FROM tbl_settings)=1,P.product_price,P.product_price*(1+ISNULL(TX.Ratio,0)/100))*BL.Balance) total
 FROM tbl_products_trn P LEFT JOIN dbo.GetItemBalanceAll(#StockBalance) BL ON BL.products_id=P.products_id LEFT JOIN tbl_tax TX ON TX.ID=P.tax WHERE P.blocked=0 AND " + cond_product + @" AND P.Package=0 AND #Category AND #Products
  ORDER BY product_name");
             RepTable.Rows.Add(15, @"SELECT products_id,product_name,product_price,product_quantity,(product_price*product_quantity) total FROM(
@@ -189,7 +189,7 @@ AND NV.trx_type_id = 3 AND nv.package_id=''AND NV.tax > 0 AND NV.trx_date BETWEE
             RepTable.Rows.Add(47, @"SELECT customermobile,customername,SUM(total_tax) total_tax,SUM(returned) returned FROM(
 SELECT C.customermobile,C.customername
 ,(NV.tax_rate/ 100 * (((1-IIF(total=0,0,discount/total)) * (nv.product_price*exchange_rate - NV.produc_disca*exchange_rate)) / IIF(nv.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax
-,ISNULL((SELECT (NV.tax_rate/ 100 * (((1 - nv2.discount/nv2.total) * nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
+,ISNULL((SELECT SUM(NV2.tax_rate/ 100 * (((1 - nv2.discount/nv2.total) * nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
 FROM tbl_inventory NV2 WHERE " + cond_inventory2 + @" AND NV2.trx_type_id = 11 AND NV2.account_id=NV.account_id  AND NV2.package_id='' AND NV2.tax > 0 AND NV2.trx_date BETWEEN @FromDate AND @ToDate),0) returned
 FROM tbl_inventory NV LEFT JOIN tbl_customers_mst C ON C.customerid=NV.account_id
 WHERE " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
@@ -421,7 +421,7 @@ DECLARE @UponSuppliers DECIMAL (18,2)=0;
 SELECT @Inventory=SUM(BL.Balance*P.product_price)
 FROM tbl_products_trn P LEFT JOIN dbo.GetItemBalanceWarehouse(0) BL ON BL.products_id=P.products_id WHERE P.deleted=0 AND Package=0 ;
 SELECT @Safe=SUM((SF.debt_amount-SF.credit_amount)*CR.exchange_rate)
-FROM tbl_safe_mst SF LEFT JOIN tbl_currencies CR ON CR.ID=SF.currency_id WHERE SF.deleted = 0
+FROM tbl_safe_mst SF LEFT JOIN tbl_currencies CR ON CR.ID=SF.currency_id WHERE SF.deleted = 0 AND SF.paidtype = 1
 SELECT @Card=SUM((SF.debt_amount-SF.credit_amount)*CR.exchange_rate)
 FROM tbl_safe_mst SF LEFT JOIN tbl_currencies CR ON CR.ID=SF.currency_id WHERE SF.deleted = 0 AND SF.paidtype = 3
 SELECT @Cheque=SUM((SF.debt_amount-SF.credit_amount)*CR.exchange_rate)
@@ -618,7 +618,7 @@ GROUP BY NV.products_id,G.grouping_name,P.product_name");
 SELECT @return_price=SUM(TotalPrice) FROM (SELECT nv.serial,nv.net*nv.exchange_rate TotalPrice
 FROM tbl_inventory NV WHERE NV.trx_type_id=11 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
 AND NV.package_id='' 
-AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV2.invoiceold_no=NV.serial AND NV.payment_type=1)
+AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV.invoiceold_no=NV2.serial AND NV2.trx_type_id=3 AND NV2.payment_type=1)
 AND trx_date BETWEEN @FromDate AND @ToDate) NV3
 SELECT CONVERT(DATE,nv.trx_date) trx_date,nv.serial,C.customername,nv.net*nv.exchange_rate TotalPrice,ISNULL(@return_price,0) return_price
 FROM tbl_inventory nv LEFT JOIN tbl_customers_mst C ON C.customerid = nv.account_id
@@ -723,8 +723,8 @@ GROUP BY nv.serial,c.customermobile,c.customername,NV.net,NV.exchange_rate) T GR
                     ,ISNULL(@discount,0) discount,ISNULL(@expenses,0) expenses");
             RepTable.Rows.Add(111, @"SELECT NV.serial,nv.DocNo,C.customername
                     ,SUM((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity*NV.exchange_rate-product_quantity*price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1))-NV.discount*NV.exchange_rate profit
-                    ,ISNULL((SELECT SUM((IIF(NV2.product_price_includes_tax=1,(nv2.product_price*(1-IIF(NV2.total=0,0,NV2.discount/NV2.total))-nv2.produc_disca)/(1+nv2.tax_rate/100) + nv2.produc_disca + nv2.product_price*(nv2.discount/nv2.total),nv2.product_price) - nv2.produc_disca) * nv2.product_quantity*nv2.exchange_rate-nv2.product_quantity*nv2.price_cost/IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1))-NV2.discount*NV2.exchange_rate 
-                    FROM tbl_inventory NV2 WHERE NV2.trx_type_id=11 AND " + cond_inventory2 + @" AND NV2.package_id='' AND NV2.invoiceold_no=NV.serial GROUP BY NV2.serial,NV2.discount,NV2.exchange_rate),0) returned
+                    ,ISNULL((SELECT SUM(ret) FROM (SELECT SUM((IIF(NV2.product_price_includes_tax=1,(nv2.product_price*(1-IIF(NV2.total=0,0,NV2.discount/NV2.total))-nv2.produc_disca)/(1+nv2.tax_rate/100) + nv2.produc_disca + nv2.product_price*IIF(NV2.total=0,0,nv2.discount/nv2.total),nv2.product_price) - nv2.produc_disca) * nv2.product_quantity*nv2.exchange_rate-nv2.product_quantity*nv2.price_cost/IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1))-NV2.discount*NV2.exchange_rate ret 
+                    FROM tbl_inventory NV2 WHERE NV2.trx_type_id=11 AND " + cond_inventory2 + @" AND NV2.package_id='' AND NV2.invoiceold_no=NV.serial GROUP BY NV2.serial,NV2.discount,NV2.exchange_rate) R),0) returned
                     FROM tbl_inventory NV LEFT JOIN tbl_customers_mst C ON C.customerid=NV.account_id 
                     WHERE trx_type_id=3 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
                     AND package_id='' AND trx_date BETWEEN @FromDate AND @ToDate
@@ -1086,7 +1086,7 @@ GROUP BY nv.serial,S.suppliermobile,S.suppliername,NV.net,NV.exchange_rate) T GR
                 query_profitsheet += @"
                 UNION ALL 
                 SELECT '" + SqlText(branches.Rows[i]["branch_name"]) + @"' branch,SUM(profit) profit, SUM(returned) returned FROM(
-                SELECT nv.serial,((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity*NV.exchange_rate-product_quantity*price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1)) profit
+                SELECT SUM((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity*NV.exchange_rate-product_quantity*price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1)) profit
                 ,ISNULL((SELECT SUM((IIF(NV2.product_price_includes_tax=1,((1-IIF(NV2.total=0,0,NV2.discount/NV2.total))*(nv2.product_price-nv2.produc_disca))/(1+nv2.tax_rate/100) + nv2.produc_disca + (IIF(nv2.total=0,0,nv2.discount/nv2.total)*(nv2.product_price-nv2.produc_disca)),nv2.product_price) - nv2.produc_disca) * nv2.product_quantity*nv2.exchange_rate-nv2.product_quantity*nv2.price_cost/IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1)) 
                 FROM " + SqlName(branches.Rows[i]["database_name"]) + @".DBO.tbl_inventory NV2 WHERE NV2.deleted=0 AND  NV2.trx_type_id=11 AND NV2.package_id='' AND NV2.invoiceold_no=NV.serial),0) returned
                 FROM " + SqlName(branches.Rows[i]["database_name"]) + @".DBO.tbl_inventory NV 
