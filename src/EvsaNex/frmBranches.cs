@@ -147,6 +147,7 @@ namespace EvsaNex
                 DB.ExReader("DECLARE @ID BIGINT;" +
                             "INSERT INTO ZalteDor.[dbo].tbl_branches (branch_name,database_name,files_database_name,cUser) VALUES (@branch_name,@database_name,@files_database_name,@User); " +
                             "SELECT @ID=SCOPE_IDENTITY(); " +
+                            "UPDATE ZalteDor.[dbo].tbl_branches SET database_name='ZalteDor'+CAST(@ID AS varchar(20)), files_database_name='ZalteDorFiles'+CAST(@ID AS varchar(20)) WHERE ID=@ID; " +
                             "DECLARE @systemlogno varchar(25) = @branch_name; " +
                             " DECLARE @systemlogtype varchar(50) = 'add branch'; " +
                             " EXEC TrxLog @systemlogno, @systemlogtype, NULL, @branch_name,@User, 'branch_name'; " +
@@ -165,8 +166,8 @@ namespace EvsaNex
                         new List<SqlParameter>{new SqlParameter("@ID", ID),
                                                 new SqlParameter("@CanView", true),
                                                 new SqlParameter("@UserID", 1)});
-                    DB.CheckDb("ZalteDor" + (GV.RowCount+1).ToString() );
-                    DB.CheckFilesDb("ZalteDorFiles" + (GV.RowCount+1).ToString());
+                    DB.CheckDb("ZalteDor" + ID.ToString() );
+                    DB.CheckFilesDb("ZalteDorFiles" + ID.ToString());
                 }
 
 
@@ -247,6 +248,9 @@ namespace EvsaNex
 
         private void cDelete_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (cId.Caption == "-2")
+                return;
+
             if (cId.Caption == "1")
             {
                 SYS.ErrorMsgBox("Cannot delete primary branch", false);

@@ -158,4 +158,27 @@ public class ScreensTests
         Assert.Equal("Juice " + code, r["product_name"]);
         Assert.Equal(new[] { 12.5m, 8m, 5m, 5m }, new[] { "product_price", "price_cost", "Balance", "AllBalance" }.Select(c => Convert.ToDecimal(r[c])));
     }
+
+    // A branch added in frmBranches gets its databases named by its ID; Delete pressed while adding another one, with the
+    // admin's password given, drops nothing.
+    [Fact]
+    public void BranchDeletePressedWhileAddingDropsNothing()
+    {
+        Dialogs.Answer(DialogResult.Yes);
+        string name = "Branch " + Uid();
+        var f = new frmBranches(); f.Show();
+        ((DevExpress.XtraBars.BarItem)F(f, "cAdd")).PerformClick();
+        ((TextEdit)F(f, "branch_name")).Text = name;
+        ((DevExpress.XtraBars.BarItem)F(f, "cSave")).PerformClick();
+        string id = DB.ExScalar("SELECT ID FROM ZalteDor.dbo.tbl_branches WHERE branch_name=@n", new List<SqlParameter> { new SqlParameter("@n", name) });
+        Assert.Equal("ZalteDor" + id, DB.ExScalar("SELECT database_name FROM ZalteDor.dbo.tbl_branches WHERE ID=" + id));
+        var gv = (DevExpress.XtraGrid.Views.Grid.GridView)F(f, "GV");
+        gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).Single(i => gv.GetRowCellValue(i, "branch_name").ToString() == name);
+        ((DevExpress.XtraBars.BarItem)F(f, "cAdd")).PerformClick();
+        WhenShown<frmAdminAccess>(a => { ((TextEdit)F(a, "cPassword")).Text = "admin"; Click(a, "cOkay"); });
+        ((DevExpress.XtraBars.BarItem)F(f, "cDelete")).PerformClick();
+        f.Close();
+        Assert.Equal("1", DB.ExScalar("SELECT COUNT(*) FROM ZalteDor.dbo.tbl_branches WHERE ID=" + id));
+        Assert.NotEqual("", DB.ExScalar("SELECT COUNT(*) FROM ZalteDor" + id + ".dbo.tbl_settings", null, false));
+    }
 }
