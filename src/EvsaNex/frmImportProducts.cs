@@ -65,44 +65,45 @@ namespace EvsaNex
             if (!splashManager.IsSplashFormVisible)
                 splashManager.ShowWaitForm();
             int Failed = 0;
+            decimal price, cost;
             for (int i = 0; i < GV.RowCount; i++)
             {
-                if (string.IsNullOrEmpty(GV.GetRowCellValue(i, GV.Columns[0]).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(GV.GetRowCellValue(i, GV.Columns[0]))))
                 {
                     Failed++;
                 }
                 else
-                if (string.IsNullOrEmpty(GV.GetRowCellValue(i, GV.Columns[1]).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(GV.GetRowCellValue(i, GV.Columns[1]))))
                 {
                     Failed++;
                 }
                 else
-                if (string.IsNullOrEmpty(GV.GetRowCellValue(i, GV.Columns[2]).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(GV.GetRowCellValue(i, GV.Columns[2]))))
                 {
                     Failed++;
                 }
                 else
-                if (string.IsNullOrEmpty(GV.GetRowCellValue(i, GV.Columns[3]).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(GV.GetRowCellValue(i, GV.Columns[3]))))
                 {
                     Failed++;
                 }
                 else
-                if (string.IsNullOrEmpty(GV.GetRowCellValue(i, GV.Columns[4]).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(GV.GetRowCellValue(i, GV.Columns[4]))))
                 {
                     Failed++;
                 }
                 else
-                if (decimal.Parse(GV.GetRowCellValue(i, GV.Columns[2]).ToString()) <= 0)
+                if (!decimal.TryParse(GV.GetRowCellValue(i, GV.Columns[2]).ToString(), out price) || price <= 0)
                 {
                     Failed++;
                 }
                 else
-                if (decimal.Parse(GV.GetRowCellValue(i, GV.Columns[3]).ToString()) <= 0)
+                if (!decimal.TryParse(GV.GetRowCellValue(i, GV.Columns[3]).ToString(), out cost) || cost <= 0)
                 {
                     Failed++;
                 }
                 else
-                if (decimal.Parse(GV.GetRowCellValue(i, GV.Columns[3]).ToString()) > decimal.Parse(GV.GetRowCellValue(i, GV.Columns[2]).ToString()))
+                if (cost > price)
                 {
                     Failed++;
                 }

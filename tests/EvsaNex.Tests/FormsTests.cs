@@ -53,6 +53,25 @@ public class FormsTests
         Assert.Empty(Application.OpenForms.OfType<WF>());
     }
 
+    // Import products: a sheet row whose price is not a number counts as failed, and the row after it is still saved.
+    [Fact]
+    public void ImportCountsARowWithATextPriceAsFailed()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        string good = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var sheet = new System.Data.DataTable();
+        foreach (string c in new[] { "Barcode", "Name", "Price", "Cost", "Quantity" }) sheet.Columns.Add(c);
+        sheet.Rows.Add(good + "x", "Priced in words", "ten", "3", "5");
+        sheet.Rows.Add(good, "Priced " + good, "10", "3", "5");
+        var f = new frmImportProducts(); f.Show();
+        ((DevExpress.XtraGrid.Views.Grid.GridView)F(f, "GV")).Columns.Clear();   // as Import Excel fills the grid
+        ((DevExpress.XtraGrid.GridControl)F(f, "GC")).DataSource = sheet;
+        f.GetType().GetMethod("cSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        f.Close();
+        Assert.Contains(Dialogs.Messages, m => m.Contains("Saved products= 1") && m.Contains("Failed products= 1"));
+        Assert.Equal("1", DB.ExScalar("SELECT COUNT(*) FROM tbl_products_trn WHERE products_id=@p", new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> { new System.Data.SqlClient.SqlParameter("@p", good) }));
+    }
+
     // The panel that the main screen's Notifications button opens lies wholly inside the main screen, its report cells in reach.
     [Fact]
     public void NotificationsPanelStaysInsideTheMainScreen()
