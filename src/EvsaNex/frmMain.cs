@@ -178,7 +178,14 @@ namespace EvsaNex
                     ace.ImageIndex = int.Parse(DTID.Rows[i]["ImageIndex"].ToString());
                     ace.Name = "ci" + DTID.Rows[i]["ID"].ToString();
                     ace.Text = DTID.Rows[i]["Title"].ToString();
-                    AC.Elements.Add(ace);
+                    if (ParentID == 0)
+                    {
+                        AC.Elements.Add(ace);
+                    }
+                    else
+                    {
+                        ParentControl.Elements.Add(ace);
+                    }
                     Fill_Cord(long.Parse(DTID.Rows[i]["Id"].ToString()), ace);
                 }
             }
