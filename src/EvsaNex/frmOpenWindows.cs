@@ -33,7 +33,7 @@ namespace EvsaNex
         private void frmOpenWindows_Load(object sender, EventArgs e)
         {
             DataTable DT = new DataTable();
-            DB.FillDT(ref DT, "SELECT ID,ISNULL((SELECT TOP 1 [" + SYS.SysLang + "] FROM LangTranslation WHERE en=Title),Title) Title ,CONVERT(VARBINARY(MAX),0) Pic,FormName,IsGroup " +
+            DB.FillDT(ref DT, "SELECT ID,ISNULL((SELECT TOP 1 [" + SYS.SysLang + "] FROM LangTranslation WHERE en=Title),Title) Title ,CONVERT(VARBINARY(MAX),'') Pic,FormName,IsGroup " +
                 " , ISNULL((SELECT TOP 1 CanView FROM MainGridPrivileges GP WHERE GP.MainGridID=M.ID AND GP.UserID=" + SYS.UserID.ToString() + " ORDER BY ID DESC),CONVERT(BIT,0)) CanView" +
                 " FROM MainGrid M WHERE ParentID=@ParentID ORDER BY OrderIndex ", new List<SqlParameter>() { new SqlParameter("@ParentID", ParentID) });
             System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
