@@ -158,15 +158,15 @@ INSERT INTO tbl_inventory (trx_type_id, serial, DocNo, IdentityNo, trx_date, acc
 SELECT 11, @NewSerial, (SELECT DBO.GetDoc('SR')), IdentityNo, @trx_date, @customerid, warehouse_id, products_id, price_cost, product_price, produc_disca, product_price_includes_tax, gift , product_quantity, @paid_invoice, @remaining_amount, discount, tax, tax_rate, expire_date, @note, currency_id, exchange_rate, @payment_type , total, @net, product_price1, product_price2, product_price3, Balance, serial, @User FROM tbl_inventory WHERE serial=@serial;
 IF @customerid!=0
 BEGIN
-INSERT INTO tbl_customers_Balance_mst (serial, customerid, open_amount, debt_amount, credit_amount, cb_date, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial, @customerid, 0, 0, @net, @trx_date, @note, @NewSerial, '" + SYS.Translate("Sales return No. ") + @"'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User)
+INSERT INTO tbl_customers_Balance_mst (serial, customerid, open_amount, debt_amount, credit_amount, cb_date, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial, @customerid, 0, 0, @net, @trx_date, @note, @NewSerial, '" + SYS.Translate("Sales return No. ").Replace("'", "''") + @"'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User)
 END
 IF @customerid!=0 AND @payment_type=1 AND @paid_invoice>0
 BEGIN
-INSERT INTO tbl_customers_Balance_mst (serial, customerid, open_amount, debt_amount, credit_amount, cb_date, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial, @customerid, 0, IIF(@payment_type=1,@paid_invoice,0), 0, @trx_date, @note, @NewSerial, '" + SYS.Translate("From returning sales invoice No. ") + @"'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User)
+INSERT INTO tbl_customers_Balance_mst (serial, customerid, open_amount, debt_amount, credit_amount, cb_date, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial, @customerid, 0, IIF(@payment_type=1,@paid_invoice,0), 0, @trx_date, @note, @NewSerial, '" + SYS.Translate("From returning sales invoice No. ").Replace("'", "''") + @"'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User)
 END
 IF @payment_type=1 AND @paid_invoice>0
 BEGIN
-INSERT INTO tbl_safe_mst (serial, notes, safe_date, debt_amount, credit_amount, currency_id, exchange_rate, paidtype, invoice_no, cUser) VALUES(@NewSerial, '" + SYS.Translate("Return sales invoice No. ") + @"'+@NewSerial+' " + SYS.Translate("from customer") + @" '+@sName , @trx_date, 0, @paid_invoice, @currency_id, @exchange_rate, 1, @NewSerial, @User)
+INSERT INTO tbl_safe_mst (serial, notes, safe_date, debt_amount, credit_amount, currency_id, exchange_rate, paidtype, invoice_no, cUser) VALUES(@NewSerial, '" + SYS.Translate("Return sales invoice No. ").Replace("'", "''") + @"'+@NewSerial+' " + SYS.Translate("from customer").Replace("'", "''") + @" '+@sName , @trx_date, 0, @paid_invoice, @currency_id, @exchange_rate, 1, @NewSerial, @User)
 END;
  DECLARE @systemlogno varchar(25) = @NewSerial;
  DECLARE @systemlogtype varchar(50) = 'add sales return';
