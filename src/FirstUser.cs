@@ -67,10 +67,10 @@ namespace EvsaNex
             {
                 long UserID = 0;
                 DB.ExReader("INSERT INTO Users (UserName,Password,PasswordHash,cUser)  VALUES (@UserName,@Password,@PasswordHash,@User) SELECT SCOPE_IDENTITY()",
-                    new List<SqlParameter> { new SqlParameter("@UserName", "admin")
+                    new List<SqlParameter> { new SqlParameter("@UserName", cUserName.Text)
                                            , new SqlParameter("@User", "admin"),
-                                           new SqlParameter("@Password",SYS.Encrypt("admin", "MPOS")),
-                                              new SqlParameter("@PasswordHash", SYS.Encrypt2("admin", "MPOS"))}, ref UserID);
+                                           new SqlParameter("@Password",SYS.Encrypt(cPassword.Text, "MPOS")),
+                                              new SqlParameter("@PasswordHash", SYS.Encrypt2(cPassword.Text, "MPOS"))}, ref UserID);
                 //----
                 if (UserID > 0)
                 {
