@@ -49,13 +49,13 @@ namespace EvsaNex
             cToDate.DoValidate();
 
             string InvoiceTypeN = "1=1";
-            if (!Taxed.Checked) { InvoiceTypeN = "SUBSTRING(InvoiceTypeName,1,2)!='01'"; }
+            if (!Taxed.Checked) { InvoiceTypeN = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='01'"; }
 
             string InvoiceTypeS = "1=1";
-            if (!Simplified.Checked) { InvoiceTypeS = "SUBSTRING(InvoiceTypeName,1,2)!='02'"; }
+            if (!Simplified.Checked) { InvoiceTypeS = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='02'"; }
 
             string ReportedS = "1=1";
-            if (!Reported.Checked) { ReportedS = "REPORTED!=1"; }
+            if (!Reported.Checked) { ReportedS = "ISNULL(REPORTED,0)!=1"; }
 
             string Not_ReportedS = "1=1";
             if (!Not_Reported.Checked) { Not_ReportedS = "REPORTED!=0"; }
@@ -256,7 +256,7 @@ namespace EvsaNex
 
                 if (T.Rows.Count > 0)
                 {
-                    byte[] xML = (byte[])T.Rows[0][0];
+                    byte[] xML = T.Rows[0][0] as byte[] ?? new byte[0];
                     if (xML.Length > 100)
                     {
                         SaveFileDialog sfd = new SaveFileDialog();
