@@ -199,6 +199,15 @@ WHERE EXISTS (SELECT * FROM ZalteDor.dbo.BranchPrivileges BP WHERE BP.branch_id=
             }
             if (e.Column.FieldName == "Aprv")
             {
+                if (GV.GetRowCellValue(e.RowHandle, "to_branch_id").ToString() != DB.BranchID.ToString())
+                {
+                    return;
+                }
+                if (!bool.Parse(SYS.User_Setting.Rows[0]["edit_privilege"].ToString()))
+                {
+                    SYS.InfoMsgBox("Access Denied!", false);
+                    return;
+                }
                 string fromdbname = DB.Database + ".DBO.";
                 string fromfilesdbname = DB.FilesDatabase + ".DBO.";
                 string todbname = DB.Database + ".DBO.";
@@ -229,8 +238,7 @@ WHERE EXISTS (SELECT * FROM ZalteDor.dbo.BranchPrivileges BP WHERE BP.branch_id=
                                         new System.Collections.Generic.List<SqlParameter>() { new SqlParameter("@serial", GV.GetRowCellValue(e.RowHandle, "serial").ToString()) });
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    byte img;
-                    byte.TryParse(DT.Rows[i]["product_images"].ToString(), out img);
+                    object img = DT.Rows[i]["product_images"];
                     DB.ExNonQuery(@"INSERT INTO " + todbname + @"tbl_products_trn (products_id, product_name, product_desc, product_price, product_quantity, grouping_id, warehouse_id, price_cost, expire_date, tax, productunit, productbcolor, product_price2, product_price3, productsup_id, productspack, safty_stock, scale_barcode, cUser) VALUES(@products_id, @product_name, @product_desc, @product_price, 0, 0, @warehouse_id, @price_cost, @expire_date, @tax, @productunit, @productbcolor, @product_price2, @product_price3, @productsup_id, @productspack, @safty_stock, @scale_barcode, @User); 
 INSERT INTO " + tofilesdbname + @"tbl_products_img (products_id,product_images) VALUES (@products_id,@product_images); 
 INSERT INTO " + todbname + @"tbl_inventory (trx_type_id, serial, trx_date, warehouse_id, products_id , product_price, product_quantity, paid_amount, remaining_amount, price_cost, discount, tax, expire_date) VALUES(1, '', GETDATE(), @warehouse_id, @products_id, @product_price, 0, 0, 0, @price_cost, 0, 0, @expire_date); 
@@ -244,7 +252,7 @@ EXEC " + todbname + @"TrxLog @systemlogno, @systemlogtype, NULL, @product_name,@
                                                 new SqlParameter("@product_desc", DT.Rows[i]["product_desc"] ),
                                                     new SqlParameter("@product_price", DT.Rows[i]["product_price"] ),
                                         new SqlParameter("@warehouse_id", GV.GetRowCellValue(e.RowHandle, "account_id").ToString()),
-                                        new SqlParameter("@product_images",img ),
+                                        new SqlParameter("@product_images", SqlDbType.VarBinary) { Value = img },
                                         new SqlParameter("@price_cost", DT.Rows[i]["price_cost"] ),
                                         new SqlParameter("@expire_date", DT.Rows[i]["expire_date"] ),
                                         new SqlParameter("@tax", DT.Rows[i]["tax"] ),
