@@ -223,7 +223,8 @@ namespace EvsaNex
                     GV2.SetRowCellValue(i, GV2.Columns["TotalPrice"], double.Parse(GV2.GetRowCellValue(i, "product_quantity").ToString()) * (double.Parse(GV2.GetRowCellValue(i, "product_price").ToString()) - double.Parse(GV2.GetRowCellValue(i, "produc_disca").ToString())));
                     total_t = total_t + double.Parse(GV2.GetRowCellValue(i, "TotalPrice").ToString());
                 }
-                net.EditValue = Math.Round(total_t - double.Parse(discount.EditValue.ToString()), int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
+                total_t = total_t - double.Parse(discount.EditValue.ToString());
+                net.EditValue = Math.Round(total_t, int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
             }
             else
             {
@@ -235,7 +236,7 @@ namespace EvsaNex
                 net.EditValue = Math.Round(total_t, int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
             }
             total.EditValue = totalInvoice;
-            net.EditValue = total_t;
+            net.EditValue = Math.Round(total_t, int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
             cTotalAmount.Text = total_t.ToString("N" + SYS.Sys_Setting.Rows[0]["currency_parts"].ToString());
             cTotalQty.Text = qty.ToString("N1");
             CalculateTax();

@@ -125,6 +125,29 @@ public class POSTests
         Assert.Equal(new[] { 1m, 5m, -5m, 1m }, new[] { r["product_quantity"], r["net"], r["safe"], r["Balance"] }.Select(Convert.ToDecimal));
     }
 
+    // With prices that include tax (the store's setting), two pieces at 5 come back with a discount of 1: the customer gets 9.
+    [Fact]
+    public void SalesReturnPOSTakesTheDiscountOffTaxInclusivePrices()
+    {
+        string a = Product(5, 3, 0);
+        DataRow setting = SYS.Sys_Setting.Rows[0];
+        object included = setting["product_price_includes_tax"];
+        setting["product_price_includes_tax"] = true;
+        try
+        {
+            var f = Open<frmSalesReturnPOS>();
+            Scan(f, a);
+            Scan(f, a);
+            Call(f, "cPay_Click");
+            ((DevExpress.XtraEditors.CalcEdit)Field(f, "discount")).EditValue = 1m;
+            Call(f, "cSave_Click");
+        }
+        finally { setting["product_price_includes_tax"] = included; }
+
+        DataRow r = Rows(11, a).Rows.Cast<DataRow>().Single();
+        Assert.Equal(new[] { 2m, 10m, 1m, 9m, -9m }, new[] { r["product_quantity"], r["total"], r["discount"], r["net"], r["safe"] }.Select(Convert.ToDecimal));
+    }
+
     // One purchased piece goes back to the supplier, its cost returned to the safe: the stock goes down by one.
     [Fact]
     public void PurchaseReturnPOSTakesBackOneLine()
