@@ -128,7 +128,7 @@ SELECT
                 IF @package_id !='' BEGIN INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price 
                 , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type 
                 , total, net, product_price1, product_price2, product_price3, Balance, package_id, cUser) SELECT 11, @NewSerial, @trx_date, @DocNo, @customerid, @warehouse_id, PG.products_id, P.price_cost, PG.product_price 
-                , PG.product_quantity*@product_quantity, (@produc_disca/@product_price)*PG.product_price, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount
+                , PG.product_quantity*@product_quantity, ISNULL(@produc_disca/NULLIF(@product_price,0),0)*PG.product_price, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount
                 ,ISNULL(P.tax,0) tax,ISNULL(T.Ratio,0) tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type 
                 , @total, @net, P.product_price, P.product_price2, P.product_price3, @Balance, @package_id, @User FROM tbl_packages PG LEFT JOIN tbl_products_trn P ON P.products_id=PG.products_id 
                 LEFT JOIN tbl_tax T ON T.ID=P.tax WHERE PG.package_id=@package_id END IF @customerid!=0 AND @payment_type=2 AND @i=0 AND @paid_amount>0 
@@ -250,7 +250,7 @@ DELETE FROM tbl_safe_mst WHERE serial=@serial; ",
                 IF @package_id !='' BEGIN INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price 
                 , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type 
                 , total, net, product_price1, product_price2, product_price3, Balance, package_id) SELECT 11, @NewSerial, @trx_date, @DocNo, @customerid, @warehouse_id, PG.products_id, P.price_cost, PG.product_price 
-                , PG.product_quantity*@product_quantity, (@produc_disca/@product_price)*PG.product_price, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount
+                , PG.product_quantity*@product_quantity, ISNULL(@produc_disca/NULLIF(@product_price,0),0)*PG.product_price, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount
                 ,ISNULL(P.tax,0) tax,ISNULL(T.Ratio,0) tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type 
                 , @total, @net, P.product_price, P.product_price2, P.product_price3, @Balance, @package_id FROM tbl_packages PG LEFT JOIN tbl_products_trn P ON P.products_id=PG.products_id 
                 LEFT JOIN tbl_tax T ON T.ID=P.tax WHERE PG.package_id=@package_id END IF @customerid!=0 AND @payment_type=2 AND @i=0 AND @paid_amount>0
