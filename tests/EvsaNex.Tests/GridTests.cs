@@ -49,7 +49,7 @@ public class GridTests
         f.Close();
     }
 
-    // A package with its quantity cell edited (3 pieces at 4) is saved with that quantity and its total.
+    // A package with its quantity cell edited (3 pieces at 6) is saved with that quantity and its total.
     [Fact]
     public void EditedPackageQuantityIsSaved()
     {
@@ -79,7 +79,7 @@ public class GridTests
         DataTable dt = new DataTable();
         DB.FillDT(ref dt, "SELECT product_quantity, total FROM tbl_packages WHERE package_description=@n", new List<SqlParameter> { new SqlParameter("@n", name) });
         DataRow r = Assert.Single(dt.Rows.Cast<DataRow>());
-        Assert.Equal(new[] { 3m, 12m }, new[] { r["product_quantity"], r["total"] }.Select(Convert.ToDecimal));
+        Assert.Equal(new[] { 3m, 18m }, new[] { r["product_quantity"], r["total"] }.Select(Convert.ToDecimal));
     }
 
     // A new user's only privilege tick, clicked just before Save, is saved.

@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Media;
 using System.Threading.Tasks;
@@ -357,7 +358,7 @@ namespace EvsaNex
             if (cBarcode.Text.Length < 2)
                 return;
             DataTable dt = new DataTable();
-            DB.FillDT(ref dt, "DECLARE @mBarcode varchar(25)=(SELECT products_id FROM tbl_multi_barcode MB WHERE MB.barcode=@barcode );SELECT '' pn2,IIF(P.blocked=1,-1,0) ID,P.products_id,CONCAT(P.productunit,' ',P.product_name) product_name,P.price_cost product_price,1 product_quantity,price_cost TotalPrice,'' Del ,P.price_cost FROM tbl_products_trn P WHERE P.deleted=0 AND P.Package=0 AND EXISTS (SELECT * FROM tbl_inventory NVW WHERE NVW.products_id=P.products_id AND EXISTS (SELECT * FROM WarehousePrivileges WP WHERE WP.UserID=@UserID AND WP.CanView=1 AND WP.warehouse_id=NVW.warehouse_id)) AND (P.products_id=@barcode OR P.products_id=@mBarcode) ", new List<SqlParameter> { new SqlParameter("@barcode", cBarcode.Text.Trim()), new SqlParameter("@UserID", SYS.UserID) });
+            DB.FillDT(ref dt, "DECLARE @mBarcode varchar(25)=(SELECT products_id FROM tbl_multi_barcode MB WHERE MB.barcode=@barcode );SELECT '' pn2,IIF(P.blocked=1,-1,0) ID,P.products_id,CONCAT(P.productunit,' ',P.product_name) product_name,P.product_price product_price,1 product_quantity,P.product_price TotalPrice,'' Del ,P.price_cost,P.product_price product_price1 FROM tbl_products_trn P WHERE P.deleted=0 AND P.Package=0 AND EXISTS (SELECT * FROM tbl_inventory NVW WHERE NVW.products_id=P.products_id AND EXISTS (SELECT * FROM WarehousePrivileges WP WHERE WP.UserID=@UserID AND WP.CanView=1 AND WP.warehouse_id=NVW.warehouse_id)) AND (P.products_id=@barcode OR P.products_id=@mBarcode) ", new List<SqlParameter> { new SqlParameter("@barcode", cBarcode.Text.Trim()), new SqlParameter("@UserID", SYS.UserID) });
             if (dt.Rows.Count > 0)
             {
                 if (dt.Rows[0]["ID"].ToString() == "-1")
@@ -457,8 +458,8 @@ namespace EvsaNex
                     return false;
                 DB.ExNonQuery("INSERT INTO tbl_products_trn (products_id, product_name, product_price, price_cost, productunit, productspack, Package,cUser) VALUES(@products_id, @product_name, @product_price, @price_cost, '', 1, 1,@User); ",
                     new List<SqlParameter> {new SqlParameter("@products_id", package_id),
-                    new SqlParameter("@product_name", package_description.Text.Trim()), new SqlParameter("@product_price", double.Parse(cTotalAmount.Text.Replace(",",""))),
-                    new SqlParameter("@price_cost", double.Parse(cost.Text.Replace(",",""))),
+                    new SqlParameter("@product_name", package_description.Text.Trim()), new SqlParameter("@product_price", double.Parse(cTotalAmount.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
+                    new SqlParameter("@price_cost", double.Parse(cost.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
                     new SqlParameter("@User", SYS.UserName)});
 
                 for (int i = 0; i < GV2.RowCount; i++)
@@ -479,8 +480,8 @@ namespace EvsaNex
                     new SqlParameter("@product_quantity", GV2.GetRowCellValue(i, "product_quantity")),
                     new SqlParameter("@package_description", package_description.Text),
                     new SqlParameter("@currency_id", currency_id.EditValue),
-                    new SqlParameter("@total", double.Parse(cTotalAmount.Text.Replace(",",""))),
-                    new SqlParameter("@cost", double.Parse(cost.Text.Replace(",",""))),
+                    new SqlParameter("@total", double.Parse(cTotalAmount.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
+                    new SqlParameter("@cost", double.Parse(cost.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
                     new SqlParameter("@User", SYS.UserName)});
                 }
                 
@@ -495,8 +496,8 @@ namespace EvsaNex
                     " DELETE FROM tbl_packages WHERE package_id=@package_id;" +
                     " UPDATE tbl_products_trn SET product_name=@product_name, product_price=@product_price, price_cost=@price_cost,eUser=@User,eDate=GETDATE() WHERE products_id=@package_id; ",
                     new List<SqlParameter> {new SqlParameter("@package_id", package_id),
-                    new SqlParameter("@product_name", package_description.Text.Trim()), new SqlParameter("@product_price", double.Parse(cTotalAmount.Text.Replace(",",""))),
-                    new SqlParameter("@price_cost", double.Parse(cost.Text.Replace(",",""))),
+                    new SqlParameter("@product_name", package_description.Text.Trim()), new SqlParameter("@product_price", double.Parse(cTotalAmount.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
+                    new SqlParameter("@price_cost", double.Parse(cost.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
                     new SqlParameter("@User", SYS.UserName)});
 
                 for (int i = 0; i < GV2.RowCount; i++)
@@ -517,8 +518,8 @@ namespace EvsaNex
                     new SqlParameter("@product_quantity", GV2.GetRowCellValue(i, "product_quantity")),
                     new SqlParameter("@package_description", package_description.Text),
                     new SqlParameter("@currency_id", currency_id.EditValue),
-                    new SqlParameter("@total", double.Parse(cTotalAmount.Text.Replace(",",""))),
-                   new SqlParameter("@cost", double.Parse(cost.Text.Replace(",",""))),
+                    new SqlParameter("@total", double.Parse(cTotalAmount.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
+                   new SqlParameter("@cost", double.Parse(cost.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
                     new SqlParameter("@User", SYS.UserName)});
                 }
                 
