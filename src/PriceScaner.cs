@@ -69,6 +69,11 @@ namespace EvsaNex
                     product_name.Text = dt.Rows[0]["product_name"].ToString();
                     product_price.Text = dt.Rows[0]["product_price"].ToString();
                 }
+                else
+                {
+                    product_name.Text = "";
+                    product_price.Text = "";
+                }
                 //--
                 cBarcode.EditValue = "";
             }
