@@ -502,7 +502,7 @@ namespace EvsaNex
                     ")" + Desc + " product_name ,   " +
                     "IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) product_price, " +
                     "nv.product_quantity, " +
-                    "nv.produc_disca, nv.note , " +
+                    "nv.produc_disca, nv.note , nv.exchange_rate, " +
                     "((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity) TotalPrice , " +
                     "nv.discount, " +
                     "nv.tax_rate, " +
@@ -518,7 +518,7 @@ namespace EvsaNex
                     "LEFT JOIN LangTranslation tr ON tr.en=pt.payment_type " +
                     " WHERE nv.serial=@serial AND nv.package_id='' ORDER BY nv.ID", new List<SqlParameter>() { new SqlParameter("@serial", InvoiceSerial) }, false);
                 DataTable TaxT = new DataTable();
-                DB.FillDT(ref TaxT, "DECLARE @DiscountRate decimal(18,2)=0; " +
+                DB.FillDT(ref TaxT, "DECLARE @DiscountRate decimal(18,9)=0; " +
                     "SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; " +
                     "SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax " +
                     "FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * (((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax " +
