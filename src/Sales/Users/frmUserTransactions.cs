@@ -13,6 +13,7 @@ namespace EvsaNex
         int UserID = 0;
         int _filter_currency = 0;
         bool IsShown = false;
+        object _edit_serial = null;
         public frmUserTransactions(int _UserID)
         {
             InitializeComponent();
@@ -101,6 +102,7 @@ namespace EvsaNex
                     return;
                 }
                 gPayment.Visible = true;
+                _edit_serial = GV.GetRowCellValue(e.RowHandle, "serial");
                 notes.Text = GV.GetRowCellValue(e.RowHandle, "notes").ToString();
                 currency_id.EditValue = int.Parse(GV.GetRowCellValue(e.RowHandle, "currency_id").ToString());
                 exchange_rate.EditValue = decimal.Parse(GV.GetRowCellValue(e.RowHandle, "exchange_rate").ToString());
@@ -172,7 +174,7 @@ namespace EvsaNex
                 " DECLARE @systemlogno varchar(25) = @serial; " +
                 " DECLARE @systemlogtype varchar(50) = 'edit user balance'; " +
                 " EXEC TrxLog @systemlogno, @systemlogtype, NULL, @notes, @User, 'notes'; EXEC TrxLog @systemlogno, @systemlogtype, NULL, @debt_amount, @User, 'debt_amount'; EXEC TrxLog @systemlogno, @systemlogtype, NULL, @credit_amount, @User, 'credit_amount';", new() {
-                new("@serial", GV.GetFocusedRowCellValue("serial")),
+                new("@serial", _edit_serial ?? DBNull.Value),
                 new("@ub_date", ub_date.EditValue),
                 new("@debt_amount",rectype.SelectedIndex==1?paid_amount.EditValue:0),
                 new("@credit_amount", rectype.SelectedIndex==0?paid_amount.EditValue:0),
