@@ -195,7 +195,7 @@ namespace EvsaNex
         private void CalculateSellingPrice()
         {
             calQty = true;
-            if (decimal.Parse(cTotalPrice.EditValue.ToString()) != decimal.Parse(product_quantity.EditValue.ToString()) * decimal.Parse(product_price.EditValue.ToString()))
+            if (decimal.Parse(product_price.EditValue.ToString()) != decimal.Parse(produc_disca.EditValue.ToString()) && decimal.Parse(cTotalPrice.EditValue.ToString()) != decimal.Parse(product_quantity.EditValue.ToString()) * (decimal.Parse(product_price.EditValue.ToString()) - decimal.Parse(produc_disca.EditValue.ToString())))
             {
                 product_quantity.EditValue = decimal.Parse(cTotalPrice.EditValue.ToString()) / (decimal.Parse(product_price.EditValue.ToString()) - decimal.Parse(produc_disca.EditValue.ToString()));
 
@@ -320,7 +320,7 @@ WHERE SUBSTRING(serial, 1, 6) = 'SI'+@branch + RIGHT(YEAR(GETDATE()), 2);
         }
         private void ProductDiscountPR_EditValueChanged(object sender, EventArgs e)
         {
-            produc_disca.EditValue = decimal.Parse(this.GV2.GetRowCellValue(GV2.FocusedRowHandle, "product_price").ToString()) * decimal.Parse(ProductDiscountPR.EditValue.ToString()) / 100;
+            produc_disca.EditValue = decimal.Parse(product_price.EditValue.ToString()) * decimal.Parse(ProductDiscountPR.EditValue.ToString()) / 100;
         }
 
         private void btnCalculator_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
