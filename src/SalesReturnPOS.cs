@@ -70,7 +70,7 @@ namespace EvsaNex
             if (cBarcode.Text.Trim().Substring(0, inputBarcode.Length) == inputBarcode && cBarcode.Text.Length > 11)
             {
                 weightBarcode = cBarcode.Text.Trim().Substring(startProductCode - 1, weightStart - startProductCode);
-                weightQty = double.Parse(cBarcode.Text.Trim().Substring(weightStart - 1, 2) + "." + cBarcode.Text.Trim().Substring(weightStart + 1, 3));
+                weightQty = double.Parse(cBarcode.Text.Trim().Substring(weightStart - 1, 2) + "." + cBarcode.Text.Trim().Substring(weightStart + 1, 3), System.Globalization.CultureInfo.InvariantCulture);
             }
             string UserWarehouse = "";
      
@@ -110,7 +110,7 @@ namespace EvsaNex
                     if (GV2.GetRowCellValue(i, "products_id").ToString() == dt.Rows[0]["products_id"].ToString() &&
                         bool.Parse(GV2.GetRowCellValue(i, "gift").ToString()) == gift_icon.Checked)
                     {
-                        GV2.SetRowCellValue(i, GV2.Columns["product_quantity"], double.Parse(GV2.GetRowCellValue(i, "product_quantity").ToString()) + qty);
+                        GV2.SetRowCellValue(i, GV2.Columns["product_quantity"], double.Parse(GV2.GetRowCellValue(i, "product_quantity").ToString()) + Convert.ToDouble(dt.Rows[0]["product_quantity"]));
                         cBarcode.EditValue = null;
                         cBarcode.Text = "";
                         cBarcode.EditValue = "";
