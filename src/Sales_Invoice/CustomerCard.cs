@@ -244,7 +244,7 @@ namespace EvsaNex
             CR.currency_code,
             '" + SYS.Translate("Cash Until date ") + @"' + CONVERT(varchar(10),@FromDate,120) cb_status,
             C.customername
-        FROM tbl_inventory NV
+        FROM (SELECT DISTINCT serial, net, currency_id, account_id, deleted, trx_type_id, package_id, trx_date FROM tbl_inventory) NV
         LEFT JOIN tbl_customers_mst C ON NV.account_id = C.customerid
         LEFT JOIN tbl_currencies CR ON CR.ID = NV.currency_id
         WHERE NV.deleted = 0
@@ -337,7 +337,7 @@ namespace EvsaNex
               AND NOT EXISTS (
                     SELECT 1
                     FROM tbl_inventory NV
-                    WHERE NV.serial = CB.serial
+                    WHERE " + (ShowCash.IsOn ? "1=1" : "1=0") + @" AND NV.serial = CB.serial
                       AND NV.deleted = 0
                       AND NV.trx_type_id IN (3,11)
                       AND NV.package_id = ''
