@@ -277,7 +277,10 @@ namespace EvsaNex
 
                         SYS.InfoMsgBox("Data restored successfully");
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        SYS.ErrorMsgBox(ex.Message);
+                    }
                 }
             }
         }
