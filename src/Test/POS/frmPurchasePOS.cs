@@ -195,7 +195,8 @@ WHERE SUBSTRING(serial, 1, 6) = 'PI'+@branch + RIGHT(YEAR(GETDATE()), 2);
                         * double.Parse(GV2.GetRowCellValue(i, "product_price").ToString()));
                     tax1 = tax1 + double.Parse(GV2.GetRowCellValue(i, "TotalPrice").ToString());
                 }
-                net.EditValue = Math.Round((tax1 - double.Parse(discount.EditValue.ToString())), int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
+                tax1 = tax1 - double.Parse(discount.EditValue.ToString());
+                net.EditValue = Math.Round((tax1), int.Parse(SYS.Sys_Setting.Rows[0]["currency_parts"].ToString()));
             }
             else
             {
