@@ -150,7 +150,12 @@ namespace EvsaNex
 
                 if (Mode == 2) //-Edit-
                 {
-                    string sql = "UPDATE SysLanguage SET Name=@Name,Code=@Code,RTL=@RTL WHERE ID=@ID;"
+                    string sql = "DECLARE @OldCode nvarchar(4000); DECLARE @OldObj nvarchar(4000); "
+                    + " SELECT @OldCode = Code FROM SysLanguage WHERE ID=@ID; "
+                    + "UPDATE SysLanguage SET Name=@Name,Code=@Code,RTL=@RTL WHERE ID=@ID;"
+                    + " IF @OldCode IS NOT NULL AND @OldCode <> @Code AND EXISTS(SELECT * FROM   sys.columns WHERE  object_id = OBJECT_ID(N'[dbo].[LangTranslation]') AND name = @OldCode) "
+                    + " AND NOT EXISTS(SELECT * FROM   sys.columns WHERE  object_id = OBJECT_ID(N'[dbo].[LangTranslation]') AND name = @Code) BEGIN "
+                    + " SET @OldObj = N'[dbo].[LangTranslation].' + QUOTENAME(@OldCode); EXEC sp_rename @OldObj, @Code, 'COLUMN' END "
                     + " IF NOT EXISTS(SELECT * FROM   sys.columns WHERE  object_id = OBJECT_ID(N'[dbo].[LangTranslation]') AND name = @Code) BEGIN "
                     + "ALTER TABLE[LangTranslation] ADD [" + cCode.Text.Replace("]", "]]") + "] nvarchar(500) NULL END ";
                     DB.ExNonQuery(sql,
