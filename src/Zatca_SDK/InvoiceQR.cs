@@ -247,7 +247,7 @@ namespace EvsaNex
                 {
                     jInvoice.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     System.Data.DataTable SubTotalDT = new System.Data.DataTable();
-                    DB.FillDT(ref SubTotalDT, "DECLARE @DiscountRate decimal(18,2)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT tax_rate,TaxableAmount,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate,NV.exchange_rate, (NV.tax_rate/ 100 * (((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax ,((((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) TaxableAmount FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.TaxableAmount,G.tax_rate,G.exchange_rate ; ", new List<SqlParameter> { new SqlParameter("@serial" ,InvDT.Rows[0]["serial"].ToString()) });
+                    DB.FillDT(ref SubTotalDT, "DECLARE @DiscountRate decimal(18,9)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT tax_rate,SUM(TaxableAmount) TaxableAmount,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate,NV.exchange_rate, (NV.tax_rate/ 100 * (((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax ,((((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) TaxableAmount FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate,G.exchange_rate ; ", new List<SqlParameter> { new SqlParameter("@serial" ,InvDT.Rows[0]["serial"].ToString()) });
                     for (int i = 0; i < SubTotalDT.Rows.Count; i++)
                     {
                         TaxSubtotal taxSubtotal = new TaxSubtotal();
@@ -271,7 +271,7 @@ namespace EvsaNex
                     jInvoiceLine invoiceLine = new jInvoiceLine();
                     decimal RInvoiceLineTotal = decimal.Parse(InvDT.Rows[i]["product_price_tax"].ToString()) - decimal.Parse(InvDT.Rows[i]["produc_disca"].ToString());
                     decimal RInvoiceLineTotalQuntity = decimal.Parse(InvDT.Rows[i]["product_quantity"].ToString());
-                    decimal Rdiscount_rate = (decimal.Parse(InvDT.Rows[i]["discount"].ToString()) / jInvoice.LegalMonetaryTotal.TaxExclusiveAmount);
+                    decimal Rdiscount_rate = jInvoice.LegalMonetaryTotal.TaxExclusiveAmount == 0 ? 0 : (decimal.Parse(InvDT.Rows[i]["discount"].ToString()) * RInveroiceTotalExchange / jInvoice.LegalMonetaryTotal.TaxExclusiveAmount);
                     decimal InvoiceLineTotal = (RInvoiceLineTotal - Rdiscount_rate * RInvoiceLineTotal) * RInvoiceLineTotalQuntity * RInveroiceTotalExchange;
                     invoiceLine.ID = InvDT.Rows[i]["products_id"].ToString();
                     invoiceLine.InvoicedQuantity = RInvoiceLineTotalQuntity;
