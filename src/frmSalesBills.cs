@@ -70,7 +70,7 @@ namespace EvsaNex
             if (!Simplified.Checked) { is_simplified = "SUBSTRING(InvoiceTypeName,1,2)!='02'"; }
 
             string is_reported = "1=1";
-            if (!Reported.Checked) { is_reported = "REPORTED!=1"; }
+            if (!Reported.Checked) { is_reported = "ISNULL(REPORTED,0)!=1"; }
 
             string is_not_reported = "1=1";
             if (!Not_Reported.Checked) { is_not_reported = "REPORTED!=0"; }
