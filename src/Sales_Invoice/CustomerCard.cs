@@ -68,7 +68,7 @@ namespace EvsaNex
                     ACurrency = "CB.currency_id=" + currency_id.ToString();
                 }
                 string D2 = "";
-                if (Detailed.IsOn)
+                if (Detailed.IsOn && !HideBalance.IsOn)
                 {
                     D2 = " LEFT JOIN (SELECT nv.serial,nv.DocNo,nv.trx_date,C.customername,nv.products_id,P.product_name " +
                     ", nv.product_price, nv.product_quantity, nv.produc_disca, nv.pnote,nv.note, ((nv.product_price - nv.produc_disca) * nv.product_quantity) TotalPrice " +
@@ -176,7 +176,7 @@ namespace EvsaNex
 
             // جدول التفاصيل (D2)
             string D2 = "";
-            if (Detailed.IsOn)
+            if (Detailed.IsOn && !HideBalance.IsOn)
             {
                 D2 = @"
         LEFT JOIN (
