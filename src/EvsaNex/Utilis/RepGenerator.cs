@@ -189,7 +189,7 @@ AND NV.trx_type_id = 3 AND nv.package_id=''AND NV.tax > 0 AND NV.trx_date BETWEE
             RepTable.Rows.Add(47, @"SELECT customermobile,customername,SUM(total_tax) total_tax,SUM(returned) returned FROM(
 SELECT C.customermobile,C.customername
 ,(NV.tax_rate/ 100 * (((1-IIF(total=0,0,discount/total)) * (nv.product_price*exchange_rate - NV.produc_disca*exchange_rate)) / IIF(nv.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax
-,ISNULL((SELECT SUM(NV2.tax_rate/ 100 * (((1 - nv2.discount/nv2.total) * nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
+,ISNULL((SELECT SUM(NV2.tax_rate/ 100 * (((1 - IIF(NV2.total=0,0,nv2.discount/nv2.total)) * nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
 FROM tbl_inventory NV2 WHERE " + cond_inventory2 + @" AND NV2.trx_type_id = 11 AND NV2.account_id=NV.account_id  AND NV2.package_id='' AND NV2.tax > 0 AND NV2.trx_date BETWEEN @FromDate AND @ToDate),0) returned
 FROM tbl_inventory NV LEFT JOIN tbl_customers_mst C ON C.customerid=NV.account_id
 WHERE " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
@@ -630,7 +630,7 @@ DECLARE @return_price DECIMAL(18,2);
 SELECT @return_price=SUM(TotalPrice) FROM (SELECT nv.serial,nv.net*nv.exchange_rate TotalPrice
 FROM tbl_inventory NV WHERE NV.trx_type_id=11 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
 AND NV.package_id='' 
-AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV2.invoiceold_no=NV.serial AND NV.payment_type=2)
+AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV.invoiceold_no=NV2.serial AND NV2.trx_type_id=3 AND NV2.payment_type=2)
 AND trx_date BETWEEN @FromDate AND @ToDate) NV3
 SELECT T.*,T.TotalPrice-ISNULL((SELECT SUM(CB.credit_amount*CB.exchange_rate) FROM tbl_customers_Balance_mst CB WHERE CB.deleted=0 AND CB.invoice_no=T.serial),0) remaining FROM (
 SELECT CONVERT(DATE,nv.trx_date) trx_date,nv.serial,C.customername,nv.net*nv.exchange_rate TotalPrice,ISNULL(@return_price,0) return_price
@@ -642,7 +642,7 @@ GROUP BY CONVERT(DATE,nv.trx_date),nv.serial,C.customername,nv.net,nv.exchange_r
 SELECT @return_price=SUM(TotalPrice) FROM (SELECT nv.serial,nv.net*nv.exchange_rate TotalPrice
 FROM tbl_inventory NV WHERE NV.trx_type_id=11 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
 AND NV.package_id='' 
-AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV2.invoiceold_no=NV.serial AND NV.payment_type=3)
+AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV.invoiceold_no=NV2.serial AND NV2.trx_type_id=3 AND NV2.payment_type=3)
 AND trx_date BETWEEN @FromDate AND @ToDate) NV3
 SELECT CONVERT(DATE,nv.trx_date) trx_date,nv.serial,C.customername,nv.net*nv.exchange_rate TotalPrice,ISNULL(@return_price,0) return_price
 FROM tbl_inventory nv LEFT JOIN tbl_customers_mst C ON C.customerid = nv.account_id
@@ -653,7 +653,7 @@ GROUP BY CONVERT(DATE,nv.trx_date),nv.serial,C.customername,nv.net,nv.exchange_r
 SELECT @return_price=SUM(TotalPrice) FROM (SELECT nv.serial,nv.net*nv.exchange_rate TotalPrice
 FROM tbl_inventory NV WHERE NV.trx_type_id=11 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
 AND NV.package_id='' 
-AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV2.invoiceold_no=NV.serial AND NV.payment_type=4)
+AND EXISTS (SELECT * FROM tbl_inventory NV2 WHERE NV.invoiceold_no=NV2.serial AND NV2.trx_type_id=3 AND NV2.payment_type=4)
 AND trx_date BETWEEN @FromDate AND @ToDate) NV3
 SELECT CONVERT(DATE,nv.trx_date) trx_date,nv.serial,C.customername,nv.net*nv.exchange_rate TotalPrice,ISNULL(@return_price,0) return_price
 FROM tbl_inventory nv LEFT JOIN tbl_customers_mst C ON C.customerid = nv.account_id
@@ -731,7 +731,7 @@ GROUP BY nv.serial,c.customermobile,c.customername,NV.net,NV.exchange_rate) T GR
                     GROUP BY NV.serial,nv.DocNo,C.customername,NV.discount,NV.exchange_rate");
             RepTable.Rows.Add(112, @"SELECT customermobile,customername,SUM(profit) profit, SUM(returned) returned FROM(
                     SELECT C.customermobile,C.customername,SUM((IIF(NV.product_price_includes_tax=1,((1-IIF(total=0,0,discount/total))*(nv.product_price-nv.produc_disca))/(1+nv.tax_rate/100) + nv.produc_disca + (IIF(total=0,0,discount/total)*(nv.product_price-nv.produc_disca)),nv.product_price) - nv.produc_disca) * nv.product_quantity*NV.exchange_rate-product_quantity*price_cost/IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1)) profit
-                    ,ISNULL((SELECT SUM((IIF(NV2.product_price_includes_tax=1,(nv2.product_price*(1-IIF(NV2.total=0,0,NV2.discount/NV2.total))-nv2.produc_disca)/(1+nv2.tax_rate/100) + nv2.produc_disca + nv2.product_price*(nv2.discount/nv2.total),nv2.product_price) - nv2.produc_disca) * nv2.product_quantity*nv2.exchange_rate-nv2.product_quantity*nv2.price_cost/IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1)) 
+                    ,ISNULL((SELECT SUM((IIF(NV2.product_price_includes_tax=1,(nv2.product_price*(1-IIF(NV2.total=0,0,NV2.discount/NV2.total))-nv2.produc_disca)/(1+nv2.tax_rate/100) + nv2.produc_disca + nv2.product_price*IIF(NV2.total=0,0,nv2.discount/nv2.total),nv2.product_price) - nv2.produc_disca) * nv2.product_quantity*nv2.exchange_rate-nv2.product_quantity*nv2.price_cost/IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1)) 
                     FROM tbl_inventory NV2 WHERE NV2.trx_type_id=11 AND " + cond_inventory2 + @" AND NV2.package_id='' AND NV2.invoiceold_no=NV.serial),0) returned
                     FROM tbl_inventory NV LEFT JOIN tbl_customers_mst C ON C.customerid=NV.account_id 
                     WHERE trx_type_id=3 AND " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
@@ -1021,7 +1021,7 @@ GROUP BY nv.serial,S.suppliermobile,S.suppliername,NV.net,NV.exchange_rate) T GR
             RepTable.Rows.Add(152, @"SELECT customermobile,customername,SUM(total_tax) total_tax,SUM(returned) returned,TXname FROM(
             SELECT C.customermobile,C.customername,TX.Name TXname
             ,(NV.tax_rate/ 100 * (((1-IIF(total=0,0,discount/total)) * (nv.product_price*exchange_rate - NV.produc_disca*exchange_rate)) / IIF(nv.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax
-            ,ISNULL((SELECT (NV.tax_rate/ 100 * (((1 - nv2.discount/nv2.total) * (nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate)) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
+            ,ISNULL((SELECT SUM(NV2.tax_rate/ 100 * (((1 - IIF(NV2.total=0,0,nv2.discount/nv2.total)) * (nv2.product_price*nv2.exchange_rate - NV2.produc_disca*nv2.exchange_rate)) / IIF(nv2.product_price_includes_tax=1,(1+nv2.tax_rate/100),1) * NV2.product_quantity)) total_tax
             FROM tbl_inventory NV2 WHERE " + cond_inventory2 + @" AND NV2.trx_type_id = 11 AND NV2.account_id=NV.account_id AND NV2.tax=NV.tax AND NV2.package_id='' AND NV2.tax > 0 AND NV2.trx_date BETWEEN @FromDate AND @ToDate),0) returned
             FROM tbl_inventory NV LEFT JOIN tbl_customers_mst C ON C.customerid=NV.account_id  LEFT JOIN tbl_tax TX ON TX.ID=NV.tax
             WHERE " + cond_inventory + @" AND #NV_Currency AND #NV_User AND #NV_Warehouse 
