@@ -133,10 +133,10 @@ SELECT
                 , @total, @net, P.product_price, P.product_price2, P.product_price3, @Balance, @package_id, @User FROM tbl_packages PG LEFT JOIN tbl_products_trn P ON P.products_id=PG.products_id 
                 LEFT JOIN tbl_tax T ON T.ID=P.tax WHERE PG.package_id=@package_id END IF @customerid!=0 AND @payment_type=2 AND @i=0 AND @paid_amount>0 
                 BEGIN INSERT INTO tbl_customers_Balance_mst (serial, customerid, open_amount, debt_amount, credit_amount, cb_date, DocNo, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES 
-		(@NewSerial, @customerid, 0, 0, @paid_amount, @trx_date, @DocNo,  @note,@NewSerial, '" + SYS.Translate("Return sales No. ") + "'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User) END;" +
+		(@NewSerial, @customerid, 0, 0, @paid_amount, @trx_date, @DocNo,  @note,@NewSerial, '" + SYS.Translate("Return sales No. ").Replace("'", "''") + "'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User) END;" +
       "IF @payment_type=1 AND @i=0 AND @paid_amount>0 " +
       "BEGIN INSERT INTO tbl_safe_mst (serial, notes, safe_date, DocNo, debt_amount, credit_amount, currency_id, exchange_rate, paidtype, invoice_no, cUser) VALUES" +
-      "(@NewSerial, '" + SYS.Translate("Return sales No. ") + "'+@NewSerial+' " + SYS.Translate("from customer") + " '+@sName , @trx_date, @DocNo, 0, @paid_amount, @currency_id, @exchange_rate, 1, @NewSerial, @User) END; " +
+      "(@NewSerial, '" + SYS.Translate("Return sales No. ").Replace("'", "''") + "'+@NewSerial+' " + SYS.Translate("from customer").Replace("'", "''") + " '+@sName , @trx_date, @DocNo, 0, @paid_amount, @currency_id, @exchange_rate, 1, @NewSerial, @User) END; " +
       @" DECLARE @systemlogno varchar(25) = @NewSerial; " +
       @" DECLARE @systemlogtype varchar(50) = 'add sales return'; " +
       @" EXEC TrxLog @systemlogno, @systemlogtype, NULL, @products_id,@User, 'products_id'; SELECT @NewSerial;",
@@ -256,10 +256,10 @@ DELETE FROM tbl_safe_mst WHERE serial=@serial; ",
                 LEFT JOIN tbl_tax T ON T.ID=P.tax WHERE PG.package_id=@package_id END IF @customerid!=0 AND @payment_type=2 AND @i=0 AND @paid_amount>0
                  BEGIN INSERT INTO tbl_customers_Balance_mst 
 		(serial, customerid, open_amount, debt_amount, credit_amount, cb_date, DocNo, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate) VALUES 
-		(@NewSerial, @customerid, 0, 0, @paid_amount, @trx_date, @DocNo,  @note,@NewSerial, '" + SYS.Translate("Return sales No. ") + "'+@NewSerial, @payment_type , 1, @currency_id, @exchange_rate) END; " +
+		(@NewSerial, @customerid, 0, 0, @paid_amount, @trx_date, @DocNo,  @note,@NewSerial, '" + SYS.Translate("Return sales No. ").Replace("'", "''") + "'+@NewSerial, @payment_type , 1, @currency_id, @exchange_rate) END; " +
           "IF @payment_type=1 AND @i=0 AND @paid_amount>0 " +
           "BEGIN INSERT INTO tbl_safe_mst (serial, notes, safe_date, DocNo, debt_amount, credit_amount, currency_id, exchange_rate, paidtype, invoice_no) VALUES" +
-          "(@NewSerial, '" + SYS.Translate("Return sales No. ") + "'+@NewSerial+' " + SYS.Translate("from customer") + " '+@sName , @trx_date, @DocNo, 0, @paid_amount, @currency_id, @exchange_rate, 1, @NewSerial) END; " +
+          "(@NewSerial, '" + SYS.Translate("Return sales No. ").Replace("'", "''") + "'+@NewSerial+' " + SYS.Translate("from customer").Replace("'", "''") + " '+@sName , @trx_date, @DocNo, 0, @paid_amount, @currency_id, @exchange_rate, 1, @NewSerial) END; " +
           " DECLARE @systemlogno varchar(25) = @NewSerial; " +
           " DECLARE @systemlogtype varchar(50) = 'edit sales invoice'; " +
           " EXEC TrxLog @systemlogno, @systemlogtype, NULL, @products_id,@User, 'products_id';",

@@ -62,7 +62,7 @@ namespace EvsaNex
                     "WHEN 8 THEN '" + SYS.Translate("Receive order No. ") + "' + serial + ISNULL('" + SYS.Translate(" from warehouse: ") + "' + W.warehouse_name, '') " +
                     "WHEN 9 THEN '" + SYS.Translate("Open unit No. ") + "' + serial " +
                     "WHEN 10 THEN '" + SYS.Translate("Open unit No. ") + "' + serial " +
-                    "WHEN 11 THEN '" + SYS.Translate("Sales return No. ") + "' + serial + ISNULL('" + SYS.Translate(" customer name: ") + "' + C.customername, '') " +
+                    "WHEN 11 THEN '" + SYS.Translate("Sales return No. ").Replace("'", "''") + "' + serial + ISNULL('" + SYS.Translate(" customer name: ") + "' + C.customername, '') " +
                     "WHEN 12 THEN CONCAT('" + SYS.Translate("Destroy No. ") + "' , serial,' ',note)  " +
                     "WHEN 13 THEN CONCAT('" + SYS.Translate("Product balance adjustment") + "' ,' ',note)  " +
                     "WHEN 14 THEN CONCAT('" + SYS.Translate("Product balance adjustment") + "' ,' ',note)  " +
