@@ -64,10 +64,10 @@ namespace EvsaNex
 
 
             string is_taxed = "1=1";
-            if (!Taxed.Checked) { is_taxed = "SUBSTRING(InvoiceTypeName,1,2)!='01'"; }
+            if (!Taxed.Checked) { is_taxed = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='01'"; }
 
             string is_simplified = "1=1";
-            if (!Simplified.Checked) { is_simplified = "SUBSTRING(InvoiceTypeName,1,2)!='02'"; }
+            if (!Simplified.Checked) { is_simplified = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='02'"; }
 
             string is_reported = "1=1";
             if (!Reported.Checked) { is_reported = "ISNULL(REPORTED,0)!=1"; }
