@@ -404,7 +404,7 @@ namespace EvsaNex
                             + DB.ExScalar("SELECT currency_name FROM tbl_currencies WHERE ID=@ID", new List<SqlParameter>() { new SqlParameter("@ID", CmpCurrencyID) }, true) + ")";
                 }
                 DataTable TaxT = new DataTable();
-                DB.FillDT(ref TaxT, "DECLARE @DiscountRate decimal(18,2)=0; " +
+                DB.FillDT(ref TaxT, "DECLARE @DiscountRate decimal(18,9)=0; " +
                     "SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; " +
                     "SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax " +
                     "FROM( SELECT T.Name, NV.tax_rate,NV.exchange_rate, (NV.tax_rate/ 100 * (((1 - @DiscountRate) * (nv.product_price - NV.produc_disca) ) / IIF(NV.product_price_includes_tax=1,(1+nv.tax_rate/100),1) * NV.product_quantity)) total_tax " +

@@ -64,7 +64,7 @@ namespace EvsaNex
                                       new SqlParameter("@serial", InvoiceSerial),
                                   });
                 dtTax = new DataTable();
-                DB.FillDT(ref dtTax, "DECLARE @DiscountRate decimal(18,2)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
+                DB.FillDT(ref dtTax, "DECLARE @DiscountRate decimal(18,9)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
                                   new List<SqlParameter>()
                                   {
                                       new SqlParameter("@serial", InvoiceSerial),
@@ -117,7 +117,7 @@ namespace EvsaNex
                                       new SqlParameter("@serial", InvoiceSerial),
                                   });
                 dtLetterHead = new DataTable();
-                DB.FillDT(ref dtLetterHead, "DECLARE @DiscountRate decimal(18,2)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
+                DB.FillDT(ref dtLetterHead, "DECLARE @DiscountRate decimal(18,9)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
                                   new List<SqlParameter>()
                                   {
                                       new SqlParameter("@serial", InvoiceSerial),
@@ -150,7 +150,7 @@ namespace EvsaNex
                                       new SqlParameter("@serial", InvoiceSerial),
                                   });
                 dtTax = new DataTable();
-                DB.FillDT(ref dtTax, "DECLARE @DiscountRate decimal(18,2)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
+                DB.FillDT(ref dtTax, "DECLARE @DiscountRate decimal(18,9)=0; SELECT top 1 @DiscountRate = IIF(total=0,0,discount/total) FROM tbl_inventory NV WHERE NV.serial = @serial; SELECT Name+' ' + FORMAT(tax_rate, '##.##') + '%' TaxN,SUM(total_tax) total_tax FROM( SELECT T.Name, NV.tax_rate, (NV.tax_rate/ 100 * ((1 - @DiscountRate) * (IIF(NV.product_price_includes_tax=1,nv.product_price/(1+nv.tax_rate/100),nv.product_price) * NV.product_quantity))) total_tax FROM tbl_inventory NV LEFT JOIN tbl_tax T ON T.ID = NV.tax WHERE NV.serial = @serial AND NV.tax > 0) G GROUP BY G.Name,G.tax_rate; ",
                                   new List<SqlParameter>()
                                   {
                                       new SqlParameter("@serial", InvoiceSerial),
