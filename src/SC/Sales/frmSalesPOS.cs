@@ -32,7 +32,7 @@ namespace EvsaNex
                 if (cBarcode.Text.Trim().Substring(0, ws.Length) == ws)
                 {
                     wB = cBarcode.Text.Trim().Substring(ps - 1, wpl - ps);
-                    wQty = double.Parse(cBarcode.Text.Trim().Substring(wpl - 1, 2) + "." + cBarcode.Text.Trim().Substring(wpl + 1, 3));
+                    wQty = double.Parse(cBarcode.Text.Trim().Substring(wpl - 1, 2) + "." + cBarcode.Text.Trim().Substring(wpl + 1, 3), System.Globalization.CultureInfo.InvariantCulture);
                 }
 
             }
