@@ -7,8 +7,8 @@ using DevExpress.XtraEditors;
 using EvsaNex;
 using Xunit;
 
-// The screens of issue 14 (the category colour, the wait form) and issue 22 (the notifications panel), driven through
-// their own handlers as a user's clicks would.
+// The category colour, the wait form, Import products and the notifications panel, driven through their own handlers
+// as a user's clicks would.
 [Collection("db")]
 public class FormsTests
 {

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using EvsaNex;
 using Xunit;
 
-// The grid's clicks and edits (issue 14), made on the screens' grids as a user's mouse and keys make them.
+// The grid's clicks and edits, made on the screens' grids as a user's mouse and keys make them.
 [Collection("db")]
 public class GridTests
 {

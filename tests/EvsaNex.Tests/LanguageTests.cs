@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using EvsaNex;
 using Xunit;
 
-// Issue 17: the Translator, the sign-in's language and the inactive user.
+// The Translator, the sign-in's language and the inactive user.
 [Collection("db")]
 public class LanguageTests
 {

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using EvsaNex;
 using Xunit;
 
-// The screens of issues 8 and 9, driven through their own handlers as a user's clicks would.
+// The screens, driven through their own handlers as a user's clicks would.
 [Collection("db")]
 public class ScreensTests
 {

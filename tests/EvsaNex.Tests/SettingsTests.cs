@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using EvsaNex;
 using Xunit;
 
-// frmSettings (issue 16), driven through its own handlers as a user's clicks would.
+// frmSettings, driven through its own handlers as a user's clicks would.
 [Collection("db")]
 public class SettingsTests
 {
