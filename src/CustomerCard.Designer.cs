@@ -187,8 +187,8 @@ namespace EvsaNex
             this.Name = "CustomerCard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CustomerCard_FormClosing);
+            this.Load += new System.EventHandler(this.CustomerCard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_customer)).EndInit();
             this.gfilter_customer.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_customer.Properties)).EndInit();

@@ -42,12 +42,12 @@ namespace EvsaNex
             SYS.TranslateToggleSwitch(ShowCash);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void CustomerCard_Load(object sender, EventArgs e)
         {
             DB.FillSearch("customerid", "customername", "tbl_customers_mst", ref filter_customer, "deleted=0");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void CustomerCard_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

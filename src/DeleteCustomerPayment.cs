@@ -25,7 +25,7 @@ namespace EvsaNex
 
             SYS.TranslateGroupControls(g1);
         }
-        private void PrintBill_Load(object sender, EventArgs e)
+        private void DeleteCustomerPayment_Load(object sender, EventArgs e)
         {
             SaveSafe.IsOn = SYS.Sys_Setting.Rows.Count > 0 ? bool.Parse(SYS.Sys_Setting.Rows[0]["SaveSalesAndCustomerSafe"].ToString()) : false;
 

@@ -30,7 +30,7 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
         }
 
-        private void PrintBill_Load(object sender, EventArgs e)
+        private void DeletePurchaseReturn_Load(object sender, EventArgs e)
         {
             SaveSafe.IsOn = SYS.Sys_Setting.Rows.Count > 0 ? bool.Parse(SYS.Sys_Setting.Rows[0]["SavePurchasesAndSuppliersSafe"].ToString()) : false;
             lblSavedBill.Text = SYS.Translate("Cancel purchase return No: ") + Serial;

@@ -117,7 +117,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Print invoice";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.PrintBill_Load);
+            this.Load += new System.EventHandler(this.DeleteSaleReturn_Load);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SaveSafe.Properties)).EndInit();

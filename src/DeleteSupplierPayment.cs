@@ -43,7 +43,7 @@ namespace EvsaNex
 
 
 
-        private void PrintBill_Load(object sender, EventArgs e)
+        private void DeleteSupplierPayment_Load(object sender, EventArgs e)
         {
             SaveSafe.IsOn = SYS.Sys_Setting.Rows.Count > 0 ? Boolean.Parse(SYS.Sys_Setting.Rows[0]["SavePurchasesAndSuppliersSafe"].ToString()) : false;
 
@@ -269,7 +269,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Print invoice";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.PrintBill_Load);
+            this.Load += new System.EventHandler(this.DeleteSupplierPayment_Load);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SaveSafe.Properties)).EndInit();

@@ -33,7 +33,7 @@ namespace EvsaNex
         #endregion
 
         #region Events
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void FirstUser_Load(object sender, EventArgs e)
         {
         }
 
@@ -201,7 +201,7 @@ namespace EvsaNex
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FirstUser";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.FirstUser_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cUserName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cPassword.Properties)).EndInit();
             this.panel1.ResumeLayout(false);

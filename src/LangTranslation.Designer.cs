@@ -68,7 +68,7 @@ namespace EvsaNex
             this.Text = "Translator";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.LangTranslation_Load);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             this.ResumeLayout(false);

@@ -22,7 +22,7 @@ namespace EvsaNex
             }
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void LangTranslation_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             FillGV();

@@ -47,7 +47,7 @@ namespace EvsaNex
         }
         #endregion
         #region Events
-        private void MemberScan_Load(object sender, EventArgs e)
+        private void PriceScaner_Load(object sender, EventArgs e)
         {
 
         }
@@ -260,7 +260,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Price Inquiry";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.MemberScan_Load);
+            this.Load += new System.EventHandler(this.PriceScaner_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cBarcode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);

@@ -161,7 +161,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Print invoice";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.PrintBill_Load);
+            this.Load += new System.EventHandler(this.PrintInvoice_Load);
             this.Shown += new System.EventHandler(this.PrintInvoice_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PrintInvoice_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

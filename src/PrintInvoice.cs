@@ -729,7 +729,7 @@ namespace EvsaNex
                 }
             }
         }
-        private void PrintBill_Load(object sender, EventArgs e)
+        private void PrintInvoice_Load(object sender, EventArgs e)
         {
             if (InvoiceSerial.Substring(0, 2) == "SI")
             {

@@ -184,8 +184,8 @@ namespace EvsaNex
             this.Name = "ProductsReportFilter";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ProductsReportFilter_FormClosing);
+            this.Load += new System.EventHandler(this.ProductsReportFilter_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_category)).EndInit();
             this.gfilter_category.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_category.Properties)).EndInit();

@@ -32,13 +32,13 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void ProductsReportFilter_Load(object sender, EventArgs e)
         {
             DB.FillSearch("grouping_id", "grouping_name", "tbl_grouping_cod", ref filter_category, "1=1");
             DB.FillSearch("ID", "warehouse_name", "tbl_warehouses", ref filter_warehouse, "deleted=0");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void ProductsReportFilter_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

@@ -206,8 +206,8 @@ namespace EvsaNex
             this.Name = "SafeCard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SafeCard_FormClosing);
+            this.Load += new System.EventHandler(this.SafeCard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_currency)).EndInit();
             this.gfilter_currency.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_currency.Properties)).EndInit();

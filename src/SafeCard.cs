@@ -38,7 +38,7 @@ namespace EvsaNex
             SYS.TranslateToggleSwitch(SafeTransactions);
             SYS.TranslateRadioGroup(paidtype);
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void SafeCard_Load(object sender, EventArgs e)
         {
 
             DB.FillSearch("ID", "currency_name", "tbl_currencies", ref filter_currency, "1=1");
@@ -48,7 +48,7 @@ namespace EvsaNex
                 filter_currency.EditValue = currency_id;
             }
         }
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void SafeCard_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

@@ -55,11 +55,11 @@ namespace EvsaNex
             SYS.TranslateToggleSwitch(ShowCash);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void SupplierCard_Load(object sender, EventArgs e)
         {
             DB.FillSearch("supplierid", "suppliername", "tbl_supplier_mst", ref filter_supplier, "deleted=0");
         }
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void SupplierCard_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }
@@ -385,8 +385,8 @@ namespace EvsaNex
             this.Name = "SupplierCard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(SupplierCard_FormClosing);
+            this.Load += new System.EventHandler(this.SupplierCard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_supplier)).EndInit();
             this.gfilter_supplier.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_supplier.Properties)).EndInit();

@@ -226,8 +226,8 @@ namespace EvsaNex
             this.Name = "TranseferHistory";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Transefers";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TranseferHistory_FormClosing);
+            this.Load += new System.EventHandler(this.TranseferHistory_Load);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gsb_date)).EndInit();

@@ -26,14 +26,14 @@ namespace EvsaNex
             SYS.TranslateGroupControls(gsb_date);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void TranseferHistory_Load(object sender, EventArgs e)
         {
             DB.FillSearch("ID", "warehouse_name", "tbl_warehouses", ref warehouse_id, "deleted=0");
             cFromDate.EditValue = FromDate;
             cToDate.EditValue = ToDate;
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void TranseferHistory_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

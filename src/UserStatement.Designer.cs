@@ -180,8 +180,8 @@ namespace EvsaNex
             this.Name = "UserStatement";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "User Statement";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UserStatement_FormClosing);
+            this.Load += new System.EventHandler(this.UserStatement_Load);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gsb_date)).EndInit();

@@ -33,13 +33,13 @@ namespace EvsaNex
 
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void UserStatement_Load(object sender, EventArgs e)
         {
             cFromDate.EditValue = DateTime.Now;
             cToDate.EditValue = DateTime.Now;
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void UserStatement_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

@@ -151,8 +151,8 @@ namespace EvsaNex
             this.Name = "filterAccount";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.filterAccount_FormClosing);
+            this.Load += new System.EventHandler(this.filterAccount_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_account)).EndInit();
             this.gfilter_account.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_account.Properties)).EndInit();

@@ -33,13 +33,13 @@ namespace EvsaNex
 
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterAccount_Load(object sender, EventArgs e)
         {
 
             DB.FillSearch("expendituretxt", "expendituretxt", "tbl_expenditure_mst", ref filter_account,"1=1");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterAccount_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

@@ -33,12 +33,12 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterCategory_Load(object sender, EventArgs e)
         {
             DB.FillSearch("grouping_id", "grouping_name", "tbl_grouping_cod", ref filter_category, "1=1");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterCategory_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

@@ -45,13 +45,13 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, System.EventArgs e)
+        private void filterCustomer_Load(object sender, System.EventArgs e)
         {
             DB.FillSearch("customerid", "customername", "tbl_customers_mst", ref filter_customer, "deleted=0");
 
         }
 
-        private void LangTranslation_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void filterCustomer_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
 
         }
@@ -217,8 +217,8 @@ namespace EvsaNex
             this.Name = "filterCustomer";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.filterCustomer_FormClosing);
+            this.Load += new System.EventHandler(this.filterCustomer_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_customer)).EndInit();
             this.gfilter_customer.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_customer.Properties)).EndInit();

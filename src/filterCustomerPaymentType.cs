@@ -47,12 +47,12 @@ namespace EvsaNex
           
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, System.EventArgs e)
+        private void filterCustomerPaymentType_Load(object sender, System.EventArgs e)
         {
      
         }
 
-        private void LangTranslation_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void filterCustomerPaymentType_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
 
         }
@@ -220,8 +220,8 @@ namespace EvsaNex
             this.Name = "filterCustomerPaymentType";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.filterCustomerPaymentType_FormClosing);
+            this.Load += new System.EventHandler(this.filterCustomerPaymentType_Load);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gpaidtype)).EndInit();

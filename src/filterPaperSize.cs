@@ -29,10 +29,10 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
             SYS.TranslateRadioGroup(filter_paper_size);
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterPaperSize_Load(object sender, EventArgs e)
         {
         }
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterPaperSize_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

@@ -138,8 +138,8 @@ namespace EvsaNex
             this.Name = "filterProduct";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.filterProduct_FormClosing);
+            this.Load += new System.EventHandler(this.filterProduct_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_product)).EndInit();
             this.gfilter_product.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_product.Properties)).EndInit();

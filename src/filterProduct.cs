@@ -29,14 +29,14 @@ namespace EvsaNex
 
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterProduct_Load(object sender, EventArgs e)
         {
             DB.FillSearch("products_id", "CONCAT(productunit,' ',product_name)", "tbl_products_trn P", ref filter_product, "P.blocked=0 AND P.deleted=0 AND Package=0 " +
           "AND EXISTS (SELECT * FROM tbl_inventory NVW WHERE NVW.products_id=P.products_id AND EXISTS (SELECT * FROM WarehousePrivileges WP WHERE WP.UserID=" + SYS.UserID + " AND WP.CanView=1 AND WP.warehouse_id=NVW.warehouse_id)) " +
                 " ");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterProduct_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

@@ -30,12 +30,12 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterSupplier_Load(object sender, EventArgs e)
         {
             DB.FillSearch("supplierid", "suppliername", "tbl_supplier_mst", ref filter_supplier, "deleted=0");
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterSupplier_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

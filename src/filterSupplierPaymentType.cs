@@ -30,12 +30,12 @@ namespace EvsaNex
             SYS.TranslateRadioGroup(filter_paidtype);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterSupplierPaymentType_Load(object sender, EventArgs e)
         {
              
         }
 
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterSupplierPaymentType_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

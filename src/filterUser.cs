@@ -36,11 +36,11 @@ namespace EvsaNex
             }
             SYS.TranslateGroupControls(g1);
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void filterUser_Load(object sender, EventArgs e)
         {
             DB.FillSearch("UserName", "UserName", "Users", ref filter_user, "deleted=0");
         }
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void filterUser_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
         private void cOkay_Click(object sender, EventArgs e)
@@ -196,8 +196,8 @@ namespace EvsaNex
             this.Name = "filterUser";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Report Title";
-            this.FormClosing += new FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new FormClosingEventHandler(this.filterUser_FormClosing);
+            this.Load += new EventHandler(this.filterUser_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gfilter_user)).EndInit();
             this.gfilter_user.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.filter_user.Properties)).EndInit();

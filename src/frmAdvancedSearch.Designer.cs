@@ -95,7 +95,7 @@ namespace EvsaNex
             this.Name = "frmAdvancedSearch";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Advanced Search";
-            this.Load += new System.EventHandler(this.PrintBill_Load);
+            this.Load += new System.EventHandler(this.frmAdvancedSearch_Load);
             this.Shown += new System.EventHandler(this.frmAdvancedSearch_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();

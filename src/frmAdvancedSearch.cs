@@ -28,7 +28,7 @@ namespace EvsaNex
                 this.RightToLeftLayout = true;
             }
         }
-        private void PrintBill_Load(object sender, EventArgs e)
+        private void frmAdvancedSearch_Load(object sender, EventArgs e)
         {
 
         }

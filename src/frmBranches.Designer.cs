@@ -360,7 +360,7 @@ namespace EvsaNex
             this.Name = "frmBranches";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Branches";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmBranches_Load);
             ((System.ComponentModel.ISupportInitialize)(this.branch_name.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();

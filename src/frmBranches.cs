@@ -23,7 +23,7 @@ namespace EvsaNex
             SYS.TranslateBarManager(barManager1);
         }
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmBranches_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             if (NewValue == -1)

@@ -393,7 +393,7 @@ namespace EvsaNex
             this.Name = "frmClassifications";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Classifications";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmClassifications_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();

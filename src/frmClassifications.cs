@@ -24,7 +24,7 @@ namespace EvsaNex
             SYS.TranslateGroupControls(g1);
             SYS.TranslateBarManager(barManager1);
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmClassifications_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             if (NewValue)

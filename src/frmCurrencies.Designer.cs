@@ -603,7 +603,7 @@ namespace EvsaNex
             this.Name = "frmCurrencies";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Currencies";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmCurrencies_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();

@@ -28,7 +28,7 @@ namespace EvsaNex
         short Mode = 0;
         public string currency_name = "";
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmCurrencies_Load(object sender, EventArgs e)
         {
           this.GV.ViewCaption = this.Text;
             if (NewValue == -1)

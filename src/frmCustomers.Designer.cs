@@ -126,7 +126,7 @@ namespace EvsaNex
             this.Name = "frmCustomers";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Customers";
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmCustomers_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

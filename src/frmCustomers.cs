@@ -43,7 +43,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmCustomers_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

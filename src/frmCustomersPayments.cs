@@ -100,7 +100,7 @@ namespace EvsaNex
 
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmCustomersPayments_Shown(object sender, EventArgs e)
         {
             FillGV();
             IsShown = true;

@@ -104,7 +104,7 @@ namespace EvsaNex
             }
         }
 
-        private async void XtraForm3_Load(object sender, EventArgs e)
+        private async void frmMain_Load(object sender, EventArgs e)
         {
             DataTable DT = new DataTable();
             DB.FillDT(ref DT, "SELECT ID,ISNULL((SELECT TOP 1 [" + SYS.SysLang + "] FROM LangTranslation WHERE en=Title),Title) Title ,CONVERT(VARBINARY(MAX),0) Pic,FormName,IsGroup " +

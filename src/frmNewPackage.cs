@@ -109,7 +109,7 @@ namespace EvsaNex
             SYS.TranslatePanelControls(gperiod);
         }
 
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmNewPackage_Load(object sender, EventArgs e)
         {
             DB.FillLookup("ID", "currency_name", "tbl_currencies", ref currency_id, "deleted=0");
 
@@ -335,7 +335,7 @@ namespace EvsaNex
             cTotalQty.Text = TotalQty.ToString("N1");
         }
 
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmNewPackage_SizeChanged(object sender, EventArgs e)
         {
         }
 
@@ -1273,8 +1273,8 @@ namespace EvsaNex
             KeyPreview = true;
             Name = "frmNewPackage";
             WindowState = FormWindowState.Maximized;
-            Load += new EventHandler(NewPOS_Load);
-            SizeChanged += new EventHandler(NewPOS_SizeChanged);
+            Load += new EventHandler(frmNewPackage_Load);
+            SizeChanged += new EventHandler(frmNewPackage_SizeChanged);
             ((ISupportInitialize)(sc1.Panel1)).EndInit();
             sc1.Panel1.ResumeLayout(false);
             ((ISupportInitialize)(sc1.Panel2)).EndInit();

@@ -181,7 +181,7 @@ namespace EvsaNex
             this.Name = "frmPackages";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Packages";
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmPackages_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

@@ -71,7 +71,7 @@ namespace EvsaNex
             GV.Columns["Prnt"].ColumnEdit = SYS.GridButton("Print", global::EvsaNex.Properties.Resources.icons8_print_16);
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmPackages_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

@@ -1127,8 +1127,8 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Purchases";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.NewPOS_Load);
-            this.SizeChanged += new System.EventHandler(this.NewPOS_SizeChanged);
+            this.Load += new System.EventHandler(this.frmPurchasePOS_Load);
+            this.SizeChanged += new System.EventHandler(this.frmPurchasePOS_SizeChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPurchasePOS_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPurchasePOS_FormClosing);
             this.ResumeLayout(false);

@@ -257,7 +257,7 @@ WHERE SUBSTRING(serial, 1, 6) = 'PI'+@branch + RIGHT(YEAR(GETDATE()), 2);
             }
         }
 
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmPurchasePOS_SizeChanged(object sender, EventArgs e)
         {
 
         }

@@ -210,7 +210,7 @@ namespace EvsaNex
                 this.FormBorderStyle = FormBorderStyle.None;
             }
         }
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmPurchasePOS_Load(object sender, EventArgs e)
         {
             DB.FillSearch("supplierid", "suppliername", "tbl_supplier_mst", ref supplierid, "deleted=0");
             DB.FillLookup("ID", "currency_name", "tbl_currencies", ref currency_id, "deleted=0");

@@ -849,8 +849,8 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Purchases return";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.NewPOS_Load);
-            this.SizeChanged += new System.EventHandler(this.NewPOS_SizeChanged);
+            this.Load += new System.EventHandler(this.frmPurchaseReturnPOS_Load);
+            this.SizeChanged += new System.EventHandler(this.frmPurchaseReturnPOS_SizeChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseReturnPOS_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPurchaseReturnPOS_FormClosing);
             this.ResumeLayout(false);

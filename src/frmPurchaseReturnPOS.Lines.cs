@@ -97,7 +97,7 @@ namespace EvsaNex
             lblMoney.Text = SYS.MoneyToWords(Convert.ToDecimal(discount), int.Parse(currency_id.EditValue.ToString()));
         }
 
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmPurchaseReturnPOS_SizeChanged(object sender, EventArgs e)
         {
         }
 

@@ -155,7 +155,7 @@ namespace EvsaNex
             SYS.TranslateBarManager(barManager1);
         }
 
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmPurchaseReturnPOS_Load(object sender, EventArgs e)
         {
             DB.FillSearch("supplierid", "suppliername", "tbl_supplier_mst", ref supplierid, "deleted=0");
             DB.FillLookup("ID", "currency_name", "tbl_currencies", ref currency_id, "deleted=0");

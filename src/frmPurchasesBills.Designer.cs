@@ -319,7 +319,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Purchases bills";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmPurchasesBills_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

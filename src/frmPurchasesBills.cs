@@ -127,7 +127,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmPurchasesBills_Shown(object sender, EventArgs e)
         {
             cFromDate.EditValue = this.FromDate;
             cToDate.EditValue = this.ToDate;

@@ -65,7 +65,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmPurchasesOrders_Shown(object sender, EventArgs e)
         {
             FillGV();
         }
@@ -248,7 +248,7 @@ namespace EvsaNex
             this.Name = "frmPurchasesOrders";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Purchases Orders";
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmPurchasesOrders_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

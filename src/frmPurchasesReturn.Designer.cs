@@ -553,7 +553,7 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Return purchase invoice - product";
             this.Load += new System.EventHandler(this.frmAddSupplierOpenBalance_Load);
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmPurchasesReturn_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
             this.g1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();

@@ -29,7 +29,7 @@ namespace EvsaNex
             cSave.Text = SYS.Translate(cSave.Text);
         }
         #region Private Functions
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmPurchasesReturn_Shown(object sender, EventArgs e)
         {
             Clear();
             if (Ser != "")

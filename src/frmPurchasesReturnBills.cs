@@ -57,7 +57,7 @@ namespace EvsaNex
                
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmPurchasesReturnBills_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

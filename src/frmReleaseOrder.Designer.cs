@@ -908,8 +908,8 @@ namespace EvsaNex
             this.KeyPreview = true;
             this.Name = "frmReleaseOrder";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.NewPOS_Load);
-            this.SizeChanged += new System.EventHandler(this.NewPOS_SizeChanged);
+            this.Load += new System.EventHandler(this.frmReleaseOrder_Load);
+            this.SizeChanged += new System.EventHandler(this.frmReleaseOrder_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.sc1.Panel1)).EndInit();
             this.sc1.Panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.sc1.Panel2)).EndInit();

@@ -47,7 +47,7 @@ namespace EvsaNex
         private string NewSerial = "0000000000";
         private System.ComponentModel.IContainer components = null;
 
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmReleaseOrder_Load(object sender, EventArgs e)
         {
             DB.FillSearch("ID", "branch_name", "ZalteDor.dbo.tbl_branches B", ref to_branch_id, "(B.ID=" + DB.BranchID.ToString() + " OR EXISTS (SELECT * FROM ZalteDor.dbo.BranchPrivileges BP WHERE BP.branch_id=B.ID AND BP.CanView=1 AND BP.UserID=" + SYS.UserID.ToString() + "))");
             if (((DataTable)this.to_branch_id.Properties.DataSource).Rows.Count > 1)
@@ -269,7 +269,7 @@ namespace EvsaNex
             cTotalAmount.Text = total.ToString("N" + SYS.Sys_Setting.Rows[0]["currency_parts"].ToString());
             cTotalQty.Text = qty.ToString("N1");
         }
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmReleaseOrder_SizeChanged(object sender, EventArgs e)
         {
         }
         private void cBarcode_KeyDown(object sender, KeyEventArgs e)

@@ -77,7 +77,7 @@ namespace EvsaNex
 
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSafeBalance_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

@@ -222,8 +222,8 @@ namespace EvsaNex
             this.Name = "frmSafeTransactions";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Safe transactions";
-            this.Load += new System.EventHandler(this.frmSafeBalance_Load);
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Load += new System.EventHandler(this.frmSafeTransactions_Load);
+            this.Shown += new System.EventHandler(this.frmSafeTransactions_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

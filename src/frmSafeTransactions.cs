@@ -88,7 +88,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSafeTransactions_Shown(object sender, EventArgs e)
         {
             FillGV();
             IsShown = true;
@@ -124,7 +124,7 @@ namespace EvsaNex
             }
         }
 
-        private void frmSafeBalance_Load(object sender, EventArgs e)
+        private void frmSafeTransactions_Load(object sender, EventArgs e)
         {
             DB.FillSearch("ID", "currency_name", "tbl_currencies", ref filter_currency, "1=1");
             if (_filter_currency != 0)

@@ -1230,8 +1230,8 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Sales";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.NewPOS_Load);
-            this.SizeChanged += new System.EventHandler(this.NewPOS_SizeChanged);
+            this.Load += new System.EventHandler(this.frmSalesPOS_Load);
+            this.SizeChanged += new System.EventHandler(this.frmSalesPOS_SizeChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesPOS_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesPOS_FormClosing);
             this.Shown += new System.EventHandler(this.frmSalesPOS_Shown);

@@ -248,7 +248,7 @@ namespace EvsaNex
         {
         }
 
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmSalesPOS_SizeChanged(object sender, EventArgs e)
         {
         }
 

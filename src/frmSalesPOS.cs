@@ -263,7 +263,7 @@ namespace EvsaNex
             ApplyWindowMode();
         }
 
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmSalesPOS_Load(object sender, EventArgs e)
         {
             DB.FillSearch("customerid", "ISNULL(customerbr+' ',' ')+customername", "tbl_customers_mst", ref cCustomer2, "deleted=0");
             DB.FillSearch("customerid", "ISNULL(customerbr+' ',' ')+customername", "tbl_customers_mst", ref customerid, "deleted=0");

@@ -60,7 +60,7 @@ namespace EvsaNex
           
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSalesQuotation_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

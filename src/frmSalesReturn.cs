@@ -38,7 +38,7 @@ namespace EvsaNex
             cSave.Text = SYS.Translate(cSave.Text);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSalesReturn_Shown(object sender, EventArgs e)
         {
             Clear();
             if (Ser != "") {

@@ -163,7 +163,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSalesReturnBills_Shown(object sender, EventArgs e)
         {
             if (int.Parse(SYS.Sys_Setting.Rows[0]["country"].ToString()) == 6 && SYS.Sys_Setting.Rows[0]["taxno"].ToString().Length == 15)
             {

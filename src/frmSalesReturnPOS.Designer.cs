@@ -1151,8 +1151,8 @@ namespace EvsaNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Sales return";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.NewPOS_Load);
-            this.SizeChanged += new System.EventHandler(this.NewPOS_SizeChanged);
+            this.Load += new System.EventHandler(this.frmSalesReturnPOS_Load);
+            this.SizeChanged += new System.EventHandler(this.frmSalesReturnPOS_SizeChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesReturnPOS_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturnPOS_FormClosing);
             this.ResumeLayout(false);

@@ -267,7 +267,7 @@ namespace EvsaNex
             }
         }
 
-        private void NewPOS_SizeChanged(object sender, EventArgs e)
+        private void frmSalesReturnPOS_SizeChanged(object sender, EventArgs e)
         {
 
         }

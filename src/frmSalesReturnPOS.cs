@@ -195,7 +195,7 @@ namespace EvsaNex
             SYS.TranslateBarManager(barManager1);
 
         }
-        private async void NewPOS_Load(object sender, EventArgs e)
+        private async void frmSalesReturnPOS_Load(object sender, EventArgs e)
         {
             DB.FillSearch("customerid", "ISNULL(customerbr+' ',' ')+customername", "tbl_customers_mst", ref cCustomer2, "deleted=0");
             DB.FillSearch("customerid", "ISNULL(customerbr+' ',' ')+customername", "tbl_customers_mst", ref customerid, "deleted=0");

@@ -163,8 +163,8 @@ namespace EvsaNex
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "frmStoreTransactions";
             this.Text = "Enquiries";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LangTranslation_FormClosing);
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStoreTransactions_FormClosing);
+            this.Load += new System.EventHandler(this.frmStoreTransactions_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cPic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();

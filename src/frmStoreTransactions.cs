@@ -37,7 +37,7 @@ namespace EvsaNex
                 RightToLeftLayout = true;
             }
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmStoreTransactions_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = Text;
             FillGV();
@@ -210,7 +210,7 @@ namespace EvsaNex
 
 
         }
-        private void LangTranslation_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmStoreTransactions_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

@@ -47,7 +47,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSuppliers_Shown(object sender, EventArgs e)
         {
             FillGV();
         }

@@ -111,7 +111,7 @@ namespace EvsaNex
             GV.BestFitColumns(true);
         }
         bool IsShown = false;
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSuppliersPayments_Shown(object sender, EventArgs e)
         {
             FillGV();
             IsShown = true;

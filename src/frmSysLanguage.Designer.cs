@@ -376,7 +376,7 @@ namespace EvsaNex
             this.Name = "frmSysLanguage";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "System Languages";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmSysLanguage_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cCode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();

@@ -36,7 +36,7 @@ namespace EvsaNex
                 c.Caption = SYS.Translate(c.Caption);
             }
         }
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmSysLanguage_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             FillGV();

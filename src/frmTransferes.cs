@@ -80,7 +80,7 @@ WHERE EXISTS (SELECT * FROM ZalteDor.dbo.BranchPrivileges BP WHERE BP.branch_id=
             GV.Columns["Aprv"].ColumnEdit = SYS.GridButton("Approve", EvsaNex.Properties.Resources.chk);
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmTransferes_Shown(object sender, EventArgs e)
         {
             cFromDate.EditValue = DateTime.Now;
             cToDate.EditValue = DateTime.Now;

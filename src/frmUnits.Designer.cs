@@ -346,7 +346,7 @@ namespace EvsaNex
             this.Name = "frmUnits";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Units";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmUnits_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();

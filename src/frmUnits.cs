@@ -24,7 +24,7 @@ namespace EvsaNex
 
         public bool NewValue = false;
 
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void frmUnits_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             if (NewValue) cAdd.PerformClick();

@@ -510,8 +510,8 @@ namespace EvsaNex
             this.Name = "frmUserTransactions";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "User transactions";
-            this.Load += new System.EventHandler(this.frmSafeBalance_Load);
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Load += new System.EventHandler(this.frmUserTransactions_Load);
+            this.Shown += new System.EventHandler(this.frmUserTransactions_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();

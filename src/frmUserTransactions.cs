@@ -58,7 +58,7 @@ namespace EvsaNex
             GV.Columns["Edit"].ColumnEdit = SYS.GridButton("Edit", Properties.Resources._48763_file_edit_icon);
             GV.BestFitColumns(true);
         }
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmUserTransactions_Shown(object sender, EventArgs e)
         {
             FillGV();
             IsShown = true;
@@ -115,7 +115,7 @@ namespace EvsaNex
             }
         }
 
-        private void frmSafeBalance_Load(object sender, EventArgs e)
+        private void frmUserTransactions_Load(object sender, EventArgs e)
         {
             DB.FillSearch("ID", "currency_name", "tbl_currencies", ref filter_currency, "1=1");
             DB.FillSearch("ID", "currency_name", "tbl_currencies", ref currency_id, "deleted=0");

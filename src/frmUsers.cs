@@ -512,7 +512,7 @@ namespace EvsaNex
             this.Name = "frmUsers";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Users";
-            this.Shown += new System.EventHandler(this.frmStock_Shown);
+            this.Shown += new System.EventHandler(this.frmUsers_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.g1)).EndInit();
@@ -608,7 +608,7 @@ namespace EvsaNex
         }
 
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmUsers_Shown(object sender, EventArgs e)
         {
             DB.FillSearch("ID", "currency_name", "tbl_currencies", ref this.currency_id, "deleted=0");
             FillGV();

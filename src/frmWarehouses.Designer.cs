@@ -523,7 +523,7 @@ namespace EvsaNex
             this.Name = "frmWarehouses";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Stores";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.frmWarehouses_Load);
             ((System.ComponentModel.ISupportInitialize)(this.warehouse_name.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GC)).EndInit();

@@ -32,7 +32,7 @@ namespace EvsaNex
             SYS.TranslateGroupControls(groupControl1);
         }
         #region Handles
-        void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        void frmWarehouses_Load(object sender, EventArgs e)
         {
             GV.ViewCaption = this.Text;
             if (NewValue == -1)
