@@ -43,7 +43,7 @@ namespace EvsaNex
                     System.Windows.Forms.Application.Restart();
                     return false;
                 }
-                DbUodate();
+                DbUpdate();
                 CheckUsers();
 
                 return true;
@@ -85,7 +85,7 @@ namespace EvsaNex
 
         // Brings a database made by an earlier start up to what DBscripts.GetScript makes (IF NOT EXISTS form);
         // the script is still its first version, so there is nothing to add yet.
-        public static void DbUodate()
+        public static void DbUpdate()
         {
         }
 

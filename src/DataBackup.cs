@@ -147,7 +147,7 @@ namespace EvsaNex
                                             new SqlParameter("@Path", bakPath)
                                         }, ShowError: false);
 
-                DB.DbUodate();
+                DB.DbUpdate();
                 SYS.Sys_Setting = new DataTable();
                 DB.FillDT(ref SYS.Sys_Setting, "SELECT * FROM tbl_settings");
 
