@@ -66,7 +66,7 @@ namespace EvsaNex
                 values.Add(X509Name.C, companyData.CountryName);
 
                 X509Name subjectDN = new X509Name(new ArrayList(values.Keys.Reverse().ToList()), values);
-                DerObjectIdentifier oid = (DerObjectIdentifier)new DerObjectIdentifier("2.5.4.26");
+                DerObjectIdentifier oid = new DerObjectIdentifier("2.5.4.26");
                 
                 Dictionary<DerObjectIdentifier, string> values1 = new Dictionary<DerObjectIdentifier, string>();
                 values1.Add(X509Name.Surname, companyData.SerialNumber);
@@ -92,7 +92,7 @@ namespace EvsaNex
                 ECKeyPairGenerator gen = new ECKeyPairGenerator("ECDSA");
                 DerObjectIdentifier objIdsecp256k1 = SecObjectIdentifiers.SecP256k1;
                 X9ECParameters curve = Org.BouncyCastle.Crypto.EC.CustomNamedCurves.GetByOid(objIdsecp256k1);
-                gen.Init((KeyGenerationParameters)new ECKeyGenerationParameters(new Org.BouncyCastle.Crypto.Parameters.ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H, curve.GetSeed())
+                gen.Init(new ECKeyGenerationParameters(new Org.BouncyCastle.Crypto.Parameters.ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H, curve.GetSeed())
                     , new Org.BouncyCastle.Security.SecureRandom()));
                 keyPair = gen.GenerateKeyPair();
                 certificateRequest = new Pkcs10CertificationRequest("SHA256withECDSA", subjectDN, keyPair.Public, new DerSet(new AttributePkcs(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.Pkcs9AtExtensionRequest, new DerSet(extensions))), keyPair.Private);
@@ -146,7 +146,7 @@ namespace EvsaNex
                 X509Name subjectDN = new X509Name(
                     new ArrayList { X509Name.CN, X509Name.O, X509Name.OU, X509Name.C },
                     new ArrayList { companyData.CommonName ?? string.Empty, companyData.OrganizationName ?? string.Empty, companyData.OrganizationUnitName ?? string.Empty, companyData.CountryName });
-                DerObjectIdentifier oid = (DerObjectIdentifier)new DerObjectIdentifier("2.5.4.26");
+                DerObjectIdentifier oid = new DerObjectIdentifier("2.5.4.26");
 
                 Dictionary<DerObjectIdentifier, string> UNI = new Dictionary<DerObjectIdentifier, string>();
                 UNI.Add(X509Name.Surname, companyData.SerialNumber ?? string.Empty);
@@ -175,7 +175,7 @@ namespace EvsaNex
                 ECKeyPairGenerator gen = new ECKeyPairGenerator("ECDSA");
                 DerObjectIdentifier objIdsecp256k1 = SecObjectIdentifiers.SecP256k1;
                 X9ECParameters curve = Org.BouncyCastle.Crypto.EC.CustomNamedCurves.GetByOid(objIdsecp256k1);
-                gen.Init((KeyGenerationParameters)new ECKeyGenerationParameters(new Org.BouncyCastle.Crypto.Parameters.ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H, curve.GetSeed())
+                gen.Init(new ECKeyGenerationParameters(new Org.BouncyCastle.Crypto.Parameters.ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H, curve.GetSeed())
                     , new Org.BouncyCastle.Security.SecureRandom()));
                 keyPair = gen.GenerateKeyPair();
                 certificateRequest = new Pkcs10CertificationRequest("SHA256withECDSA", subjectDN,

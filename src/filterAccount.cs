@@ -62,7 +62,7 @@ namespace EvsaNex
                    
                         new SqlParameter("@ToDate", ToDate),
 
-                        new SqlParameter("@Account", filter_account.Text.ToString())
+                        new SqlParameter("@Account", filter_account.Text)
 
                    }, false);
             this.Close();
