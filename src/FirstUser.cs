@@ -33,7 +33,7 @@ namespace EvsaNex
         #endregion
 
         #region Events
-        private void Purchasing_Supply_Order_Load(object sender, EventArgs e)
+        private void FirstUser_Load(object sender, EventArgs e)
         {
         }
 
@@ -67,10 +67,10 @@ namespace EvsaNex
             {
                 long UserID = 0;
                 DB.ExReader("INSERT INTO Users (UserName,Password,PasswordHash,cUser)  VALUES (@UserName,@Password,@PasswordHash,@User) SELECT SCOPE_IDENTITY()",
-                    new List<SqlParameter> { new SqlParameter("@UserName", "admin")
+                    new List<SqlParameter> { new SqlParameter("@UserName", cUserName.Text)
                                            , new SqlParameter("@User", "admin"),
-                                           new SqlParameter("@Password",SYS.Encrypt("admin", "MPOS")),
-                                              new SqlParameter("@PasswordHash", SYS.Encrypt2("admin", "MPOS"))}, ref UserID);
+                                           new SqlParameter("@Password",SYS.Encrypt(cPassword.Text, "MPOS")),
+                                              new SqlParameter("@PasswordHash", SYS.Encrypt2(cPassword.Text, "MPOS"))}, ref UserID);
                 //----
                 if (UserID > 0)
                 {
@@ -201,7 +201,7 @@ namespace EvsaNex
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FirstUser";
-            this.Load += new System.EventHandler(this.Purchasing_Supply_Order_Load);
+            this.Load += new System.EventHandler(this.FirstUser_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cUserName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cPassword.Properties)).EndInit();
             this.panel1.ResumeLayout(false);

@@ -64,13 +64,13 @@ namespace EvsaNex
 
 
             string is_taxed = "1=1";
-            if (!Taxed.Checked) { is_taxed = "SUBSTRING(InvoiceTypeName,1,2)!='01'"; }
+            if (!Taxed.Checked) { is_taxed = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='01'"; }
 
             string is_simplified = "1=1";
-            if (!Simplified.Checked) { is_simplified = "SUBSTRING(InvoiceTypeName,1,2)!='02'"; }
+            if (!Simplified.Checked) { is_simplified = "ISNULL(SUBSTRING(InvoiceTypeName,1,2),'')!='02'"; }
 
             string is_reported = "1=1";
-            if (!Reported.Checked) { is_reported = "REPORTED!=1"; }
+            if (!Reported.Checked) { is_reported = "ISNULL(REPORTED,0)!=1"; }
 
             string is_not_reported = "1=1";
             if (!Not_Reported.Checked) { is_not_reported = "REPORTED!=0"; }
@@ -184,7 +184,7 @@ namespace EvsaNex
 
         }
 
-        private void frmStock_Shown(object sender, EventArgs e)
+        private void frmSalesBills_Shown(object sender, EventArgs e)
         {
             if(int.Parse(SYS.Sys_Setting.Rows[0]["country"].ToString()) == 6 && SYS.Sys_Setting.Rows[0]["taxno"].ToString().Length == 15)
             {
