@@ -19,8 +19,8 @@ namespace EvsaNex
             Connection.ConnectionString = @"Server = " + Server + ";" +
                                           "Database = " + Database + "; " +
                                           "Integrated Security = false ; " +
-                                          "User ID =SE; " +
-                                          "Password=<db-password>;" +
+                                          "User ID =" + Properties.Settings.Default.DbUser + "; " +
+                                          "Password=" + Properties.Settings.Default.DbPassword + ";" +
                                           "Connection Timeout=10 ;" +
                                           "MultipleActiveResultSets=true; ";
 

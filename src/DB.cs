@@ -111,21 +111,40 @@ SELECT SCOPE_IDENTITY()",
 
 
 
-                Connection.Open();
+                if (!InTransaction) Connection.Open();
 
                 Command.ExecuteNonQuery();
             }
             catch (Exception x)
             {
                 Command.Parameters.Clear();
-                Connection.Close(); if (ShowError) { ManageDataError(x.Message); }
+                TransactionFailed = true;
+                if (!InTransaction) Connection.Close(); if (ShowError) { ManageDataError(x.Message); }
             }
             finally
             {
                 Command.Parameters.Clear();
                 Command.CommandType = CommandType.Text;
-                Connection.Close();
+                if (!InTransaction) Connection.Close();
             }
+        }
+
+        // ExNonQuery calls between BeginTransaction and EndTransaction run on one open connection in one transaction:
+        // EndTransaction commits them when every call succeeded, else rolls them all back and returns false.
+        static bool InTransaction, TransactionFailed;
+        public static void BeginTransaction()
+        {
+            InTransaction = true; TransactionFailed = false;
+            try { Connection.Open(); ExNonQuery("BEGIN TRANSACTION", null); }
+            catch (Exception x) { TransactionFailed = true; ManageDataError(x.Message); }
+        }
+        public static bool EndTransaction()
+        {
+            bool ok = !TransactionFailed;
+            ExNonQuery(ok ? "COMMIT" : "IF @@TRANCOUNT > 0 ROLLBACK", null);
+            InTransaction = false;
+            Connection.Close();
+            return ok && !TransactionFailed;
         }
 
         /// <summary>

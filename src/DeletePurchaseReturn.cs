@@ -57,9 +57,8 @@ namespace EvsaNex
                 { new SqlParameter("@serial", Serial),
                   new SqlParameter("@notes", SYS.Translate("Canceled purchase return No: ")),
                   new SqlParameter("@SaveSafe",SaveSafe.IsOn), new SqlParameter("@User",SYS.UserName)}, ShowError: true);
-               
+                deleted = true;
             }
-            deleted = true;
             this.Close();
         }
     }

@@ -59,8 +59,8 @@ namespace EvsaNex
                                 new SqlParameter("@User", SYS.UserName),
                                 new SqlParameter("@notes", SYS.Translate("Canceled sales return No: ") + Serial),
                             }, false, true);
+                deleted = true;
             }
-            deleted = true;
             Close();
         }
     }

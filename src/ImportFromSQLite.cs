@@ -148,7 +148,7 @@ namespace EvsaNex
                     txtPath.Text = ofd.FileName;
 
                     // إعدادات التشفير
-                    string key = "YOUR_DATABASE_ENCRYPTION_KEY";
+                    string key = Properties.Settings.Default.DatabaseKey;
                     string inputFile =  txtPath.Text;
 
                     // فك التشفير

@@ -370,7 +370,7 @@ namespace EvsaNex
                 byte[] singedXMLinByte = System.IO.File.ReadAllBytes(result.SingedXMLFileNameFullPath);
                 if (_Test) // To Send Test Case Invoices 
                 {
-                    SendInvoiceToZatca(zInvoice.ID, result.EncodedInvoice, result.InvoiceHash, result.UUID, zInvoice.invoiceTypeCode.Name, true);
+                    return SendInvoiceToZatca(zInvoice.ID, result.EncodedInvoice, result.InvoiceHash, result.UUID, zInvoice.invoiceTypeCode.Name, true);
                 }
                 else {
                     DB.ExNonQuery("UPDATE zatca_invoices SET InvoiceHash=@InvoiceHash,QRCode=@QRCode,SingedXML=@SingedXML,EncodedInvoice=@EncodedInvoice,UUID=@UUID,InvoiceTypeName=@InvoiceTypeName,ReferencePIH=@ReferencePIH WHERE serial=@serial; UPDATE Tax_Seller SET PIH=@InvoiceHash", new List<SqlParameter> {

@@ -135,12 +135,12 @@ namespace EvsaNex
 
             
             frmCustomerAddress ObjFrm = new frmCustomerAddress();
+            ObjFrm._CustomerPartyBuildingNumber= CustomerPartyBuildingNumber;
+            ObjFrm._CustomerPartyStreetName = CustomerPartyStreetName;
+            ObjFrm._CustomerPartyCityName = CustomerPartyCityName;
+            ObjFrm._CustomerPartyPostalZone = CustomerPartyPostalZone;
             if (customertaxno.Text.Trim().Length>3)
             {
-                ObjFrm._CustomerPartyBuildingNumber= CustomerPartyBuildingNumber;
-                ObjFrm._CustomerPartyStreetName = CustomerPartyStreetName;
-                ObjFrm._CustomerPartyCityName = CustomerPartyCityName;
-                ObjFrm._CustomerPartyPostalZone = CustomerPartyPostalZone;
                 ObjFrm.ShowDialog();
                 if(ObjFrm.saved==false)
                 {return;}

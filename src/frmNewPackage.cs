@@ -489,6 +489,7 @@ namespace EvsaNex
             }
             if (Mode == 2)
             {
+                DB.BeginTransaction();
                 DB.ExNonQuery(" DECLARE @systemlogno varchar(25) = @package_id ; " +
                     " DECLARE @systemlogtype varchar(50) = 'edit package'; " +
                     " INSERT INTO tbl_systemlog_trn (systemlogno, systemlogtype, systemlogvalueold, systemlogvaluenew, systemloguser, systemlognotes) " +
@@ -522,7 +523,7 @@ namespace EvsaNex
                    new SqlParameter("@cost", double.Parse(cost.Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator,""))),
                     new SqlParameter("@User", SYS.UserName)});
                 }
-                
+                if (!DB.EndTransaction()) return false;
 
 
             }

@@ -82,6 +82,7 @@ namespace EvsaNex
                     }
                     else if (Mode == 2)
                     {
+                        DB.BeginTransaction();
                         DB.ExNonQuery("DELETE FROM MainGridPrivileges WHERE UserID=@ID; DELETE FROM SystemMenuPrivileges WHERE UserID=@ID;  UPDATE Users SET Password=@Password,PasswordHash=@PasswordHash,edit_privilege=@edit_privilege,cancel_privilege=@cancel_privilege,adj_privilege=@adj_privilege ,profit_reports=@profit_reports,eUser=@User,eDate=GETDATE() WHERE ID=@ID  DECLARE @systemlogno varchar(25) = @User ;  DECLARE @systemlogtype varchar(50) = 'edit user';  EXEC TrxLog @systemlogno, @systemlogtype, @old_UserName, @User,@User, 'UserName';"
                          , new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> {
                                 new SqlParameter("@Password", SYS.Encrypt(Password.Text.Trim(),"MPOS")),
@@ -114,6 +115,7 @@ namespace EvsaNex
                                 new SqlParameter("@UserID", User_ID)
                             }, false, true);
                         }
+                        if (!DB.EndTransaction()) return;
                     }
 
                     if (User_ID == SYS.UserID)

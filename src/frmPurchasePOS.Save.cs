@@ -279,6 +279,7 @@ EXEC TrxLog @systemlogno, @systemlogtype, NULL, @products_id,@User, 'products_id
             }
             if (Mode == 2)
             {
+                DB.BeginTransaction();
                 DB.ExNonQuery($@"
                                          DECLARE @systemlogno varchar(25) = @serial; 
  DECLARE @systemlogtype varchar(50) = 'edit purchase invoice'; 
@@ -465,6 +466,7 @@ EXEC TrxLog @systemlogno, @systemlogtype, NULL, @products_id,@User, 'products_id
 
                       }, false, true);
                 }
+                if (!DB.EndTransaction()) return false;
             }
             return true;
         }

@@ -109,6 +109,7 @@ namespace EvsaNex
                 }
                 if (Mode == 2)
                 {
+                    DB.BeginTransaction();
                     DB.ExNonQuery("DECLARE @systemlogno varchar(25) = @serial;  DECLARE @systemlogtype varchar(50) = 'edit purchase return';  INSERT INTO tbl_systemlog_trn (systemlogno, systemlogtype, systemlogvalueold, systemlogvaluenew, systemloguser, systemlognotes) SELECT @systemlogno,@systemlogtype,products_id,NULL,@User,'products_id' FROM tbl_inventory WHERE serial=@serial; EXEC TrxLog @systemlogno, @systemlogtype, @old_trx_date, @trx_date,@User, 'trx_date'; EXEC TrxLog @systemlogno, @systemlogtype, @old_DocNo, @DocNo,@User, 'DocNo'; EXEC TrxLog @systemlogno, @systemlogtype, @old_supplierid, @supplierid,@User, 'supplierid'; EXEC TrxLog @systemlogno, @systemlogtype, @old_warehouse_id, @warehouse_id,@User, 'warehouse_id'; EXEC TrxLog @systemlogno, @systemlogtype, @old_note, @note,@User, 'note'; EXEC TrxLog @systemlogno, @systemlogtype, @old_currency_id, @currency_id,@User, 'currency_id'; EXEC TrxLog @systemlogno, @systemlogtype, @old_exchange_rate, @exchange_rate,@User, 'exchange_rate'; EXEC TrxLog @systemlogno, @systemlogtype, @old_net, @net,@User, 'net'; DELETE FROM tbl_inventory WHERE serial=@serial; DELETE FROM tbl_supplier_Balance_mst WHERE serial=@serial;  DELETE FROM tbl_safe_mst WHERE serial=@serial; ", new List<SqlParameter>
                 {
                     new SqlParameter("@serial", InvoiceSerial),
@@ -167,6 +168,7 @@ namespace EvsaNex
                             new SqlParameter("@fromSupplierText", SYS.Translate("from supplier"))
                         }, false, true);
                     }
+                    if (!DB.EndTransaction()) return false;
                 }
                 result = true;
             }

@@ -452,6 +452,7 @@ namespace EvsaNex
             }
             else if (this.Mode == 2)
             {
+                DB.BeginTransaction();
                 DB.ExNonQuery(" DECLARE @systemlogno varchar(25) = @serial ;" +
                             " DECLARE @systemlogtype varchar(50) = 'edit release order';" +
                             " INSERT INTO tbl_systemlog_trn ("+
@@ -498,6 +499,7 @@ namespace EvsaNex
                         , new SqlParameter("@User", SYS.UserName)
 }, false);
                 }
+                if (!DB.EndTransaction()) return false;
             }
             return true;
         }

@@ -122,7 +122,7 @@ namespace EvsaNex
             {
                 LoadingInv = true;
                 DT8 = new DataTable();
-                DB.FillDT(ref DT8, "SELECT trx_date,DocNo,account_id,warehouse_id,payment_type,total,net,discount,tax,paid_amount,remaining_amount,note,currency_id,exchange_rate FROM tbl_inventory WHERE serial = @serial ",
+                DB.FillDT(ref DT8, "SELECT trx_date,DocNo,IdentityNo,account_id,warehouse_id,payment_type,total,net,discount,tax,paid_amount,remaining_amount,note,currency_id,exchange_rate FROM tbl_inventory WHERE serial = @serial ",
                                                      new List<SqlParameter> { new SqlParameter("@serial", (object)serial ?? DBNull.Value) }, false);
                 customerid.EditValue = DT8.Rows[0]["account_id"];
                 warehouse_id.EditValue = DT8.Rows[0]["warehouse_id"];

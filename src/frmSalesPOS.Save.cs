@@ -360,7 +360,7 @@ SELECT
             }
             if (Mode == 2)
             {
-
+                DB.BeginTransaction();
                 DB.ExNonQuery((""
                     + " DECLARE @systemlogno varchar(25) = @serial; "
                     + " DECLARE @systemlogtype varchar(50) = 'edit sales invoice'; "
@@ -418,7 +418,7 @@ SELECT
                 {
                     NewSerial = InvoiceSerial;
 
-                    DB.ExNonQuery("INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type , total, net, product_price1, product_price2, product_price3, Balance, cUser) VALUES(IIF(@payment_type=6,6,3), @NewSerial, @trx_date, @DocNo, @customerid, @warehouse_id, @products_id, @price_cost, @product_price , @product_quantity, @produc_disca, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount, @tax, @tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type , @total, @net, @product_price1, @product_price2, @product_price3, @Balance, @User); " +
+                    DB.ExNonQuery("INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, IdentityNo, account_id, warehouse_id, products_id, price_cost, product_price , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type , total, net, product_price1, product_price2, product_price3, Balance, cUser) VALUES(IIF(@payment_type=6,6,3), @NewSerial, @trx_date, @DocNo, @IdentityNo, @customerid, @warehouse_id, @products_id, @price_cost, @product_price , @product_quantity, @produc_disca, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount, @tax, @tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type , @total, @net, @product_price1, @product_price2, @product_price3, @Balance, @User); " +
       "IF @package_id !='' BEGIN INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type , total, net, product_price1, product_price2, product_price3, Balance, package_id, cUser) SELECT IIF(@payment_type=6,6,3), @NewSerial, @trx_date, @DocNo, @customerid, @warehouse_id, PG.products_id, P.price_cost, PG.product_price , PG.product_quantity*@product_quantity, ISNULL(@produc_disca/NULLIF(@product_price,0),0)*PG.product_price, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount,ISNULL(P.tax,0) tax,ISNULL(T.Ratio,0) tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type , @total, @net, P.product_price, P.product_price2, P.product_price3, @Balance, @package_id, @User FROM tbl_packages PG LEFT JOIN tbl_products_trn P ON P.products_id=PG.products_id LEFT JOIN tbl_tax T ON T.ID=P.tax WHERE PG.package_id=@package_id END " +
     "IF @payment_type=2 AND @i=0 BEGIN INSERT INTO tbl_customers_Balance_mst (serial,customerid, open_amount, debt_amount, credit_amount, cb_date, DocNo, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial,@customerid, 0, @net, 0, @trx_date, @DocNo, @note, @NewSerial, '" + SYS.Translate("Credit sales invoice No. ") + "'+@NewSerial, 0, 1, @currency_id, @exchange_rate, @User) END " +
        "IF @payment_type=2 AND @i=0 AND @paid_amount>0 BEGIN INSERT INTO tbl_customers_Balance_mst (serial,customerid, open_amount, debt_amount, credit_amount, cb_date, DocNo, notes, invoice_no, cb_status, paidtype, rectype, currency_id, exchange_rate, cUser) VALUES (@NewSerial,@customerid, 0, 0, @paid_amount, @trx_date, @DocNo, @note, @NewSerial, '" + SYS.Translate("Payment from sales screen invoice No. ") + "'+@NewSerial, @payment_type, 1, @currency_id, @exchange_rate, @User) END; " +
@@ -433,6 +433,7 @@ SELECT
                         new SqlParameter("@i", i),
                         new SqlParameter("@trx_date", trx_date.EditValue),
                         new SqlParameter("@DocNo", DocNo.Text),
+                        new SqlParameter("@IdentityNo", DT8.Rows[0]["IdentityNo"]),
                         new SqlParameter("@sName", customerid.Text),
                         new SqlParameter("@customerid", customerid.EditValue ==null?0: customerid.EditValue),
                         new SqlParameter("@warehouse_id", warehouse_id.EditValue),
@@ -470,6 +471,7 @@ SELECT
      );
 
                 }
+                if (!DB.EndTransaction()) return false;
             }
 
             return true;

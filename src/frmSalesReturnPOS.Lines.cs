@@ -21,7 +21,7 @@ namespace EvsaNex
 
                 LoadingInv = true;
                 DT8 = new DataTable();
-                DB.FillDT(ref DT8, "SELECT trx_date,DocNo,account_id,warehouse_id,payment_type,total,net,discount,tax,paid_amount,remaining_amount,note,currency_id,exchange_rate FROM tbl_inventory WHERE serial = '" + (serial ?? "").Replace("'", "''") + "' ", null, false);
+                DB.FillDT(ref DT8, "SELECT trx_date,DocNo,IdentityNo,account_id,warehouse_id,payment_type,total,net,discount,tax,paid_amount,remaining_amount,note,currency_id,exchange_rate FROM tbl_inventory WHERE serial = '" + (serial ?? "").Replace("'", "''") + "' ", null, false);
                 trx_date.EditValue = DT8.Rows[0]["trx_date"];
                 DocNo.Text = DT8.Rows[0]["DocNo"].ToString();
                 customerid.EditValue = DT8.Rows[0]["account_id"];

@@ -199,6 +199,7 @@ SELECT
                 // Edit Operation
                 if (Mode == 2)
                 {
+                    DB.BeginTransaction();
                     DB.ExNonQuery(@" DECLARE @systemlogno varchar(25) = @serial; 
  DECLARE @systemlogtype varchar(50) = 'edit sales return'; 
  INSERT INTO tbl_systemlog_trn (systemlogno, systemlogtype, systemlogvalueold, systemlogvaluenew, systemloguser, systemlognotes) 
@@ -242,9 +243,9 @@ DELETE FROM tbl_safe_mst WHERE serial=@serial; ",
                     {
                         NewSerial = InvoiceSerial;
 
-                        DB.ExNonQuery(@"INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price 
+                        DB.ExNonQuery(@"INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, IdentityNo, account_id, warehouse_id, products_id, price_cost, product_price 
                 , product_quantity, produc_disca, pnote, gift, product_price_includes_tax, paid_amount, remaining_amount, discount, tax, tax_rate, expire_date, note, currency_id, exchange_rate, payment_type 
-                , total, net, product_price1, product_price2, product_price3, Balance, invoiceold_no) VALUES(11, @NewSerial, @trx_date, @DocNo, @customerid, @warehouse_id, @products_id, @price_cost, @product_price 
+                , total, net, product_price1, product_price2, product_price3, Balance, invoiceold_no) VALUES(11, @NewSerial, @trx_date, @DocNo, @IdentityNo, @customerid, @warehouse_id, @products_id, @price_cost, @product_price 
                 , @product_quantity, @produc_disca, @pnote, @gift, @product_price_includes_tax, @paid_amount, @remaining_amount, @discount, @tax, @tax_rate, @expire_date, @note, @currency_id, @exchange_rate, @payment_type 
                 , @total, @net, @product_price1, @product_price2, @product_price3, @Balance, @invoiceold_no); 
                 IF @package_id !='' BEGIN INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, DocNo, account_id, warehouse_id, products_id, price_cost, product_price 
@@ -264,7 +265,7 @@ DELETE FROM tbl_safe_mst WHERE serial=@serial; ",
           " DECLARE @systemlogtype varchar(50) = 'edit sales invoice'; " +
           " EXEC TrxLog @systemlogno, @systemlogtype, NULL, @products_id,@User, 'products_id';",
           new List<SqlParameter>() { new SqlParameter("@NewSerial", NewSerial), new SqlParameter("@i", int_i)
-          ,new SqlParameter("@trx_date",trx_date.EditValue), new SqlParameter("@DocNo",DocNo.Text)
+          ,new SqlParameter("@trx_date",trx_date.EditValue), new SqlParameter("@DocNo",DocNo.Text),new SqlParameter("@IdentityNo",DT8.Rows[0]["IdentityNo"])
           ,new SqlParameter("@sName",customerid.Text),new SqlParameter("@customerid",customerid.EditValue==null?0:customerid.EditValue)
           ,new SqlParameter("@warehouse_id",warehouse_id.EditValue),new SqlParameter("@products_id",GV2.GetRowCellValue(int_i,"products_id"))
           ,new SqlParameter("@price_cost",GV2.GetRowCellValue(int_i,"price_cost"))
@@ -284,6 +285,7 @@ DELETE FROM tbl_safe_mst WHERE serial=@serial; ",
           }, false, true);
                      
                     }
+                    if (!DB.EndTransaction()) return false;
                 }
 
                 return true;

@@ -103,6 +103,7 @@ namespace EvsaNex
 
         private void cSave_Click(object sender, EventArgs e)
         {
+            DB.BeginTransaction();
             DB.ExNonQuery(
                 "DELETE FROM WarehousePrivileges WHERE UserID=@UserID; DELETE FROM ZalteDor.dbo.BranchPrivileges WHERE UserID=@UserID; UPDATE Users SET " +
                 "display_amount_paid=@display_amount_paid, add_balance_from_POS=@add_balance_from_POS, " +
@@ -207,6 +208,7 @@ namespace EvsaNex
                     new SqlParameter("@UserID",UserID)
                 });
             }
+            if (!DB.EndTransaction()) return;
 
             if (UserID == SYS.UserID)
             {

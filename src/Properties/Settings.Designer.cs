@@ -1,5 +1,5 @@
-// The program's settings (Settings.settings): printer and screen choices, saved per user; the database server and the tax portals'
-// addresses, read from EvsaNex.exe.config (App.config).
+// The program's settings (Settings.settings): printer and screen choices, saved per user; the database server and its login, the key
+// of imported data files and the tax portals' addresses, read from EvsaNex.exe.config (App.config).
 namespace EvsaNex.Properties
 {
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
@@ -33,6 +33,15 @@ namespace EvsaNex.Properties
 
         [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("127.0.0.1")]
         public string Server { get => (string)this["Server"]; set => this["Server"] = value; }
+
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("")]
+        public string DbUser { get => (string)this["DbUser"]; set => this["DbUser"] = value; }
+
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("")]
+        public string DbPassword { get => (string)this["DbPassword"]; set => this["DbPassword"] = value; }
+
+        [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("")]
+        public string DatabaseKey { get => (string)this["DatabaseKey"]; set => this["DatabaseKey"] = value; }
 
         [global::System.Configuration.ApplicationScopedSetting, global::System.Configuration.DefaultSettingValue("https://gw-fatoora.zatca.gov.sa/e-invoicing/")]
         public string ZatcaUrl { get => (string)this["ZatcaUrl"]; set => this["ZatcaUrl"] = value; }

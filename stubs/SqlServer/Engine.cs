@@ -300,7 +300,8 @@ partial class Session
                     lock (defs) defs.Remove(Db.ToLowerInvariant() + "." + name.ToLowerInvariant());
                 }
                 break;
-            case BeginTransactionStatement: if (TranCount++ == 0) Run("BEGIN", null); break;
+            // SQLite attaches no database inside a transaction: attach the others first, so that the transaction may name them
+            case BeginTransactionStatement: if (TranCount++ == 0) { foreach (var d in AllDbs()) try { Attach(d); } catch (SqliteException) { attached.Remove(d); } Run("BEGIN", null); } break;
             case CommitTransactionStatement: if (TranCount > 0 && --TranCount == 0) Run("COMMIT", null); break;
             case RollbackTransactionStatement: if (TranCount > 0) { TranCount = 0; Run("ROLLBACK", null); } break;
             case ExecuteStatement e: Execute(e.ExecuteSpecification, f); break;

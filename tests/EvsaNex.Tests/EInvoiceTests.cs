@@ -77,6 +77,10 @@ public class EInvoiceTests : IClassFixture<TaxPortalFixture>, IDisposable
         DataRow r = Row(serial);
         Assert.True((bool)r["REPORTED"], r["ErrorMessage"].ToString());
         Assert.True(r["QRCode"].ToString().Length > 100);
+
+        // a test-case invoice that the portal refuses (the CSID's secret is wrong) is not taken as done
+        DB.ExNonQuery("UPDATE Tax_Seller SET Secret='wrong'", null);
+        Assert.NotEqual("DONE", new InvoiceQR2().PrepareInvoice("", true, 1, 6));
     }
 
     // Jordan: the sale goes to JoFotara encoded by JordonQR and its QR is stored; a sale whose net doesn't match its lines is refused.

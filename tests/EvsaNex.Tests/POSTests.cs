@@ -31,7 +31,7 @@ public class POSTests
         ((Control)Field(f, "cBarcode")).Text = barcode;
         Call(f, "cBarcode_KeyDown", new KeyEventArgs(Keys.Return));
     }
-    static T Open<T>() where T : Form, new()
+    static T Open<T>(Action<T> edit = null) where T : Form, new()
     {
         Dialogs.Answer(DialogResult.Yes);
         if (ends == null)   // "End" on the saved-invoice dialog
@@ -41,6 +41,7 @@ public class POSTests
             ends.Start();
         }
         var f = new T();
+        edit?.Invoke(f);
         f.Show();
         for (int i = 0; i < 600 && ((DataTable)Field(f, "DT7")).Columns.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }   // Load awaits its look-ups
         return f;
@@ -71,6 +72,28 @@ public class POSTests
         Assert.Equal(r["serial"], rb["serial"]);
         Assert.Equal(0, Convert.ToInt32(r["account_id"]));
         Assert.Equal(new[] { 15m, 1.5m, 13.5m, 13.5m, 9m }, new[] { r["total"], r["discount"], r["net"], r["safe"], r["Balance"] }.Select(Convert.ToDecimal));
+    }
+
+    // A sale opened again with Edit and saved (its line written anew) keeps the customer's identity number stored with it.
+    [Fact]
+    public void SalesPOSEditKeepsTheIdentityNumber()
+    {
+        string a = Product(5, 3, 10);
+        var f = Open<frmSalesPOS>();
+        Scan(f, a);
+        Call(f, "cPay_Click");
+        Call(f, "cSave_Click");
+        f.Close();
+        var serial = new List<SqlParameter> { new SqlParameter("@s", Rows(3, a).Rows[0]["serial"]) };
+        DB.ExNonQuery("UPDATE tbl_inventory SET IdentityNo='1234567890' WHERE serial=@s", serial);
+        string id = DB.ExScalar("SELECT ID FROM tbl_inventory WHERE serial=@s", serial);
+
+        f = Open<frmSalesPOS>(p => { p.Mode = 2; p.InvoiceSerial = serial[0].Value.ToString(); });
+        Call(f, "cPay_Click");
+        Call(f, "cSave_Click");
+        f.Close();
+        Assert.NotEqual(id, DB.ExScalar("SELECT ID FROM tbl_inventory WHERE serial=@s", serial));
+        Assert.Equal("1234567890", DB.ExScalar("SELECT IdentityNo FROM tbl_inventory WHERE serial=@s", serial));
     }
 
     // A cash purchase of two pieces at cost: the stock rises by two and the cash leaves the safe.
@@ -146,6 +169,28 @@ public class POSTests
 
         DataRow r = Rows(11, a).Rows.Cast<DataRow>().Single();
         Assert.Equal(new[] { 2m, 10m, 1m, 9m, -9m }, new[] { r["product_quantity"], r["total"], r["discount"], r["net"], r["safe"] }.Select(Convert.ToDecimal));
+    }
+
+    // A return edited with a line that can't be saved is kept as it was: neither its lines nor its safe payment are lost.
+    [Fact]
+    public void SalesReturnPOSEditThatFailsKeepsTheReturn()
+    {
+        string a = Product(5, 3, 0), b = Product(10, 6, 0);
+        var f = Open<frmSalesReturnPOS>();
+        Scan(f, a);
+        Scan(f, b);
+        Call(f, "cPay_Click");
+        Call(f, "cSave_Click");
+        string serial = Rows(11, a).Rows[0]["serial"].ToString();
+
+        f = Open<frmSalesReturnPOS>(p => { p.Mode = 2; p.InvoiceSerial = serial; });
+        ((DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "GV2")).SetRowCellValue(1, "product_price1", DBNull.Value);
+        Call(f, "cPay_Click");
+        Call(f, "cSave_Click");
+        f.Close();
+        Assert.NotEmpty(Dialogs.Messages);
+        DataRow r = Rows(11, a).Rows.Cast<DataRow>().Single(), rb = Rows(11, b).Rows.Cast<DataRow>().Single();
+        Assert.Equal(new[] { 1m, 1m, 15m, -15m }, new[] { r["product_quantity"], rb["product_quantity"], r["net"], r["safe"] }.Select(Convert.ToDecimal));
     }
 
     // One purchased piece goes back to the supplier, its cost returned to the safe: the stock goes down by one.

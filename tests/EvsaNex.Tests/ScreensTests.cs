@@ -159,6 +159,51 @@ public class ScreensTests
         Assert.Equal(new[] { 12.5m, 8m, 5m, 5m }, new[] { "product_price", "price_cost", "Balance", "AllBalance" }.Select(c => Convert.ToDecimal(r[c])));
     }
 
+    // A customer without a tax number, edited and saved without the address dialog, keeps the parts of his address.
+    [Fact]
+    public void CustomerEditedWithoutTaxNumberKeepsHisAddress()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        long id = 0;
+        DB.ExReader("INSERT INTO tbl_customers_mst (customername, customertaxno, CustomerPartyBuildingNumber, CustomerPartyStreetName, CustomerPartyCityName, CustomerPartyPostalZone, cUser) "
+            + "VALUES (@n, '', '1234', 'King Fahd Rd', 'Riyadh', '12345', 'admin'); SELECT SCOPE_IDENTITY()", new List<SqlParameter> { new SqlParameter("@n", "Customer " + Uid()) }, ref id);
+        var f = new frmNewCustomer { Mode = 2, customerid = (int)id }; f.Show();
+        ((TextEdit)F(f, "customermobile")).Text = "0500000000";
+        Call(f, "cSave_Click", null, EventArgs.Empty);   // its Save button takes no focus: clicked by the mouse
+        Assert.Equal("0500000000|1234|King Fahd Rd|Riyadh|12345", DB.ExScalar("SELECT CONCAT(customermobile, '|', CustomerPartyBuildingNumber, '|', CustomerPartyStreetName, '|', "
+            + "CustomerPartyCityName, '|', CustomerPartyPostalZone) FROM tbl_customers_mst WHERE customerid=" + id));
+    }
+
+    // Cancelling a sales return answered No leaves it as it is and says it isn't cancelled.
+    [Fact]
+    public void SalesReturnCancelAnsweredNoKeepsIt()
+    {
+        Dialogs.Answer(DialogResult.No);
+        string serial = "SR" + Uid();
+        DB.ExNonQuery("INSERT INTO tbl_inventory (trx_type_id, serial, trx_date, warehouse_id, products_id, product_quantity, net, account_id, payment_type, cUser) VALUES (11, @s, GETDATE(), 1, 'x', 1, 5, 0, 1, 'admin')",
+            new List<SqlParameter> { new SqlParameter("@s", serial) });
+        var f = new DeleteSaleReturn { Serial = serial }; f.Show();
+        Call(f, "cCancel_Click", null, EventArgs.Empty);
+        Assert.False(f.deleted);
+        Assert.Equal("0", DB.ExScalar("SELECT MAX(CONVERT(INT,deleted)) FROM tbl_inventory WHERE serial='" + serial + "'"));
+    }
+
+    // User settings saved with a warehouse row that can't be written keep the user's warehouse rights as they were.
+    [Fact]
+    public void UserSettingsThatFailKeepTheWarehouseRights()
+    {
+        Dialogs.Answer(DialogResult.OK);
+        long id = 0;
+        DB.ExReader("INSERT INTO Users (UserName, cUser) VALUES (@n, 'admin'); SELECT SCOPE_IDENTITY()", new List<SqlParameter> { new SqlParameter("@n", "user" + Uid()) }, ref id);
+        DB.ExNonQuery("INSERT INTO WarehousePrivileges (warehouse_id, CanView, default_warehouse, UserID) VALUES (1, 1, 0, " + id + ")", null);
+        var f = new frmUserSettings((int)id); f.Show();
+        ((DevExpress.XtraGrid.Views.Grid.GridView)F(f, "GV2")).SetRowCellValue(0, "CanView", DBNull.Value);
+        Call(f, "cSave_Click", null, EventArgs.Empty);   // its Save button takes no focus: clicked by the mouse
+        f.Close();
+        Assert.NotEmpty(Dialogs.Messages);
+        Assert.Equal("1", DB.ExScalar("SELECT COUNT(*) FROM WarehousePrivileges WHERE CanView=1 AND UserID=" + id));
+    }
+
     // A branch added in frmBranches gets its databases named by its ID; Delete pressed while adding another one, with the
     // admin's password given, drops nothing.
     [Fact]
